@@ -1,0 +1,108 @@
+using UnityEngine;
+
+[System.Serializable]
+public class AcropolisDoor : MonoBehaviour {
+
+	//Name of GameObject it teleports to
+	public GameObject teleTo = null;
+	
+	//Where it teleports to
+	public Vector3 thisPos;
+	
+	//Player variable
+	private Transform player;
+	
+	//Whether the button has been clicked or not
+	public bool openButton=false;
+	
+	public GameObject jsonStuff;
+	public
+	string thisScene;
+	public bool multiPlayer = false;
+	public GameObject playAssets;
+	
+	void Start () {
+		jsonStuff = GameObject.Find("Json Instructions");
+		thisScene = Application.loadedLevelName;
+		// Only this scene name switches to multiplayer, where the door sends a chat command
+		// instead of moving the player.
+		if (thisScene == "FieldsStartScene_At") {
+			multiPlayer = true;
+			playAssets = GameObject.Find ("Play Assets");
+		}
+	}
+	
+	//When trigger is clicked, set button value to true
+	//then OnGUI will open a window
+	void OnMouseDown() {
+		openButton=true;
+	}
+	
+	//Finds player
+	void Update() {
+		// In multiplayer, player is never looked up, so it stays null. Only the chat branch below
+		// is used there.
+		if (!multiPlayer) {
+			player = GameObject.FindWithTag ("Player").transform;
+		}
+	}
+	
+	//When button=true, draw the window.
+	
+	void OnGUI () {
+		
+		
+		if (openButton) {
+			
+			var buttonX = 130;
+			var buttonY = 80;
+			var pageWidth = Screen.width;
+			var pageHeight = Screen.height;
+
+			// Integer division centres the 130x80 popup. For example, at 1920x1080 it starts at
+			// (895, 500).
+			var aNewX = (pageWidth - buttonX) / 2;
+			var aNewY = (pageHeight - buttonY) / 2;
+
+
+			GUI.BeginGroup(new Rect(aNewX, aNewY, buttonX, buttonY));
+			
+			
+			
+			GUI.Box (new Rect (0,0, buttonX, buttonY),"Use Door");
+			
+			if (GUI.Button (new Rect (110,20,20,20),"X")){
+				openButton = false;
+			}
+			if (GUI.Button (new Rect (10,40,100,30),"Go Inside")){
+				if (multiPlayer){
+					// SendMessage calls a method named HackTheChat on "Play Assets" with the goto
+					// command as its argument.
+					playAssets.SendMessage("HackTheChat", "/goto InAcropolis");
+				}
+				else {
+					player.position=thisPos;
+					
+					// Every player except "Wilderness Character" is toggled off and on, then
+					// placed again at thisPos.
+					if ( player.transform.name != "Wilderness Character") {
+						var coloPlayer = player.gameObject;
+						coloPlayer.SetActive(false);
+						coloPlayer.SetActive(true);
+						coloPlayer.transform.position=new Vector3(thisPos.x, thisPos.y, thisPos.z);
+					}
+				}
+				
+				openButton = false;
+			}
+			GUI.EndGroup ();
+		}
+	}
+	
+	void Main () {
+		
+		teleTo = GameObject.Find("Inside Acropolis");
+		// thisPos is read once here. Unity does not call Main by itself.
+		thisPos = teleTo.transform.position;
+	}
+}

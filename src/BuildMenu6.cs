@@ -1,0 +1,661 @@
+using UnityEngine;
+
+/// <summary>
+/// Handles one lot. Clicking it opens a centred IMGUI menu, a choice starts a timed scaffold
+/// sequence, and the chosen prefab is spawned at position1. Flags carry state between OnGUI, which
+/// sets requests, and Update, which acts on them.
+/// </summary>
+[System.Serializable]
+public class BuildMenu6 : MonoBehaviour {
+	public bool canBuild = true;
+	public bool buttonReady;
+	public bool showHomes;
+	public bool showHarvest;
+	public bool showProcess;
+	public bool showDefense;
+	public bool showHappy;
+	public bool buildHere;
+	public bool buildConst;
+	public bool buildTer;
+	public bool buildThere;
+	public bool isBuilt;
+	public bool nowBuilding;
+	public bool notBuilding = true;
+	public GameObject construction1;
+	public GameObject construction2;
+	public GameObject construction3;
+	public GameObject construction4;
+	public GameObject construction5;
+	public GameObject building;
+	public GameObject buildNow;
+	GameObject constDef1;
+	GameObject constDef2;
+	GameObject constDef3;
+	GameObject constDef4;
+	GameObject constDef5;
+	public GameObject bTerrain;
+	public GameObject tBuilding;
+	public GameObject terrainStill;
+	public GameObject terrainBuild;
+	public Vector2 pos = new Vector2(20, 10);
+	public Vector2 size = new Vector2(150, 30);
+	public Texture2D constBarEmpty;
+	public Texture2D constBarFull;
+	public object dConst1;
+
+	public GameObject baseLot;
+	public float myTimer = 60.0F;
+	public Vector3 position1;
+	public Quaternion rotation1 = Quaternion.identity;
+	public Vector3 constPos;
+	public Quaternion constRot;
+	public Quaternion rotation2 = Quaternion.identity;
+
+	/// <summary>
+	/// Unity calls this only when the lot has a Collider and is clicked. It just opens the main
+	/// menu.
+	/// </summary>
+	public virtual void OnMouseDown ()
+	{
+		buttonReady = true;
+	}
+
+	/// <summary>
+	/// Runs once per frame. Build requests are read here, after OnGUI set them on a previous frame.
+	/// </summary>
+	public virtual void Update ()
+	{
+		// Once canBuild is false, every menu is forced shut each frame. A started build therefore
+		// hides the menus, and they cannot be reopened while canBuild stays false.
+		if (canBuild) 
+		{
+		}
+		else
+		{
+			buttonReady = false;
+			showHomes = false;
+			showHarvest = false;
+			showProcess = false;
+			showDefense = false;
+			showHappy = false;
+		}
+		// buildConst is a one-shot request and is cleared at once, so the start step runs a single
+		// time per click. The first scaffold goes on the lot before the countdown begins.
+		if (buildConst) 
+		{
+			canBuild = false;
+			buildConst = false;
+			construction1.transform.position = position1;
+			construction1.transform.rotation = rotation1;
+			buildHere = true;
+			nowBuilding = true;
+			notBuilding = false;
+			
+		}
+
+		if (buildHere) 
+		{
+			// The timer counts down by frame time and stops at 0. It is not reset here, so its
+			// starting value counts only for the first build.
+			if(myTimer > 0)
+			{
+				this.myTimer -= Time.deltaTime;
+			}
+			// Each stage swap runs on every frame whose timer lands inside a 0.02-second window
+			// just above a whole second. Moving a stage to constPos takes it off the lot while the
+			// next one replaces it at position1. At 60 fps a frame lasts about 0.0167 s, so a
+			// window usually catches one or two frames.
+			if(myTimer <= 48.02F && myTimer >= 48)
+			{
+				construction2.transform.position = position1;
+				construction2.transform.rotation = rotation1;
+				// constPos and constRot are where a stage waits when it is not shown on the lot.
+				construction1.transform.position = constPos;
+				construction1.transform.rotation = constRot;
+			}
+			if(myTimer <= 36.02F && myTimer >= 36)
+			{
+				construction3.transform.position = position1;
+				construction3.transform.rotation = rotation1;
+				construction2.transform.position = constPos;
+				construction2.transform.rotation = constRot;
+			}
+			if(myTimer <= 24.02F && myTimer >= 24)
+			{
+				construction4.transform.position = position1;
+				construction4.transform.rotation = rotation1;
+				construction3.transform.position = constPos;
+				construction3.transform.rotation = constRot;
+			}
+			if(myTimer <= 12.02F && myTimer >= 12)
+			{
+				construction5.transform.position = position1;
+				construction5.transform.rotation = rotation1;
+				construction4.transform.position = constPos;
+				construction4.transform.rotation = constRot;
+			}
+			// The final window sits at 1.02 to 1. The building is spawned here, before the timer
+			// reaches 1 and buildHere is cleared. Instantiate runs once for every frame inside
+			// this window, so slow or fast frames change how many copies appear.
+			if(myTimer <= 1.02F && myTimer >= 1)
+			{
+				construction5.transform.position = constPos;
+				construction5.transform.rotation = constRot;
+				buildNow = Instantiate(building, position1, rotation1) as GameObject;
+				isBuilt = true;
+				nowBuilding = false;
+				notBuilding = true;
+			}
+			// Construction ends once the timer reaches 1, not 0. The window above must sit at or
+			// above this value or the spawn step is never reached.
+			if(myTimer <= 1)
+		 	{
+				buildHere = false;
+			}
+
+		}
+		// Terrain builds take the same path as normal builds. The only difference is the final
+		// step, which spawns bTerrain and tBuilding instead of building.
+		if (buildTer) 
+		{
+			canBuild = false;
+			buildTer = false;
+			construction1.transform.position = position1;
+			construction1.transform.rotation = rotation1;
+			buildThere = true;
+			nowBuilding = true;
+			notBuilding = false;
+			
+		}
+		
+		// These stage windows must match the ones in the buildHere branch so both kinds of build
+		// look the same.
+		if(buildThere)
+		{
+			if(myTimer > 0)
+			{
+				this.myTimer -= Time.deltaTime;
+			}
+			if(myTimer <= 48.02F && myTimer >= 48)
+			{
+				construction2.transform.position = position1;
+				construction2.transform.rotation = rotation1;
+				construction1.transform.position = constPos;
+				construction1.transform.rotation = constRot;
+			}
+			if(myTimer <= 36.02F && myTimer >= 36)
+			{
+				construction3.transform.position = position1;
+				construction3.transform.rotation = rotation1;
+				construction2.transform.position = constPos;
+				construction2.transform.rotation = constRot;
+			}
+			if(myTimer <= 24.02F && myTimer >= 24)
+			{
+				construction4.transform.position = position1;
+				construction4.transform.rotation = rotation1;
+				construction3.transform.position = constPos;
+				construction3.transform.rotation = constRot;
+			}
+			if(myTimer <= 12.02F && myTimer >= 12)
+			{
+				construction5.transform.position = position1;
+				construction5.transform.rotation = rotation1;
+				construction4.transform.position = constPos;
+				construction4.transform.rotation = constRot;
+			}
+			if(myTimer <= 1.02F && myTimer >= 1)
+			{
+				// The terrain takes rotation2 while the building takes rotation1, so the two
+				// pieces can face different ways on the same lot.
+				terrainStill = Instantiate(bTerrain, position1, rotation2) as GameObject;
+				terrainBuild = Instantiate(tBuilding, position1, rotation1) as GameObject;
+				construction5.transform.position = constPos;
+				construction5.transform.rotation = constRot;
+				isBuilt = true;
+				nowBuilding = false;
+				notBuilding = true;
+			}
+			if(myTimer <= 1)
+		 	{
+				buildThere = false;
+			}
+		}
+	}
+
+	/// <summary>
+	/// IMGUI calls this several times per frame, once for each event. Buttons return true only on
+	/// the click event, so any state a button sets holds until something clears it.
+	/// </summary>
+	public virtual void OnGUI ()
+	{
+		if(buttonReady == true)
+		{
+			int width = 150;
+			int height = 310;
+			
+			int fullWidth = Screen.width;
+			int fullHeight = Screen.height;
+			
+			// Centres the menu on screen. On a 1920x1080 screen with a 150x310 box, x = 885 and y
+			// = 385. Integer division drops odd half-pixels.
+			int x = (fullWidth - width) / 2;
+			int y = (fullHeight - height) / 2;
+			
+			GUI.BeginGroup(new Rect(x, y, width, height));
+			GUI.Box(new Rect(0, 0, width, height), "Build Something!");
+			
+			// Every button Rect is relative to the group opened by BeginGroup, not to the screen.
+			if(GUI.Button(new Rect(125, 10, 20, 20), "X"))
+			{
+				buttonReady = false;
+			}
+			if(GUI.Button(new Rect(10, 30, 120, 30), "Build Exclusive"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Exclusives/Rank 1 Praetorian Assembly") as GameObject;
+				// Only a request is set here; Update starts the build. If Resources.Load finds no
+				// prefab at the path, building is null.
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 70, 120, 30), "Build Linked"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Training Grounds") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			// Opening a submenu closes the main one so only one centred menu is drawn at a time.
+			if(GUI.Button(new Rect(10, 110, 120, 30), "Linked Housing"))
+			{
+				showHomes = true;
+				buttonReady = false;
+			}
+			if(GUI.Button(new Rect(10, 150, 120, 30), "Linked Harvesting"))
+			{
+				showHarvest = true;
+				buttonReady = false;
+			}
+			if(GUI.Button(new Rect(10, 190, 120, 30), "Linked Processing"))
+			{
+				showProcess = true;
+				buttonReady = false;
+			}
+			if(GUI.Button(new Rect(10, 230, 120, 30), "Linked Defense"))
+			{
+				showDefense = true;
+				buttonReady = false;
+			}
+			if(GUI.Button(new Rect(10, 270, 120, 30), "Linked Happiness"))
+			{
+				showHappy = true;
+				buttonReady = false;
+			}
+
+			GUI.EndGroup();
+		}
+		if(showHomes == true)
+		{
+			int width = 150;
+			int height = 430;
+			
+			int fullWidth = Screen.width;
+			int fullHeight = Screen.height;
+			
+			int x = (fullWidth - width) / 2;
+			int y = (fullHeight - height) / 2;
+			
+			GUI.BeginGroup(new Rect(x, y, width, height));
+			GUI.Box(new Rect(0, 0, width, height), "Linked Housing");
+			
+			if(GUI.Button(new Rect(125, 10, 20, 20), "X"))
+			{
+				showHomes = false;
+			}
+			if(GUI.Button(new Rect(10, 30, 120, 30), "Rank 1 Cottage"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Cottage") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 70, 120, 30), "Rank 5 Cottage"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Cottage") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 110, 120, 30), "Rank 1 House"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 House") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 150, 120, 30), "Rank 5 House"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 House") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 190, 120, 30), "Rank 7 House"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 7 House") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 230, 120, 30), "R1 Apartment Bldg"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Apartment Bldg.") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 270, 120, 30), "R5 Apartment Bldg"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Apartment Bldg.") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 310, 120, 30), "Rank 1 Tenement"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tenement") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 350, 120, 30), "Rank 3 Tenement"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 3 Tenement") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			// Back reopens the main menu instead of just closing this one.
+			if(GUI.Button(new Rect(10, 390, 120, 30), "Back"))
+			{
+				showHomes = false;
+				buttonReady = true;
+			}
+			
+			GUI.EndGroup();
+		}
+		if(showHarvest == true)
+		{
+			int width = 150;
+			int height = 310;
+			
+			int fullWidth = Screen.width;
+			int fullHeight = Screen.height;
+			
+			int x = (fullWidth - width) / 2;
+			int y = (fullHeight - height) / 2;
+			
+			GUI.BeginGroup(new Rect(x, y, width, height));
+			GUI.Box(new Rect(0, 0, width, height), "Linked Rank 1");
+			
+			if(GUI.Button(new Rect(125, 10, 20, 20), "X"))
+			{
+				showHarvest = false;
+			}
+			if(GUI.Button(new Rect(10, 30, 120, 30), "Rank 1 Farm"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Farm") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 70, 120, 30), "R1 Fishing Pier"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishing Pier") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 110, 120, 30), "R1 Hunting Camp"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Hunting Camp") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 150, 120, 30), "R5 Hunting Camp"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Hunting Camp") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			// Pasture and Quarry fill tBuilding and bTerrain and set buildTer, not buildConst,
+			// because they spawn a separate terrain piece.
+			if(GUI.Button(new Rect(10, 190, 120, 30), "Rank 1 Pasture"))
+			{
+				tBuilding = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Pasture") as GameObject;
+				bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 PastureGrass") as GameObject;
+				buildTer = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 230, 120, 30), "Rank 1 Quarry"))
+			{
+				tBuilding = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Quarry") as GameObject;
+				bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 QuarryTerrain") as GameObject;
+				buildTer = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 270, 120, 30), "Back"))
+			{
+				showHarvest = false;
+				buttonReady = true;
+			}
+			
+			GUI.EndGroup();
+		}
+		if(showProcess == true)
+		{
+			int width = 150;
+			int height = 510;
+			
+			int fullWidth = Screen.width;
+			int fullHeight = Screen.height;
+			
+			int x = (fullWidth - width) / 2;
+			int y = (fullHeight - height) / 2;
+			
+			GUI.BeginGroup(new Rect(x, y, width, height));
+			GUI.Box(new Rect(0, 0, width, height), "Linked Rank 1");
+			
+			if(GUI.Button(new Rect(125, 10, 20, 20), "X"))
+			{
+				showProcess = false;
+			}
+			if(GUI.Button(new Rect(10, 30, 120, 30), "Rank 1 Bakery"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bakery") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 70, 120, 30), "Rank 1 Bank"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bank") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 110, 120, 30), "Rank 1 Brickmaker"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Brickmaker") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 150, 120, 30), "Rank 1 Butcher Shop"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Butcher Shop") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 190, 120, 30), "Rank 1 Grocer"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Grocer") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 230, 120, 30), "Rank 1 Jewelcutter"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Jewelcutter") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 270, 120, 30), "Rank 1 Kennel"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Kennel") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 310, 120, 30), "Rank 1 Stable"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Stables") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 350, 120, 30), "Rank 1 Tackhouse"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tackhouse") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 390, 120, 30), "Rank 1 Fishery"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishery") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 430, 120, 30), "Rank 1 Weaponsmith"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Weaponsmith") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 470, 120, 30), "Back"))
+			{
+				showProcess = false;
+				buttonReady = true;
+			}
+			
+			GUI.EndGroup();
+		}
+		if(showDefense == true)
+		{
+			int width = 150;
+			int height = 310;
+			
+			int fullWidth = Screen.width;
+			int fullHeight = Screen.height;
+			
+			int x = (fullWidth - width) / 2;
+			int y = (fullHeight - height) / 2;
+			
+			GUI.BeginGroup(new Rect(x, y, width, height));
+			GUI.Box(new Rect(0, 0, width, height), "Linked Rank 1 Defensive");
+			
+			if(GUI.Button(new Rect(125, 10, 20, 20), "X"))
+			{
+				showDefense = false;
+			}
+			if(GUI.Button(new Rect(10, 30, 120, 30), "Rank 1 Roadblock"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Roadblock") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 70, 120, 30), "Rank 10 Roadblock"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 10 Roadblock") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 110, 120, 30), "Rank 1 Floating Docks"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Floating Docks") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 150, 120, 30), "Rank 1 Lighthouse"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Lighthouse") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 190, 120, 30), "Rank 1 Training Grounds"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Training Grounds") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 230, 120, 30), "Rank 1 Watchtower"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Watchtower") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 270, 120, 30), "Back"))
+			{
+				showDefense = false;
+				buttonReady = true;
+			}
+			
+			GUI.EndGroup();
+		}
+		if(showHappy == true)
+		{
+			int width = 150;
+			int height = 150;
+			
+			int fullWidth = Screen.width;
+			int fullHeight = Screen.height;
+			
+			int x = (fullWidth - width) / 2;
+			int y = (fullHeight - height) / 2;
+			
+			GUI.BeginGroup(new Rect(x, y, width, height));
+			GUI.Box(new Rect(0, 0, width, height), "Linked Rank 1 Happiness");
+			
+			if(GUI.Button(new Rect(125, 10, 20, 20), "X"))
+			{
+				showHappy = false;
+			}
+			if(GUI.Button(new Rect(10, 30, 120, 30), "Rank 1 Chapel"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Chapel") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 70, 120, 30), "Rank 1 Trading Port"))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Trading Port") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+			if(GUI.Button(new Rect(10, 110, 120, 30), "Back"))
+			{
+				showHappy = false;
+				buttonReady = true;
+			}
+			
+			GUI.EndGroup();
+		}
+		// The progress panel is drawn while either kind of build is running, and only then.
+		if(buildHere == true || buildThere == true)
+		{
+			// The panel is anchored to the right edge and offset 110 pixels below pos.y. Its box
+			// is 30 wider and 15 taller than the bar so the title fits.
+			GUI.BeginGroup(new Rect (Screen.width - size.x - 15, pos.y + 110, size.x + 30, size.y + 15));
+			GUI.Box(new Rect (0, 0, size.x + 30, size.y + 15), "Constructing Building");
+			GUI.DrawTexture(new Rect(pos.x, pos.y + 10, size.x, size.y), constBarEmpty);
+			// The filled width is size.x * myTimer / 60, so the bar shrinks as building goes on.
+			// With size.x = 150 and myTimer = 30 it is 75 pixels wide. The 60 matches the starting
+			// myTimer, and the bar only stays in range while myTimer is 60 or less.
+			GUI.DrawTexture(new Rect(pos.x, pos.y + 10, size.x * (myTimer / 60), size.y), constBarFull);
+			GUI.EndGroup();
+			
+		}
+	}
+
+	/// <summary>
+	/// Main is not one of Unity's message names. Setting eulerAngles on the stored quaternion turns
+	/// rotation1 90 degrees about Y, and rotation2 stays at identity.
+	/// </summary>
+	public virtual void Main ()
+	{
+		rotation1.eulerAngles = new Vector3 (0, 90, 0);
+		rotation2.eulerAngles = new Vector3 (0, 0, 0);
+	}
+}

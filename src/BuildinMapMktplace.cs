@@ -1,0 +1,721 @@
+using UnityEngine;
+
+[System.Serializable]
+public class BuildinMapMktplace : MonoBehaviour
+{
+	//Bool Checks
+	public bool buttonReady,showHomes,showHarvest,showProcess,showDefense,showHappy;
+	
+	//ConstChecks
+	public bool canBuild = true;
+	public bool buildHere,buildConst;
+	public bool buildTer,buildThere;
+	
+	//IsBuilt
+	public bool isBuilt;
+	
+	//Status
+	public bool nowBuilding;
+	public bool notBuilding = true;
+	
+	//Construction
+	public GameObject construction1;
+	public GameObject construction2;
+	public GameObject construction3;
+	public GameObject construction4;
+	public GameObject construction5;
+	public GameObject building;
+	public GameObject buildNow;
+	
+	private GameObject constDef1;
+	private GameObject constDef2;
+	private GameObject constDef3;
+	private GameObject constDef4;
+	private GameObject constDef5;
+	
+	//Terrain Def
+	public GameObject bTerrain;
+	public GameObject tBuilding;
+	public GameObject terrainStill;
+	public GameObject terrainBuild;
+	
+	//Const2
+	public Vector2 pos = new Vector2(20,10);
+    public Vector2 size = new Vector2(150,30);
+    public Texture2D constBarEmpty , constBarFull;
+	
+	//Const3
+	public object dConst1;
+	
+	public GameObject baseLot;
+	
+	//Timer
+	public float myTimer = 60;
+	
+	//positions
+	public Vector3 position1;
+	public Quaternion rotation1;
+	public Vector3 constPos;
+	public Quaternion constRot;
+	public Quaternion rotation2 = Quaternion.identity;
+	
+	//Code
+	void OnMouseDown()
+	{
+	buttonReady = true;
+	}
+	
+	void Update()
+	{
+		// Once a build has started, every menu flag is forced off each frame, so clicking the plot
+		// again opens nothing.
+		if(canBuild == false)
+		{
+		buttonReady = false;
+		showHomes = false;
+		showHarvest = false;
+		showProcess = false;
+		showDefense = false;
+		showHappy = false;
+		}
+		
+		
+		//For Constructions (Buildings)
+		if(buildConst == true)
+		{
+		// Entry runs for a single frame: buildConst is cleared so the scaffold is placed once, and
+		// buildHere keeps the countdown running on later frames. canBuild stays false afterward,
+		// so the plot never offers its menus again.
+		canBuild = false;
+		buildConst = false;
+		construction1.transform.position = position1;
+		construction1.transform.rotation = rotation1;
+		buildHere = true;
+		
+		nowBuilding = true;
+		notBuilding = false;
+		
+		}
+		
+		if(buildHere == true)
+		{
+			if(myTimer > 0)
+			myTimer -= Time.deltaTime;
+			
+			// Each stage swap fires only while myTimer sits inside a 0.02-second window; a frame
+			// whose deltaTime steps over the window skips that swap. Stages change at 48, 36, 24
+			// and 12 seconds left, every 12 seconds from the 60 start.
+			if(myTimer <= 48.02f && myTimer >= 48)
+			{
+			construction2.transform.position = position1;
+			construction2.transform.rotation = rotation1;
+			// Finished scaffold stages are moved to constPos/constRot rather than destroyed, so
+			// one set of five construction objects is reused in order.
+			construction1.transform.position = constPos;
+			construction1.transform.rotation = constRot;
+			}
+			
+			if(myTimer <= 36.02f && myTimer >= 36)
+			{
+			construction3.transform.position = position1;
+			construction3.transform.rotation = rotation1;
+			construction2.transform.position = constPos;
+			construction2.transform.rotation = constRot;
+			}
+			
+			if(myTimer <= 24.02f && myTimer >= 24)
+			{
+			construction4.transform.position = position1;
+			construction4.transform.rotation = rotation1;
+			construction3.transform.position = constPos;
+			construction3.transform.rotation = constRot;
+			}
+			
+			if(myTimer <= 12.02f && myTimer >= 12)
+			{
+			construction5.transform.position = position1;
+			construction5.transform.rotation = rotation1;
+			construction4.transform.position = constPos;
+			construction4.transform.rotation = constRot;
+			}
+			
+			// The finished building is spawned while myTimer is between 1.02 and 1, so the
+			// countdown ends about one second before zero. A frame that steps from above 1.02 to
+			// below 1 spawns nothing, and the next line still stops the build.
+			if(myTimer <= 1.02f && myTimer >= 1)
+			{
+			construction5.transform.position = constPos;
+			construction5.transform.rotation = constRot;
+			// Instantiate runs once for each frame that lands in the window; two short frames
+			// inside it would spawn two buildings.
+			buildNow = Instantiate(building,position1,rotation1) as GameObject;
+			isBuilt = true;
+			
+			nowBuilding = false;
+			notBuilding = true;
+			}
+			
+			// Stops the countdown at 1 second left, whether or not the spawn above ran. myTimer is
+			// never reset here, so a later build on this plot starts at or below 1 and shows no
+			// stages.
+			if(myTimer <= 1)
+			buildHere = false;
+		}
+		
+		//For Tiles
+		if(buildTer == true)
+		{
+		// Same entry as the building path, but sets buildThere so the tile path below runs
+		// instead. bTerrain and tBuilding must have been loaded before this frame.
+		canBuild = false;
+		buildTer = false;
+		construction1.transform.position = position1;
+		construction1.transform.rotation = rotation1;
+		buildThere = true;
+		
+		nowBuilding = true;
+		notBuilding = false;
+		
+		}
+		
+		// Mirrors the building countdown and shares myTimer with it; only one of buildHere and
+		// buildThere is expected to be set at a time.
+		if(buildThere == true)
+		{
+			// Guarding the decrement keeps myTimer from dropping below 0 after the end.
+			if(myTimer > 0)
+			myTimer -= Time.deltaTime;
+			
+			if(myTimer <= 48.02f && myTimer >= 48)
+			{
+			construction2.transform.position = position1;
+			construction2.transform.rotation = rotation1;
+			construction1.transform.position = constPos;
+			construction1.transform.rotation = constRot;
+			}
+			
+			if(myTimer <= 36.02f && myTimer >= 36)
+			{
+			construction3.transform.position = position1;
+			construction3.transform.rotation = rotation1;
+			construction2.transform.position = constPos;
+			construction2.transform.rotation = constRot;
+			}
+			
+			if(myTimer <= 24.02f && myTimer >= 24)
+			{
+			construction4.transform.position = position1;
+			construction4.transform.rotation = rotation1;
+			construction3.transform.position = constPos;
+			construction3.transform.rotation = constRot;
+			}
+			
+			if(myTimer <= 12.02f && myTimer >= 12)
+			{
+			construction5.transform.position = position1;
+			construction5.transform.rotation = rotation1;
+			construction4.transform.position = constPos;
+			construction4.transform.rotation = constRot;
+			}
+			
+			if(myTimer <= 1.02f && myTimer >= 1)
+			{
+			// The ground tile is placed with rotation2, which stays at identity, while the
+			// building on it uses the plot rotation.
+			terrainStill = Instantiate(bTerrain,position1,rotation2) as GameObject;
+			terrainBuild = Instantiate(tBuilding,position1,rotation1) as GameObject;
+			construction5.transform.position = constPos;
+			construction5.transform.rotation = constRot;
+			isBuilt = true;
+			
+			nowBuilding = false;
+			notBuilding = true;
+			}
+			
+			if(myTimer <= 1)
+			buildThere = false;
+		}
+	}
+	
+	void OnGUI()
+	{
+		// The menus are plain flags checked in order, so more than one panel can draw in the same
+		// frame if several flags are set.
+		if (buttonReady)
+		{
+		  // Make a background box
+		  int w = 150, h = 310;
+		  int screenWidth = Screen.width;
+		  int screenHeight = Screen.height;
+		  // Centres the panel; for example, a 1920 by 1080 screen with a 150 by 310 box gives x =
+		  // 885 and y = 385.
+		  int x = (screenWidth - w) / 2;
+		  int y = (screenHeight - h) / 2;
+		  GUI.BeginGroup(new Rect(x, y, w, h));
+		  GUI.Box(new Rect(0,0,w,h), "Build Something!");
+		 
+		  // Make the close button at the top right corner to prompt
+		  if (GUI.Button(new Rect(125, 10, 20, 20), "X"))
+		  {
+		  buttonReady = false;
+		  }
+		 
+		  if(GUI.Button(new Rect(10,30, 120, 30), "Build Exclusive"))
+		  {
+	      // Resources.Load returns null if the path is missing, and Instantiate would then fail
+	      // when the countdown ends.
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Exclusives/Rank 1 Bazaar") as GameObject;
+		  // Setting buildConst makes the next Update start the build; canBuild = false also shuts
+		  // these menus on that frame.
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,70, 120, 30), "Build Linked"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Jewelcutter") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,110, 120, 30), "Linked Housing"))
+		  {
+		  	// Submenus replace the main menu by swapping flags; their Back buttons set buttonReady
+		  	// again to return.
+		  	showHomes = true;
+		  	buttonReady = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,150, 120, 30), "Linked Harvesting"))
+		  {
+		  	showHarvest = true;
+		  	buttonReady = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,190, 120, 30), "Linked Processing"))
+		  {
+		  	showProcess = true;
+		  	buttonReady = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,230, 120, 30), "Linked Defense"))
+		  {
+		  	showDefense = true;
+		  	buttonReady = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,270, 120, 30), "Linked Happiness"))
+		  {
+		  	showHappy = true;
+		  	buttonReady = false;
+		  }
+		  
+		  GUI.EndGroup();
+		}
+		
+		//for showHomes = true
+		if (showHomes)
+		{
+		  // Make a background box
+		  int w = 150, h = 430;
+		  int screenWidth = Screen.width;
+		  int screenHeight = Screen.height;
+		  int x = (screenWidth - w) / 2;
+		  int y = (screenHeight - h) / 2;
+		  GUI.BeginGroup(new Rect(x, y, w, h));
+		  GUI.Box(new Rect(0,0,w,h), "Linked Housing");
+		 
+		  // Make the close button at the top right corner to prompt
+		  if (GUI.Button(new Rect(125, 10, 20, 20), "X"))
+		  {
+		  showHomes = false;
+		  }
+		 
+		  if(GUI.Button(new Rect(10,30, 120, 30), "Rank 1 Cottage"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Cottage") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,70, 120, 30), "Rank 5 Cottage"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Cottage") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,110, 120, 30), "Rank 1 House"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 House") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,150, 120, 30), "Rank 5 House"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 House") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		        
+		  if(GUI.Button(new Rect(10,190, 120, 30), "Rank 7 House"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 7 House") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  		  
+		  if(GUI.Button(new Rect(10,230, 120, 30), "R1 Apartment Bldg"))
+		  {
+	      // This path ends in a trailing period, and the asset name must match it exactly.
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Apartment Bldg.") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,270, 120, 30), "R5 Apartment Bldg"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Apartment Bldg.") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,310, 120, 30), "Rank 1 Tenement"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tenement") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		       
+		  if(GUI.Button(new Rect(10,350, 120, 30), "Rank 3 Tenement"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 3 Tenement") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,390, 120, 30), "Back"))
+		  {
+		  showHomes = false;
+		  buttonReady = true;
+		  }
+		  
+		  GUI.EndGroup();
+		 }
+		 
+		 //For showHarvest
+		if (showHarvest)
+		{
+		  // Make a background box
+		  int w = 150, h = 310;
+		  int screenWidth = Screen.width;
+		  int screenHeight = Screen.height;
+		  int x = (screenWidth - w) / 2;
+		  int y = (screenHeight - h) / 2;
+		  GUI.BeginGroup(new Rect(x, y, w, h));
+		  GUI.Box(new Rect(0,0,w,h), "Linked Rank 1");
+		 
+		  // Make the close button at the top right corner to prompt
+		  if (GUI.Button(new Rect(125, 10, 20, 20), "X"))
+		  {
+		  showHarvest = false;
+		  }
+		 
+		  if(GUI.Button(new Rect(10,30, 120, 30), "Rank 1 Farm"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Farm") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,70, 120, 30), "R1 Fishing Pier"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishing Pier") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,110, 120, 30), "R1 Hunting Camp"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Hunting Camp") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,150, 120, 30), "R5 Hunting Camp"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Hunting Camp") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,190, 120, 30), "Rank 1 Pasture"))
+		  {
+	      // Tile buildings load two prefabs, the building and its ground, and use buildTer in
+	      // place of buildConst.
+	      tBuilding = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Pasture") as GameObject;
+	      bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 PastureGrass") as GameObject;
+		  buildTer = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,230, 120, 30), "Rank 1 Quarry"))
+		  {
+	      tBuilding = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Quarry") as GameObject;
+	      bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 QuarryTerrain") as GameObject;
+		  buildTer = true;
+		  canBuild = false;
+		  }
+		  		  
+		  if(GUI.Button(new Rect(10,270, 120, 30), "Back"))
+		  {
+		  showHarvest = false;
+		  buttonReady = true;
+		  }
+		  
+		  GUI.EndGroup();
+		}
+		
+		//For showProcess
+		if (showProcess)
+		{
+		  // Make a background box
+		  int w = 150, h = 510;
+		  int screenWidth = Screen.width;
+		  int screenHeight = Screen.height;
+		  int x = (screenWidth - w) / 2;
+		  int y = (screenHeight - h) / 2;
+		  GUI.BeginGroup(new Rect(x, y, w, h));
+		  GUI.Box(new Rect(0,0,w,h), "Linked Rank 1");
+		 
+		  // Make the close button at the top right corner to prompt
+		  if (GUI.Button(new Rect(125, 10, 20, 20), "X"))
+		  {
+		  showProcess = false;
+		  }
+		 
+		  if(GUI.Button(new Rect(10,30, 120, 30), "Rank 1 Bakery"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bakery") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,70, 120, 30), "Rank 1 Bank"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bank") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,110, 120, 30), "Rank 1 Brickmaker"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Brickmaker") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,150, 120, 30), "Rank 1 Butcher Shop"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Butcher Shop") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		          
+		  if(GUI.Button(new Rect(10,190, 120, 30), "Rank 1 Grocer"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Grocer") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,230, 120, 30), "Rank 1 Jewelcutter"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Jewelcutter") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,270, 120, 30), "Rank 1 Kennel"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Kennel") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,310, 120, 30), "Rank 1 Stable"))
+		  {
+	      // The label says Stable but the path loads "Rank 1 Stables".
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Stables") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		     
+		  if(GUI.Button(new Rect(10,350, 120, 30), "Rank 1 Tackhouse"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tackhouse") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,390, 120, 30), "Rank 1 Fishery"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishery") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		       
+		  if(GUI.Button(new Rect(10,430, 120, 30), "Rank 1 Weaponsmith"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Weaponsmith") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,470, 120, 30), "Back"))
+		  {
+		  showProcess = false;
+		  buttonReady = true;
+		  }
+		   
+		  GUI.EndGroup();
+		}
+		
+		//For showDefense
+		if (showDefense)
+		{
+		  // Make a background box
+		  int w = 150, h = 310;
+		  int screenWidth = Screen.width;
+		  int screenHeight = Screen.height;
+		  int x = (screenWidth - w) / 2;
+		  int y = (screenHeight - h) / 2;
+		  GUI.BeginGroup(new Rect(x, y, w, h));
+		  GUI.Box(new Rect(0,0,w,h), "Linked Rank 1 Defensive");
+		 
+		  // Make the close button at the top right corner to prompt
+		  if (GUI.Button(new Rect(125, 10, 20, 20), "X"))
+		  {
+		  showDefense = false;
+		  }
+		 
+		  if(GUI.Button(new Rect(10,30, 120, 30), "Rank 1 Roadblock"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Roadblock") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,70, 120, 30), "Rank 10 Roadblock"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 10 Roadblock") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,110, 120, 30), "Rank 1 Floating Docks"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Floating Docks") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,150, 120, 30), "Rank 1 Lighthouse"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Lighthouse") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		          
+		  if(GUI.Button(new Rect(10,190, 120, 30), "Rank 1 Training Grounds"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Training Grounds") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,230, 120, 30), "Rank 1 Watchtower"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Watchtower") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		     
+		  if(GUI.Button(new Rect(10,270, 120, 30), "Back"))
+		  {
+		  showDefense = false;
+		  buttonReady = true;
+		  }
+		  
+		  GUI.EndGroup();
+		}
+		
+		//For showHappy
+		if(showHappy)
+		{
+		  // Make a background box
+		  int w = 150, h = 150;
+		  int screenWidth = Screen.width;
+		  int screenHeight = Screen.height;
+		  int x = (screenWidth - w) / 2;
+		  int y = (screenHeight - h) / 2;
+		  GUI.BeginGroup(new Rect(x, y, w, h));
+		  GUI.Box(new Rect(0,0,w,h), "Linked Rank 1 Happiness");
+		 
+		  // Make the close button at the top right corner to prompt
+		  if (GUI.Button(new Rect(125, 10, 20, 20), "X"))
+		  {
+		  showHappy = false;
+		  }
+		 
+		  if(GUI.Button(new Rect(10,30, 120, 30), "Rank 1 Chapel"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Chapel") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,70, 120, 30), "Rank 1 Trading Port"))
+		  {
+	      building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Trading Port") as GameObject;
+		  buildConst = true;
+		  canBuild = false;
+		  }
+		  
+		  if(GUI.Button(new Rect(10,110, 120, 30), "Back"))
+		  {
+		  showHappy = false;
+		  buttonReady = true;
+		  }
+		  
+		  GUI.EndGroup();
+		}
+		
+		//For displaying Construction
+		if(buildHere == true ||buildThere == true)
+		{
+		// The progress box sits on the right edge: its left side is 15 plus size.x from the screen
+		// width, and its top is 110 below pos.y.
+		GUI.BeginGroup(new Rect(Screen.width - size.x - 15, pos.y+110, size.x+30, size.y+15));		
+		GUI.Box(new Rect(0,0, size.x+30, size.y+15), "Constructing Building");
+		
+		//Empty
+		GUI.DrawTexture(new Rect(pos.x, pos.y+10, size.x, size.y), constBarEmpty);
+		//Filled
+		GUI.DrawTexture(new Rect(pos.x, pos.y+10, size.x * (myTimer / 60), size.y), constBarFull);
+		GUI.EndGroup();
+		}
+		
+	}
+	
+	/// <summary>
+	/// Unity does not call a method named Main on a MonoBehaviour by itself, and rotation2 already
+	/// starts as identity.
+	/// </summary>
+	void Main()
+	{
+	
+	rotation2.eulerAngles = new Vector3(0,0,0);
+	}
+} 

@@ -1,0 +1,738 @@
+using UnityEngine;
+
+[System.Serializable]
+public class BuildinMapPort : MonoBehaviour {
+
+	
+	public bool buttonReady;
+	public bool showHomes;
+	public bool showHarvest;
+	public bool showProcess; 
+	public bool showDefense;
+	public bool showHappy;
+	
+	public bool canBuild = true;
+	public bool buildHere;
+	public bool buildConst;
+	public bool buildTer;
+	public bool buildThere;
+	public bool isBuilt;
+	public bool nowBuilding;
+	public bool notBuilding = true;
+
+	public GameObject construction1;
+	public GameObject construction2;
+	public GameObject construction3;
+	public GameObject construction4;
+	public GameObject construction5;
+	public GameObject building;
+	public GameObject buildNow;
+	GameObject constDef1;
+	GameObject constDef2;
+	GameObject constDef3;
+	GameObject constDef4;
+	GameObject constDef5;
+	
+	public GameObject bTerrain;  
+	public GameObject tBuilding; 
+	public GameObject terrainStill;
+	public GameObject terrainBuild;
+	
+	/// <summary>
+	/// pos gives the bar's offset inside the progress box, and its y also shifts the box itself
+	/// down the screen. size is the bar's full width and height.
+	/// </summary>
+	public Vector2 	pos	 = new Vector2(20, 10);
+	public Vector2	size = new Vector2(150, 30); 
+
+	public Texture2D constBarEmpty;
+	public Texture2D constBarFull;
+	
+	public object dConst1;
+	public GameObject baseLot;
+	/// <summary>
+	/// This is the length of construction in seconds. The stage thresholds in Update assume it
+	/// starts at 60.
+	/// </summary>
+	public float myTimer = 60;
+	public Vector3 position1;
+	public Quaternion rotation1;
+	public Vector3 constPos;
+	public Quaternion constRot;
+	public Quaternion rotation2 = Quaternion.identity;
+
+	/// <summary>
+	/// Clicking the plot only raises the flag. Update clears it again on the next frame whenever
+	/// canBuild is false, so the menu stays shut during and after a build.
+	/// </summary>
+	public virtual void OnMouseDown() {
+	
+			buttonReady = true;
+		}
+		
+	/// <summary>
+	/// Runs the two construction paths. buildConst leads to a single finished building, and
+	/// buildTer leads to a terrain piece plus a building. Both share myTimer and the five
+	/// construction stage models.
+	/// </summary>
+	public virtual void Update() {
+		
+		// While building is allowed, menu flags are left as they are. Once canBuild is false,
+		// every menu flag is forced off on each frame.
+		if (canBuild == true)
+		{
+		
+		}
+		else
+		{
+			buttonReady = false;
+			showHomes = false;
+			showHarvest = false;
+			showProcess = false;
+			showDefense = false;
+			showHappy = false;
+		}
+		
+		// buildConst is a one-shot request set by a menu button in OnGUI. It is cleared here so
+		// the start-up steps run only once, on the next Update.
+		if (buildConst)
+		{
+			// Setting canBuild to false also makes the else branch above close every menu on the
+			// following frames.
+			canBuild = false;
+			buildConst = false;
+			construction1.transform.position = position1;
+			construction1.transform.rotation = rotation1;
+			buildHere = true;
+			nowBuilding = true;
+			notBuilding = false;
+		}
+		if(buildHere)
+		{
+			// The timer counts down from its starting value of 60. The guard stops it going below
+			// zero within a frame.
+			if (this.myTimer > 0)
+			{
+				this.myTimer -= Time.deltaTime;
+			}
+				// Building Stage 2
+				if(this.myTimer <= 48.02f && this.myTimer >= 48)
+				{
+					construction2.transform.position = position1;
+					construction2.transform.rotation = rotation1;
+					// constPos and constRot act as a holding spot: the previous stage model is
+					// moved there rather than destroyed, so the same five objects are reused.
+					construction1.transform.position = constPos;
+					construction1.transform.rotation = constRot;
+				}
+				// Building Stage 3
+				if(this.myTimer <= 36.02f && this.myTimer >= 36)
+				{
+					construction3.transform.position = position1;
+					construction3.transform.rotation = rotation1;
+					construction2.transform.position = constPos;
+					construction2.transform.rotation = constRot;
+				}
+				// Building Stage 4
+				if(this.myTimer <= 24.02f && this.myTimer >= 24)
+				{
+					construction4.transform.position = position1;
+					construction4.transform.rotation = rotation1;
+					construction3.transform.position = constPos;
+					construction3.transform.rotation = constRot;
+				}
+				// Building Stage 5
+				if(this.myTimer <= 12.02f && this.myTimer >= 12)
+				{
+					construction5.transform.position = position1;
+					construction5.transform.rotation = rotation1;
+					construction4.transform.position = constPos;
+					construction4.transform.rotation = constRot;
+				}
+				// Building is now finished
+				if(this.myTimer <= 1.02f && this.myTimer >= 1)
+				{
+					construction5.transform.position = constPos;
+					construction5.transform.rotation = constRot;
+					// The copy is made from whichever prefab was last loaded into building by a
+					// menu button, at the plot's stored position and rotation.
+					buildNow = (GameObject)Instantiate(building, position1, rotation1);
+					isBuilt = true;
+					nowBuilding = false;
+					notBuilding = true;
+				}
+				// Clearing buildHere at 1 or below stops this block. The timer is left at its
+				// final value.
+				if(this.myTimer <= 1) // The end of 60 Seconds
+				{
+					buildHere = false;
+				}
+			
+		}
+		
+		// This is the terrain variant of the start-up above. It is requested by the Pasture and
+		// Quarry buttons, which load tBuilding and bTerrain instead of building.
+		if (buildTer)
+		{
+			canBuild = false;
+			buildTer = false;
+			construction1.transform.position = position1;
+			construction1.transform.rotation = rotation1;
+			buildThere = true;
+			nowBuilding = true;
+			notBuilding = false;
+		}
+		if(buildThere)
+		{
+			if (this.myTimer > 0)
+			{
+				this.myTimer -= Time.deltaTime;
+			}
+				// Building Stage 2
+				if(this.myTimer <= 48.02f && this.myTimer >= 48)
+				{
+					construction2.transform.position = position1;
+					construction2.transform.rotation = rotation1;
+					construction1.transform.position = constPos;
+					construction1.transform.rotation = constRot;
+				}
+				// Building Stage 3
+				if(this.myTimer <= 36.02f && this.myTimer >= 36)
+				{
+					construction3.transform.position = position1;
+					construction3.transform.rotation = rotation1;
+					construction2.transform.position = constPos;
+					construction2.transform.rotation = constRot;
+				}
+				// Building Stage 4
+				if(this.myTimer <= 24.02f && this.myTimer >= 24)
+				{
+					construction4.transform.position = position1;
+					construction4.transform.rotation = rotation1;
+					construction3.transform.position = constPos;
+					construction3.transform.rotation = constRot;
+				}
+				// Building Stage 5
+				if(this.myTimer <= 12.02f && this.myTimer >= 12)
+				{
+					construction5.transform.position = position1;
+					construction5.transform.rotation = rotation1;
+					construction4.transform.position = constPos;
+					construction4.transform.rotation = constRot;
+				}
+				// Building is now finished
+				if(this.myTimer <= 1.02f && this.myTimer >= 1)
+				{
+					// The terrain uses rotation2, which is the identity unless changed, while the
+					// building on top uses the plot's rotation1. The terrain therefore keeps a
+					// fixed orientation.
+					terrainStill = (GameObject)Instantiate(bTerrain, position1, rotation2);
+					terrainBuild = (GameObject)Instantiate(tBuilding, position1, rotation1);
+					construction5.transform.position = constPos;
+					construction5.transform.rotation = constRot;
+					isBuilt = true;
+					nowBuilding = false;
+					notBuilding = true;
+				}
+				// Clearing buildThere at 1 or below ends this path in the same way buildHere ends
+				// above.
+				if(this.myTimer <= 1) // The end of 60 Seconds
+				{
+					buildThere = false;
+				}
+			
+		}
+	}
+
+	/// <summary>
+	/// Draws at most one menu at a time. Every category button clears buttonReady as it sets its
+	/// own flag, and every Back button sets buttonReady again. Each build button sets canBuild to
+	/// false, so Update closes all menus on the next frame.
+	/// </summary>
+	public virtual void OnGUI() 
+	{
+	
+		if (buttonReady == true)
+		{
+		int walletWidth = 150;
+		int walletHeight = 310;
+			
+		// calculate drawing position for box, centered on the viewport
+		int walletX = Screen.width;
+		int walletY = Screen.height;
+		// Centers the box on the screen. For example, a 1920 by 1080 screen with a 150 by 310 box
+		// gives (1920-150)/2 = 885 and (1080-310)/2 = 385.
+		int walletW = ( walletX - walletWidth  ) / 2;
+		int walletH = ( walletY - walletHeight ) / 2;
+			
+		GUI.BeginGroup(new Rect(walletW , walletH , walletWidth , walletHeight ));
+		GUI.Box(new Rect(0 , 0 , walletWidth , walletHeight ) , "Build Something!");
+			
+		// The X button only clears this menu's flag. It does not reopen the main menu, unlike
+		// Back.
+		if (GUI.Button(new Rect(125 , 10 , 20 , 20 ) , "X" ))
+		{
+			buttonReady = false;
+		}
+		
+		if (GUI.Button(new Rect(10, 30, 120 , 30),  "Build Exclusive" ))
+		{
+			// Resources.Load looks the path up under a Resources folder. The name has to match the
+			// prefab's path exactly, including spaces.
+			building = Resources.Load<GameObject>("Prefabs/Complete Plots/Exclusives/Rank 1 Cargo Terminal") as GameObject;
+			buildConst = true;
+			canBuild = false;			
+		}
+		if (GUI.Button(new Rect(10, 70, 120 , 30),  "Build Linked" ))
+		{
+			building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Trading Port") as GameObject;
+			buildConst = true;
+			canBuild = false;			
+		}		
+		
+		if (GUI.Button(new Rect(10, 110, 120 , 30),  "Linked Housing" ))
+		{
+			showHomes = true;
+			buttonReady = false;			
+		}
+		
+		if (GUI.Button(new Rect(10, 150, 120 , 30),  "Linked Harvesting" ))
+		{
+			showHarvest = true;
+			buttonReady = false;			
+		}
+		
+		if (GUI.Button(new Rect(10, 190, 120 , 30),  "Linked Processing" ))
+		{
+			showProcess = true;
+			buttonReady = false;			
+		}		
+
+		if (GUI.Button(new Rect(10, 230, 120 , 30),  "Linked Defense" ))
+		{
+			showDefense= true;
+			buttonReady = false;			
+		}
+		
+		if (GUI.Button(new Rect(10, 270, 120 , 30),  "Linked Happiness" ))
+		{
+			showHappy= true;
+			buttonReady = false;			
+		}
+		
+		GUI.EndGroup();
+		}
+		
+		if (showHomes == true)
+		{
+		int walletWidth2 = 150;
+		int walletHeight2 = 430;
+			
+		// calculate drawing position for box, centered on the viewport
+		int walletX2 = Screen.width;
+		int walletY2 = Screen.height;
+		// This menu is taller, at 430, to fit nine building buttons and Back at 40-pixel steps
+		// from y = 30.
+		int walletW2 = ( walletX2 - walletWidth2  ) / 2;
+		int walletH2 = ( walletY2 - walletHeight2 ) / 2;
+			
+		GUI.BeginGroup(new Rect(walletW2 , walletH2 , walletWidth2 , walletHeight2 ));
+		GUI.Box(new Rect(0 , 0 , walletWidth2 , walletHeight2 ) , "Linked Housing");
+			
+		if (GUI.Button(new Rect(125 , 10 , 20 , 20 ) , "X" ))
+		{
+			showHomes = false;
+		}			
+			
+		if (GUI.Button(new Rect(10, 30, 120 , 30),  "Rank 1 Cottage" ))
+		{
+			building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Cottage") as GameObject;
+			buildConst = true;
+			canBuild = false;
+		}
+		
+		if (GUI.Button(new Rect(10, 70, 120 , 30),  "Rank 5 Cottage" ))
+		{
+			building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Cottage") as GameObject;
+			buildConst = true;
+			canBuild = false;
+		}
+		
+		if (GUI.Button(new Rect(10, 110, 120 , 30),  "Rank 1 House" ))
+		{
+			building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 House") as GameObject;
+			buildConst = true;
+			canBuild = false;
+		}
+		
+		if (GUI.Button(new Rect(10, 150, 120 , 30),  "Rank 5 House" ))
+		{
+			building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 House") as GameObject;
+			buildConst = true;
+			canBuild = false;
+		}	
+		
+		if (GUI.Button(new Rect(10, 190, 120 , 30),  "Rank 7 House" ))
+		{
+			building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 7 House") as GameObject;
+				buildConst = true;
+				canBuild = false;
+		}
+		
+		if (GUI.Button(new Rect(10, 230, 120 , 30),  "R1 Apartment Bldg" ))
+		{
+			// The trailing period is part of the prefab name that is looked up.
+			building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Apartment Bldg.") as GameObject;
+				buildConst = true;
+				canBuild = false;
+		}
+		
+		if (GUI.Button(new Rect(10, 270, 120, 30),  "R5 Apartment Bldg" ))
+		{		
+			building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Apartment Bldg.") as GameObject;
+				buildConst = true;
+				canBuild = false;
+		}		
+		
+		
+		if (GUI.Button(new Rect(10, 310, 120, 30),  "Rank 1 Tenement" ))
+		{		
+			building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tenement") as GameObject;
+				buildConst = true;
+				canBuild = false;
+		}		
+		
+		if (GUI.Button(new Rect(10, 350, 120, 30),  "Rank 3 Tenement" ))
+		{		
+			building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 3 Tenement") as GameObject;
+				buildConst = true;
+				canBuild = false;
+		}		
+		
+				if (GUI.Button(new Rect(10, 390, 120 , 30),  "Back" ))
+		{
+			showHomes = false;
+			buttonReady = true;
+		}
+		
+		GUI.EndGroup();
+		}
+		
+				if (showHarvest == true)
+		{
+		int walletWidth3 = 150;
+		int walletHeight3 = 310;
+			
+		// calculate drawing position for box, centered on the viewport
+		int walletX3 = Screen.width;
+		int walletY3 = Screen.height;
+		int walletW3 = ( walletX3 - walletWidth3  ) / 2;
+		int walletH3 = ( walletY3 - walletHeight3 ) / 2;
+			
+		GUI.BeginGroup(new Rect(walletW3 , walletH3 , walletWidth3 , walletHeight3 ));
+		GUI.Box(new Rect(0 , 0 , walletWidth3 , walletHeight3 ) , "Linked Rank 1");
+			
+		if (GUI.Button(new Rect(125 , 10 , 20 , 20 ) , "X" ))
+		{
+			showHarvest = false;
+		}
+		
+		if (GUI.Button(new Rect(10, 30, 120 , 30),  "Rank 1 Farm" ))
+		{
+			building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Farm") as GameObject;
+				buildConst = true;
+				canBuild = false;
+		}	
+		
+			if (GUI.Button(new Rect(10, 70, 120 , 30),  "R1 Fishing Pier" ))
+		{
+			building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishing Pier") as GameObject;
+				buildConst = true;
+				canBuild = false;
+		}
+		
+						if (GUI.Button(new Rect(10, 110, 120 , 30),  "R1 Hunting Camp" ))
+		{
+			building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Hunting Camp") as GameObject;
+				buildConst = true;
+				canBuild = false;
+		}
+		
+						if (GUI.Button(new Rect(10, 150, 120 , 30),  "R5 Hunting Camp" ))
+		{
+			building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Hunting Camp") as GameObject;
+				buildConst = true;
+				canBuild = false;
+		}
+		
+									if (GUI.Button(new Rect(10, 190, 120 , 30),  "Rank 1 Pasture" ))
+		{
+			// These buttons fill tBuilding and bTerrain and set buildTer, so they follow the
+			// terrain path in Update rather than the single-building path.
+			tBuilding = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Pasture") as GameObject;
+			bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 PastureGrass") as GameObject;
+			buildTer = true;
+				canBuild = false;
+		}
+		
+		if (GUI.Button(new Rect(10, 230, 120 , 30),  "Rank 1 Quarry" ))
+		{
+			tBuilding = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Quarry") as GameObject;
+			bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 QuarryTerrain") as GameObject;
+			buildTer = true;
+				canBuild = false;
+		}
+		
+		
+		if (GUI.Button(new Rect(10, 270, 120 , 30),  "Back" ))
+		{
+			showHarvest = false;
+			buttonReady = true;
+		}
+		
+		GUI.EndGroup();
+		}
+		
+		if (showProcess == true)
+		{
+		int walletWidth4 = 150;
+		// This menu's height is 510, which fits eleven buttons plus Back, with Back's 30-pixel
+		// button at y = 470.
+		int walletHeight4 = 510;
+			
+		// calculate drawing position for box, centered on the viewport
+		int walletX4 = Screen.width;
+		int walletY4 = Screen.height;
+		int walletW4 = ( walletX4 - walletWidth4  ) / 2;
+		int walletH4 = ( walletY4 - walletHeight4 ) / 2;
+			
+		GUI.BeginGroup(new Rect(walletW4 , walletH4 , walletWidth4 , walletHeight4 ));
+		GUI.Box(new Rect(0 , 0 , walletWidth4 , walletHeight4 ) , "Linked Rank 1");
+			
+		if (GUI.Button(new Rect(125 , 10 , 20 , 20 ) , "X" ))
+		{
+			showProcess = false;
+		}		
+		
+		if (GUI.Button(new Rect(10, 30, 120 , 30),  "Rank 1 Bakery" ))
+		{
+			building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bakery") as GameObject;
+				buildConst = true;
+				canBuild = false;
+		}		
+		
+		if (GUI.Button(new Rect(10, 70, 120 , 30),  "Rank 1 Bank" ))
+		{
+			building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bank") as GameObject;
+				buildConst = true;
+				canBuild = false;
+		}
+		
+				if (GUI.Button(new Rect(10, 110, 120 , 30),  "Rank 1 Brickmaker" ))
+		{
+			building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Brickmaker") as GameObject;
+				buildConst = true;
+				canBuild = false;
+		}
+		
+				if (GUI.Button(new Rect(10, 150, 120 , 30),  "Rank 1 Butcher Shop" ))
+		{
+			building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Butcher Shop") as GameObject;
+				buildConst = true;
+				canBuild = false;
+		}
+		
+				if (GUI.Button(new Rect(10, 190, 120 , 30),  "Rank 1 Grocer" ))
+		{
+			building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Grocer") as GameObject;
+				buildConst = true;
+				canBuild = false;
+		}
+		
+				if (GUI.Button(new Rect(10, 230, 120 , 30),  "Rank 1 Jewelcutter" ))
+		{
+			building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Jewelcutter") as GameObject;
+				buildConst = true;
+				canBuild = false;
+		}
+		
+				if (GUI.Button(new Rect(10, 270, 120 , 30),  "Rank 1 Kennel" ))
+		{
+			building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Kennel") as GameObject;
+				buildConst = true;
+				canBuild = false;
+		}
+		
+				if (GUI.Button(new Rect(10, 310, 120 , 30),  "Rank 1 Stable" ))
+		{
+			building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Stables") as GameObject;
+				buildConst = true;
+				canBuild = false;
+		}
+		
+				if (GUI.Button(new Rect(10, 350, 120 , 30),  "Rank 1 Tackhouse" ))
+		{
+			building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tackhouse") as GameObject;
+				buildConst = true;
+				canBuild = false;
+		}
+		
+				if (GUI.Button(new Rect(10, 390, 120 , 30),  "Rank 1 Fishery" ))
+		{
+			building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishery") as GameObject;
+				buildConst = true;
+				canBuild = false;
+		}
+		
+				if (GUI.Button(new Rect(10, 430, 120 , 30),  "Rank 1 Weaponsmith" ))
+		{
+			building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Weaponsmith") as GameObject;
+				buildConst = true;
+				canBuild = false;
+		}
+		
+				if (GUI.Button(new Rect(10, 470, 120 , 30),  "Back" ))
+		{
+			showProcess = false;
+			buttonReady = true;
+		}
+
+		GUI.EndGroup();
+		}
+		
+		if (showDefense == true)
+		{
+			int walletWidth5 = 150;
+			int walletHeight5 = 310;
+				
+			// calculate drawing position for box, centered on the viewport
+			int walletX5 = Screen.width;
+			int walletY5 = Screen.height;
+			int walletW5 = ( walletX5 - walletWidth5  ) / 2;
+			int walletH5 = ( walletY5 - walletHeight5 ) / 2;
+				
+			GUI.BeginGroup(new Rect(walletW5 , walletH5 , walletWidth5 , walletHeight5 ));
+			GUI.Box(new Rect(0 , 0 , walletWidth5 , walletHeight5 ) , "Linked Rank 1 Defensive");
+				
+			if (GUI.Button(new Rect(125 , 10 , 20 , 20 ) , "X" ))
+			{
+				showDefense = false;
+			}	
+
+			if (GUI.Button(new Rect(10, 30, 120 , 30),  "Rank 1 Roadblock" ))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Roadblock") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+
+			if (GUI.Button(new Rect(10, 70, 120 , 30),  "Rank 10 Roadblock" ))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 10 Roadblock") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+
+			if (GUI.Button(new Rect(10, 110, 120 , 30),  "Rank 1 Floating Docks" ))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Floating Docks") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+
+			if (GUI.Button(new Rect(10, 150, 120 , 30),  "Rank 1 Lighthouse" ))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Lighthouse") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+
+			if (GUI.Button(new Rect(10, 190, 120 , 30),  "Rank 1 Training Grounds" ))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Training Grounds") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+
+			if (GUI.Button(new Rect(10, 230, 120 , 30),  "Rank 1 Watchtower" ))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Watchtower") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+				
+			if (GUI.Button(new Rect(10, 270, 120 , 30),  "Back" ))
+			{
+				showDefense = false;
+				buttonReady = true;
+			}
+
+			GUI.EndGroup();
+		}
+	
+			if (showHappy == true)
+		{
+			int walletWidth6 = 150;
+			int walletHeight6 = 150;
+				
+			// calculate drawing position for box, centered on the viewport
+			int walletX6 = Screen.width;
+			int walletY6 = Screen.height;
+			int walletW6 = ( walletX6 - walletWidth6  ) / 2;
+			int walletH6 = ( walletY6 - walletHeight6 ) / 2;
+				
+			GUI.BeginGroup(new Rect(walletW6 , walletH6 , walletWidth6 , walletHeight6 ));
+			GUI.Box(new Rect(0 , 0 , walletWidth6 , walletHeight6 ) , "Linked Rank 1 Happiness");
+				
+			if (GUI.Button(new Rect(125 , 10 , 20 , 20 ) , "X" ))
+			{
+				showHappy = false;
+			}	
+
+			if (GUI.Button(new Rect(10, 30, 120 , 30),  "Rank 1 Chapel" ))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Chapel") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}
+
+			if (GUI.Button(new Rect(10, 70, 120 , 30),  "Rank 1 Trading Port" ))
+			{
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Trading Port") as GameObject;
+				buildConst = true;
+				canBuild = false;
+			}				
+				
+			if (GUI.Button(new Rect(10, 110, 120 , 30),  "Back" ))
+			{
+				showHappy = false;
+				buttonReady = true;
+			}
+
+			GUI.EndGroup();
+		}
+		
+		// The progress box is shown for either construction path. It is anchored 15 pixels in from
+		// the right edge of the screen and 110 pixels below pos.y.
+		if (buildHere == true || buildThere == true)
+		{
+					GUI.BeginGroup(new Rect ( Screen.width - size.x - 15, pos.y + 110, size.x + 30, size.y + 15));
+			GUI.Box   (new Rect (0, 0           , size.x + 30 , size.y + 15), "Constructing Building" );
+			GUI.DrawTexture (new Rect ( pos.x, pos.y + 10, size.x , size.y) , constBarEmpty);
+			// The full bar shrinks as the timer falls. For example, with size.x = 150, 30 seconds
+			// left gives 150 * 30 / 60 = 75 pixels. It is drawn over the empty bar, which always
+			// keeps the whole width.
+			GUI.DrawTexture (new Rect ( pos.x, pos.y + 10, size.x * (this.myTimer/60) , size.y) , constBarFull);
+			GUI.EndGroup();
+		}
+	}
+	
+	/// <summary>
+	/// Main is not one of Unity's message methods, so this runs only if something calls it. The
+	/// zero Euler angles give the same identity rotation that rotation2 already starts with.
+	/// </summary>
+	public virtual void Main() 
+	{
+		rotation2.eulerAngles = new Vector3(0, 0, 0);		
+	}
+}

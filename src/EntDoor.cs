@@ -1,0 +1,95 @@
+using UnityEngine;
+
+/// <summary>
+/// Door dialog that sends the player out to the Ent area.
+/// </summary>
+public class EntDoor : MonoBehaviour
+{
+
+    public GameObject teleTo  ;
+	public Vector3 thisPos  ;
+	private Transform player  ;
+	public bool openButton = false  ;  // flag for button display
+	public string thisScene ;
+	public bool multiPlayer = false ;
+	public GameObject playAssets ;
+
+	
+	public  void  Start()  
+	{
+		// Only "FieldsStartScene_At" turns on multiplayer and looks up playAssets.
+		thisScene = Application.loadedLevelName ;
+		if ( thisScene == "FieldsStartScene_At" ) {
+			multiPlayer = true ;
+			playAssets =  GameObject.Find("Play Assets" )  ;
+		}
+	}
+	
+	public  void  OnMouseDown()  {
+		openButton = true ;
+	}
+	
+	public  void  Update()  
+	{
+		if ( multiPlayer == false ) {
+			// The player is looked up again each frame in single player only. It stays null in
+			// multiplayer.
+			player = GameObject.FindWithTag("Player").transform  ;
+		}
+	}
+	
+	public  void  OnGUI()  
+	{
+		if ( openButton)
+			{
+				int boxHeight = 80;
+				int boxWidth = 130;
+				int scWidth = Screen.width;
+				int scHeight = Screen.height;
+				// This centres the box. For example, (1024-130)/2 = 447.
+				int r1 = (scWidth - boxWidth) / 2;
+				int r2 = (scHeight - boxHeight) / 2;
+				
+				GUI.BeginGroup( new Rect (r1, r2, boxWidth, boxHeight)) ; 
+				GUI.Box( new Rect (0,0, boxWidth ,boxHeight ),"Use Door") ;
+				
+				if (GUI.Button(new Rect(110,20,20,20),"X")) {
+					openButton = false  ;
+				}
+				
+				if (GUI.Button(new Rect(10,40,100,30),"Go Outside"))
+				{ 
+							if ( multiPlayer == true ) {
+							// Multiplayer goes through the chat command, and the local transform
+							// is left as it is.
+							playAssets.SendMessage("HackTheChat", "/goto Ent" );
+							}
+					
+						else {
+							
+							player.position = thisPos ;
+							if ( player.transform.name.ToString() != "Wilderness Character" ) {
+								GameObject thisObject = player.gameObject;
+								// The object is turned off and on, and then placed at thisPos
+								// again after the reset.
+								thisObject.SetActive(false);
+								thisObject.SetActive(true);
+								thisObject.transform.position = new Vector3(thisPos.x, thisPos.y, thisPos.z);
+								
+							}
+						}
+					openButton = false ;
+				}
+				
+				GUI.EndGroup () ;
+				
+			}
+	}
+	
+	public  void  Main()  
+	{
+		// This is the single source of thisPos, taken from the "Outside Ent" marker.
+		teleTo =  GameObject.Find("Outside Ent" )  ;
+		thisPos = teleTo.transform.position;
+	}
+}

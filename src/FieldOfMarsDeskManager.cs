@@ -1,0 +1,66 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class FieldOfMarsDeskManager : MonoBehaviour
+{
+    public GameObject uniDesk;
+    public GameObject fieldMarsDesk;
+    public bool sitDesk;
+    public FieldMarsDeskCamSwitch deskScript;
+    public FieldOfMarsDeskManager()
+    {
+    }
+
+    public  void OnMouseDown()
+    {
+        sitDesk = true;
+    }
+
+    /// <summary>
+    /// Start hides the desk object before reading its camera reference, so the desk script must sit
+    /// on fieldMarsDesk and fieldMarsDeskCam1 must be assigned, or this throws.
+    /// </summary>
+    public  void Start()
+    {
+        fieldMarsDesk.SetActive(false);
+        deskScript = (FieldMarsDeskCamSwitch) fieldMarsDesk.GetComponent(typeof (FieldMarsDeskCamSwitch));
+        uniDesk = deskScript.fieldMarsDeskCam1;
+        uniDesk.SetActive(false);
+    }
+
+    public  void OnGUI()
+    {
+        // The panel is always drawn; a width of 0 while sitDesk is false clips it to nothing, so
+        // the buttons cannot be hit until the desk is clicked.
+        int num = 0;
+        if (sitDesk)
+        {
+            num = 150;
+        }
+        int num2 = 70;
+        int width = Screen.width;
+        int height = Screen.height;
+        int left = 8;
+        int top = 20;
+        GUI.BeginGroup(new Rect((float) left, (float) top, (float) num, (float) num2));
+        GUI.Box(new Rect(0f, 0f, (float) num, (float) num2), "Manage Field of Mars");
+        if (GUI.Button(new Rect(125f, 10f, 20f, 20f), "X"))
+        {
+            sitDesk = false;
+        }
+        if (GUI.Button(new Rect(10f, 30f, 100f, 30f), "Sit at Desk"))
+        {
+            // The desk object is activated before setting deskCam, so its script is live when the
+            // flag is set.
+            fieldMarsDesk.SetActive(true);
+            uniDesk.SetActive(true);
+            sitDesk = false;
+            deskScript.deskCam = true;
+        }
+        GUI.EndGroup();
+    }
+
+    public  void Main()
+    {
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class InnerCourtDeskManager : MonoBehaviour
+{
+    public GameObject uniDesk;
+    public GameObject innCourtDesk;
+    public bool sitDesk;
+    public InnerCourtDeskCamSwitch deskScript;
+    public InnerCourtDeskManager()
+    {
+    }
+
+    public  void OnMouseDown()
+    {
+        sitDesk = true;
+    }
+
+    /// <summary>
+    /// Start hides the desk object before reading its camera reference, so the desk script must sit
+    /// on innCourtDesk and innerCourtDeskCam1 must be assigned, or this throws.
+    /// </summary>
+    public  void Start()
+    {
+        innCourtDesk.SetActive(false);
+        deskScript = (InnerCourtDeskCamSwitch) innCourtDesk.GetComponent(typeof (InnerCourtDeskCamSwitch));
+        uniDesk = deskScript.innerCourtDeskCam1;
+        uniDesk.SetActive(false);
+    }
+
+    public  void OnGUI()
+    {
+        // The panel is always drawn; a width of 0 while sitDesk is false clips it to nothing, so
+        // the buttons cannot be hit until the desk is clicked.
+        int num = 0;
+        if (sitDesk)
+        {
+            num = 150;
+        }
+        int num2 = 70;
+        int width = Screen.width;
+        int height = Screen.height;
+        int left = 8;
+        int top = 20;
+        GUI.BeginGroup(new Rect((float) left, (float) top, (float) num, (float) num2));
+        GUI.Box(new Rect(0f, 0f, (float) num, (float) num2), "Manage District");
+        if (GUI.Button(new Rect(125f, 10f, 20f, 20f), "X"))
+        {
+            sitDesk = false;
+        }
+        if (GUI.Button(new Rect(10f, 30f, 100f, 30f), "Sit at Desk"))
+        {
+            // The desk object is activated before setting deskCam, so its script is live when the
+            // flag is set.
+            innCourtDesk.SetActive(true);
+            uniDesk.SetActive(true);
+            sitDesk = false;
+            deskScript.deskCam = true;
+        }
+        GUI.EndGroup();
+    }
+
+    public  void Main()
+    {
+    }
+}

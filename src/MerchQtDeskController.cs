@@ -1,0 +1,74 @@
+using UnityEngine;
+
+/// <summary>
+/// Opens a centred "Sit at Desk" dialog when this building is clicked, and hands the MerchQt desk
+/// camera the player camera's pose and a district web address.
+/// </summary>
+[System.Serializable]
+public class MerchQtDeskController : MonoBehaviour {
+	public GameObject uniDesk;
+	public GameObject merchQtDesk;
+	public bool sitDesk = false;
+	public MerchQtDeskCamSwitch deskScript;
+	public GameObject playerCam;
+	public GameObject parentBuilding;
+	public int dID = 0;
+	public string districtURL = (string)null;
+	
+	public virtual void  OnMouseDown (){
+		this.sitDesk = true;
+		// Reads the district number from the HoldJsIDs component on the root object of this
+		// hierarchy. For example, a dID of 7 gives ".../set_did/7".
+		this.dID = System.Convert.ToInt32(((HoldJsIDs)(this.parentBuilding.GetComponent(typeof(HoldJsIDs)))).dID);
+		this.districtURL = (string)"http://game.example/set_did/" + this.dID;
+	}
+	
+	public virtual void  Start (){
+		this.parentBuilding = (GameObject)((Transform)((Transform)this.transform.parent).root).gameObject;
+		// GameObject.Find only returns active objects, so the desk must be looked up before the
+		// next line deactivates it.
+		this.merchQtDesk = (GameObject)GameObject.Find("MerchQt Desk");
+		this.merchQtDesk.SetActive(false);
+		this.deskScript = (MerchQtDeskCamSwitch)this.merchQtDesk.GetComponent(typeof(MerchQtDeskCamSwitch));
+		this.uniDesk = (GameObject)this.deskScript.merchQtDeskCam1;
+		this.uniDesk.SetActive(false);
+		this.playerCam = (GameObject)GameObject.Find("Player Camera");
+	}
+	
+	public virtual void  OnGUI (){
+		int winW = 0;
+		// While sitDesk is false the group is zero pixels wide and clips everything in it, which
+		// hides the dialog.
+		if (this.sitDesk) {
+			winW = 150;
+		}
+		int winH = 70;
+		int fullW = Screen.width;
+		int fullH = Screen.height;
+		// Centres the dialog. On a 1920x1080 screen it sits at (1920-150)/2 = 885 and (1080-70)/2
+		// = 505.
+		int winL = (fullW - winW) / 2;
+		int winT = (fullH - winH) / 2;
+		GUI.BeginGroup(new Rect((float)winL, (float)winT, (float)winW, (float)winH));
+		GUI.Box(new Rect(0, 0, winW, winH), "Manage District");
+		if (GUI.Button(new Rect(125, 10, 20, 20), "X")) {
+			this.sitDesk = false;
+		}
+		if (GUI.Button(new Rect(10, 30, 100, 30), "Sit at Desk")) {
+			this.merchQtDesk.SetActive(true);
+			this.uniDesk.SetActive(true);
+			this.sitDesk = false;
+			this.deskScript.deskCam = true;
+			this.deskScript.clicked = true;
+			// Passes the player camera's position and rotation at the moment of the click.
+			this.deskScript.playerPos = (Vector3)((Transform)this.playerCam.transform).position;
+			this.deskScript.playerRot = (Quaternion)((Transform)this.playerCam.transform).rotation;
+			this.deskScript.districtURL = this.districtURL;
+		}
+		GUI.EndGroup();
+	}
+	
+	public virtual void  Main (){
+	}
+	
+}

@@ -1,0 +1,71 @@
+using UnityEngine;
+using Boo.Lang;
+
+[System.Serializable]
+public class PortDeskSeat : MonoBehaviour {
+	
+	public GameObject uniDesk;
+	public GameObject portDesk;
+	
+	public bool sitDesk = false;
+
+	public PortDeskCamSwitch deskScript;
+	
+	/// <summary>
+	/// Clicking this object's collider only opens the panel; the desk stays off until "Sit at Desk"
+	/// is pressed.
+	/// </summary>
+	void OnMouseDown ()
+	{
+		sitDesk = true;
+	}
+
+	void Start () {
+
+		portDesk.SetActive(false);
+
+		deskScript = portDesk.GetComponent(typeof(PortDeskCamSwitch)) as PortDeskCamSwitch;
+		uniDesk = deskScript.portDeskCam1;
+		uniDesk.SetActive(false);
+	
+	}
+	
+	void OnGUI () {
+
+		int myWidth = 0;
+
+		if(sitDesk == true)
+			myWidth = 150;
+
+		int myHeight = 70;
+		
+		int screenW = Screen.width;
+		int screenH = Screen.height;
+
+		int leftX = 8;
+		int topY = 20;
+
+		// A zero width while sitDesk is false clips the whole panel, buttons included, so it
+		// cannot be clicked.
+		GUI.BeginGroup(new Rect(leftX,topY, myWidth, myHeight));
+
+		GUI.Box(new Rect(0,0, myWidth, myHeight), "Manage Port");
+
+		if (GUI.Button (new Rect (125,10,20,20), "X")) {
+			sitDesk = false;
+		}
+		
+		if (GUI.Button (new Rect (10,30,100,30), "Sit at Desk")) {
+			// Desk and camera come on together and the panel closes in the same click.
+			portDesk.SetActive(true);
+			uniDesk.SetActive(true);
+
+			sitDesk = false;
+
+			deskScript.deskCam = true;
+		}
+		
+		GUI.EndGroup();
+
+	}
+}

@@ -1,0 +1,32 @@
+using UnityEngine;
+using System;
+
+[System.Serializable]
+public class SendSelf1 : MonoBehaviour {
+
+	public object thisObject;
+    public TestSwitch testSwitch;
+    public GameObject testSwitchObject;
+
+    // Use this for initialization
+    public virtual void Start ()
+    {
+        thisObject = gameObject;
+
+        // Requires a scene object named "Oculus Play Assets" holding a TestSwitch; Update rewrites
+        // its currentPrefab1 every frame.
+        testSwitchObject = GameObject.Find("Oculus Play Assets");
+        testSwitch = (TestSwitch)testSwitchObject.GetComponent(typeof(TestSwitch));
+
+    }
+	
+	// Update is called once per frame
+	public virtual void Update ()
+    {
+        testSwitch.currentPrefab1 = (GameObject) thisObject;
+	}
+
+	public virtual void Main ()
+	{
+	}
+}

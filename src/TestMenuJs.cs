@@ -1,0 +1,80 @@
+using Coherent.UI;
+using Coherent.UI.Binding;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+
+[Serializable] 
+public class TestMenuJs : MonoBehaviour
+{
+    public GameObject building1;
+    public GameObject label;
+    public string labelText;
+    public string buildingName;
+    public bool canBuild;
+
+
+    void Start()
+    {
+        canBuild = false;
+        building1.SetActive(false);
+        label = GameObject.Find("buildingText");
+        labelText = label.GetComponent<TextMesh>().text;
+        buildingName = "1 to Build";
+        // Starts a coroutine by name; no method with that name exists in this class, so this
+        // starts nothing.
+        StartCoroutine("offLabel");
+    }
+
+    
+    public void OnMouseEnter()
+    {
+        label.SetActive(true);
+        // The label is deactivated on exit, and Find skips inactive objects, so after the first
+        // exit this sets label to null.
+        label = GameObject.Find("buildingText");
+        canBuild = true;
+    }
+
+    public void OnMouseOver()
+    {
+        label.SetActive(true);
+        label = GameObject.Find("buildingText");
+        canBuild = true;
+}
+    void OnMouseExit()
+    {
+        label.SetActive(false);
+        label = GameObject.Find("buildingText");
+        canBuild = false;
+}
+
+    void Update()
+    {
+        if(canBuild == true)
+        {
+            
+           if(Input.GetKeyDown(KeyCode.Keypad1))
+            {
+                    building1.SetActive(true);
+                    // The building shows only while hovered; canBuild is cleared afterwards and
+                    // set again on the next hover frame.
+                    label.GetComponent<TextMesh>().text = buildingName;
+                    canBuild = false;
+            }
+        }
+
+    }
+
+    IEnumerator WaitaBit()
+    {
+        yield return new WaitForSeconds(2);
+        label.SetActive(false);
+    }
+
+    public void Main()
+    {
+        
+    }
+}

@@ -1,0 +1,34 @@
+using UnityEngine;
+using System.Collections.Generic;
+ 
+[System.Serializable]
+public class minitest : MonoBehaviour
+{
+	public virtual void Start() {
+		string mydata = "game.example/districtBuildingsJson/2";
+        WWW conversation = new WWW(mydata);
+        string jsonString = conversation.ToString();
+        string decodeData = WWW.EscapeURL(jsonString);
+
+        Debug.Log("jsonString"+jsonString);
+		
+        // The as cast yields null for anything that is not a JSON object, and that null is what
+        // gets logged and serialized.
+        var dict = MiniJSON2.Json.Deserialize(jsonString) as Dictionary<string, object>;
+         
+		Debug.Log("deserialized: " + dict);
+		
+        string myJson = MiniJSON2.Json.Serialize(dict);
+		Debug.Log("serialized: " + myJson);
+	}
+
+	public virtual void Main() {
+	}
+}
+ 
+[System.Serializable]
+public class TextToSettID : MonoBehaviour
+{
+	public virtual void Main() {
+	}
+}

@@ -1,0 +1,102 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class ToGuntowerBottom : MonoBehaviour
+{
+    public GameObject teleTo;
+    public GameObject parent;
+    public Vector3 thisPos;
+    public bool triggered;
+    private Transform player;
+    private Transform Ocplayer;
+    public bool openButton;
+    public ToGuntowerBottom()
+    {
+    }
+
+    public  void Start()
+    {
+        // GunTowerB must be a direct child of the hierarchy root, since Find on the root searches
+        // only its children by that name; a missing child throws here.
+        parent = this.transform.parent.root.gameObject;
+        teleTo = parent.transform.Find("GunTowerB").gameObject;
+        thisPos = teleTo.transform.position;
+        // The renderer is shown only while something is inside the trigger, serving as a visible
+        // cue for the release-to-move path.
+        GetComponent<Renderer>().enabled = false;
+        // Both a Player-tagged and an OculusPlayer-tagged object must exist at start and every
+        // frame, or these lookups throw.
+        Ocplayer = GameObject.FindWithTag("OculusPlayer").transform;
+    }
+
+    public  void OnMouseDown()
+    {
+        openButton = true;
+    }
+
+    public  void Update()
+    {
+        player = GameObject.FindWithTag("Player").transform;
+        // Any collider entering sets triggered, not only a player, and a second collider leaving
+        // clears it while the first is still inside.
+        if (triggered && Input.GetMouseButtonUp(0))
+        {
+            Ocplayer.position = thisPos;
+        }
+    }
+
+    public  void OnTriggerEnter(Collider other)
+    {
+        triggered = true;
+        GetComponent<Renderer>().enabled = true;
+    }
+
+    public  void OnTriggerExit(Collider other)
+    {
+        triggered = false;
+        GetComponent<Renderer>().enabled = false;
+    }
+
+    public  void OnGUI()
+    {
+        if (openButton)
+        {
+            int num = 130;
+            int num2 = 80;
+            int width = Screen.width;
+            int height = Screen.height;
+            // Centres the panel; for example a 1280 by 720 screen gives left 575 and top 320.
+            int left = (width - num) / 2;
+            int top = (height - num2) / 2;
+            GUI.BeginGroup(new Rect((float) left, (float) top, (float) num, (float) num2));
+            GUI.Box(new Rect(0f, 0f, (float) num, (float) num2), "Use Door");
+            if (GUI.Button(new Rect((float) (num - 20), 20f, 20f, 20f), "X"))
+            {
+                openButton = false;
+            }
+            if (GUI.Button(new Rect(10f, 40f, 100f, 30f), "Go Back Down"))
+            {
+                player.position = thisPos;
+                if (player.transform.name != "Wilderness Character")
+                {
+                    // Toggling the object off and on, then setting the position again, reapplies
+                    // the move after re-enabling; the Wilderness Character keeps only the plain
+                    // assignment.
+                    GameObject gameObject = player.gameObject;
+                    gameObject.SetActive(false);
+                    gameObject.SetActive(true);
+                    gameObject.transform.position = new Vector3(thisPos.x, thisPos.y, thisPos.z);
+                }
+                openButton = false;
+            }
+            GUI.EndGroup();
+        }
+    }
+
+    public  void Main()
+    {
+        parent = this.transform.parent.root.gameObject;
+        teleTo = parent.transform.Find("GunTowerB").gameObject;
+        thisPos = teleTo.transform.position;
+    }
+}
