@@ -88,7 +88,7 @@ public class BuildMenu11 : MonoBehaviour {
 				// frame.
 				buildConst = false;
 				construction = Resources.Load("Prefabs/Construction Frame") as GameObject;
-				constDef = Instantiate(construction, position1, rotation1);
+				constDef = Instantiate(construction, position1, rotation1) as GameObject;
 				// buildHere starts the countdown in the block below.
 				buildHere = true;
 				
@@ -106,7 +106,7 @@ public class BuildMenu11 : MonoBehaviour {
 				// The frame is destroyed in the same step that the chosen prefab is instantiated,
 				// so the two never overlap.
 				Destroy(constDef);
-				buildNow = Instantiate(building, position1, rotation1);
+				buildNow = Instantiate(building, position1, rotation1) as GameObject;
 			}
 			if(myTimer < 0)
 				{buildHere = false;}

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using CoherentUI; // for CoherentUIView
 using System;
 
 [System.Serializable]
