@@ -114,13 +114,20 @@ namespace UnityEngine
 
             StepCoroutines();
 
-            GUI.BeginPass();
-            foreach (var mb in Behaviours()) if (Runs(mb) && mb.started) Call(mb, "OnGUI", null);
+            // A click gets its own GUI pass, as the engine's mouse event does; the repaint pass follows.
+            if (GUI.click != null) GuiPass();
             GUI.click = null;
+            GuiPass();
 
             EndFrame();
             Input.EndFrame();
             Time.time += frameLength;
+        }
+
+        static void GuiPass()
+        {
+            GUI.BeginPass();
+            foreach (var mb in Behaviours()) if (Runs(mb) && mb.started) Call(mb, "OnGUI", null);
         }
 
         static void EndFrame()
