@@ -99,10 +99,10 @@ public class AcropolisDoor : MonoBehaviour {
 		}
 	}
 	
-	void Main () {
+	void Awake () {
 		
 		teleTo = GameObject.Find("Inside Acropolis");
-		// thisPos is read once here. Unity does not call Main by itself.
+		// thisPos is read once here, when the object loads.
 		thisPos = teleTo.transform.position;
 	}
 }

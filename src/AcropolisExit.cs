@@ -115,7 +115,7 @@ using UnityEngine;
 			
 	    }
 		
-	    public void Main(){
+	    public void Awake(){
 
             // Throws if "Outside Acropolis" is absent; thisPos keeps a copy taken at call time.
             teleTo = GameObject.Find ("Outside Acropolis");

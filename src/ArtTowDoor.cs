@@ -96,10 +96,10 @@ void OnGUI () {
 	}
 }
 
-void Main () {
+void Awake () {
 
 teleTo = GameObject.Find("Inside ArtTow");
-// thisPos is read once here. Unity does not call Main by itself.
+// thisPos is read once here, when the object loads.
 thisPos = teleTo.transform.position;
 }
 		}

@@ -113,7 +113,7 @@ using UnityEngine;
 			
 	    }
 		
-	    public void Main(){
+	    public void Awake(){
 
             // Requires "Outside ArtTow" in the scene, or Find returns null and this throws.
             teleTo = GameObject.Find ("Outside ArtTow");

@@ -94,10 +94,10 @@ void OnGUI () {
 		GUI.EndGroup ();
 	}
 }
-void Main () {
+void Awake () {
 	
 teleTo = GameObject.Find("Inside AveHill");
-// thisPos is read once here. Unity does not call Main by itself.
+// thisPos is read once here, when the object loads.
 thisPos = teleTo.transform.position;
 }
 		}

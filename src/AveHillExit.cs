@@ -115,7 +115,7 @@ using UnityEngine;
 			
 	    }
 		
-	    public void Main(){
+	    public void Awake(){
 
             // Throws if "Outside AveHill" is missing; the copied position does not track later
             // moves.

@@ -114,7 +114,7 @@ using UnityEngine;
 			
 	    }
 		
-	    public void Main(){
+	    public void Awake(){
 
             // Throws if "Outside Banking" is absent; thisPos is copied by value.
             teleTo = GameObject.Find ("Outside Banking");

@@ -115,7 +115,7 @@ using UnityEngine;
 			
 	    }
 		
-	    public void Main(){
+	    public void Awake(){
 
             // Requires "Outside Blvd" to exist, or this throws.
             teleTo = GameObject.Find ("Outside Blvd");

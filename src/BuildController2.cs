@@ -583,7 +583,7 @@ public class BuildController2 : MonoBehaviour {
 	/// Sets rotation1 to a 90° turn about Y and rotation2 to no rotation. This is a plain method,
 	/// so it only takes effect if something calls it.
 	/// </summary>
-	public void Main(){
+	public void Awake(){
 		this.rotation1.eulerAngles = new UnityEngine.Vector3 (0,90,0);
 		this.rotation2.eulerAngles = new UnityEngine.Vector3 (0,0,0);
 	}

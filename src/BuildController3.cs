@@ -613,7 +613,7 @@ public class BuildController3 : MonoBehaviour
     /// Sets the building to face 270 degrees about Y and the ground piece to no rotation. These
     /// rotations are used only at spawn time.
     /// </summary>
-    public virtual void Main()
+    public virtual void Awake()
     {
         rotation1.eulerAngles = new Vector3(0.0f, 270f, 0.0f);
         rotation2.eulerAngles = new Vector3(0.0f, 0.0f, 0.0f);

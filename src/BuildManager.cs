@@ -714,7 +714,7 @@ public class BuildManager : MonoBehaviour {
 	}
 	
 	
-	void Main()
+	void Awake()
 	{
 		// This sets a 270-degree turn around the vertical axis for the construction assets and
 		// buildings, and leaves no rotation for terrain pieces.

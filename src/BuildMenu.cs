@@ -714,7 +714,7 @@ public void OnGUI()
 /// <summary>
 /// Sets rotation2 to identity again, which matches its constructor default.
 /// </summary>
-public void Main()
+public void Awake()
 {
 	rotation2.eulerAngles = new Vector3(0,0,0);
 }

@@ -335,7 +335,7 @@ public class BuildMenu10 : UnityEngine.MonoBehaviour {
 			UnityEngine.GUI.EndGroup();
 		}
 	}
-	public virtual void  Main (){
+	public virtual void  Awake (){
 		// Setting eulerAngles assigns a rotation of 225 degrees about the Y axis to rotation1.
 		// Both the construction frame and the finished building are spawned with rotation1.
 		// rotation2 is reset to identity here.

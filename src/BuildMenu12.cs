@@ -368,10 +368,9 @@ public GameObject baseLot;
 		}
     
 	/// <summary>
-	/// Unity does not call a method named Main on a MonoBehaviour by itself, so these rotations
-	/// stay identity unless something calls it.
+	/// Awake runs when the object loads, before Start, and sets these rotations.
 	/// </summary>
-	void Main () {
+	void Awake () {
         rotation1.eulerAngles = new Vector3( 0, 315, 0 );
         rotation2.eulerAngles = new Vector3( 0, 0, 0 );
     }

@@ -464,7 +464,7 @@ public class BuildMenu2 : MonoBehaviour
     /// Zero Euler angles make rotation2 equal to Quaternion.identity, the same as its initial
     /// value.
     /// </summary>
-    public virtual void Main()
+    public virtual void Awake()
     {
         rotation2.eulerAngles = new Vector3(0, 0, 0);
     }

@@ -202,7 +202,7 @@ public class BuildMenu3 : MonoBehaviour
 		}
 		if (!(myTimer > 1.02f) && !(myTimer < 1))
 		{
-			// The ground uses rotation2 while the structure uses rotation1. Main sets these to 0
+			// The ground uses rotation2 while the structure uses rotation1. Awake sets these to 0
 			// and 90 degrees about Y respectively.
 			terrainStill = Instantiate(bTerrain, position1, rotation2) as GameObject;
 			terrainBuild = Instantiate(tBuilding, position1, rotation1) as GameObject;
@@ -632,7 +632,7 @@ public class BuildMenu3 : MonoBehaviour
 	/// This sets the two rotations used when placing objects. rotation1 turns 90 degrees about Y
 	/// and is used for the stages and buildings; rotation2 has no turn and is used for terrain.
 	/// </summary>
-	public virtual void Main()
+	public virtual void Awake()
 	{
 		rotation1.eulerAngles = new Vector3(0f, 90, 0f);
 		rotation2.eulerAngles = new Vector3(0f, 0f, 0f);

@@ -741,7 +741,7 @@ public class BuildMenu4 : MonoBehaviour
 	/// Yaws rotation1 by 270 degrees for the scaffolds and building. rotation2 stays at no rotation
 	/// for terrain.
 	/// </summary>
-	public virtual void Main ()
+	public virtual void Awake ()
 	{
 		rotation1.eulerAngles = new Vector3 (0, 270, 0);
 		rotation2.eulerAngles = new Vector3 (0, 0, 0);

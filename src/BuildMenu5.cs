@@ -541,7 +541,7 @@ public class BuildMenu5 : MonoBehaviour {
 	/// This sets rotation1 to a 90-degree yaw and rotation2 to no rotation. The two prefabs on the
 	/// terrain path are placed with these values.
 	/// </summary>
-	public virtual void  Main (){
+	public virtual void  Awake (){
 
 			// Quaternion is a struct, so setting eulerAngles on the field changes the stored value
 			// itself.

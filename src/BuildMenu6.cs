@@ -650,10 +650,10 @@ public class BuildMenu6 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Main is not one of Unity's message names. Setting eulerAngles on the stored quaternion turns
+	/// Awake runs when the object loads. Setting eulerAngles on the stored quaternion turns
 	/// rotation1 90 degrees about Y, and rotation2 stays at identity.
 	/// </summary>
-	public virtual void Main ()
+	public virtual void Awake ()
 	{
 		rotation1.eulerAngles = new Vector3 (0, 90, 0);
 		rotation2.eulerAngles = new Vector3 (0, 0, 0);

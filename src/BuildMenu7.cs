@@ -674,7 +674,7 @@ public class BuildMenu7 : MonoBehaviour {
 	}
 	
 	// Use this for initialization
-	void Main () {
+	void Awake () {
 		// rotation1 is the yaw of 270 degrees used for the scaffolding and the finished building.
 		// rotation2 stays at no rotation for ground pieces.
 		rotation1.eulerAngles = new Vector3(0, 270, 0);

@@ -554,7 +554,7 @@ public class BuildMenu8 : MonoBehaviour
     /// Sets the two rotations from Euler angles: rotation1 faces 90 degrees about the vertical axis
     /// and rotation2 is no rotation. These are the angles used for the model and terrain placement.
     /// </summary>
-    void Main ()
+    void Awake ()
     {
         rotation1.eulerAngles = new Vector3 (0, 90, 0);
         rotation2.eulerAngles = new Vector3 (0, 0, 0);

@@ -552,7 +552,7 @@ public class BuildMenu9 : MonoBehaviour
     }
 
 
- void Main(){
+ void Awake(){
 
 	// Setting eulerAngles on a field writes through to the stored quaternion, so rotation1 becomes
 	// a 270-degree turn about Y. rotation2 stays at no rotation.

@@ -642,7 +642,7 @@ public class BuildMenuController : MonoBehaviour
 		}
 	}
 	
-	public virtual void Main()
+	public virtual void Awake()
 	{
 		// rotation2 starts as identity, and setting its Euler angles to zero keeps it at identity.
 		// This is the orientation given to spawned terrain.

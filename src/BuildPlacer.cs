@@ -548,7 +548,7 @@ public class BuildPlacer : MonoBehaviour {
 	/// <summary>
 	/// Sets rotation1 to a 270-degree turn about the vertical axis and rotation2 to no rotation.
 	/// </summary>
-	public void Main() { 
+	public void Awake() { 
 		rotation1.eulerAngles = new Vector3(0.0f, 270, 0.0f);
 		rotation2.eulerAngles = new Vector3(0.0f, 0.0f, 0.0f);
 	}		

@@ -390,7 +390,7 @@ public class BuildPlacer2 : MonoBehaviour {
 			
 		}
 	}
-	void Main () {
+	void Awake () {
 		// Sets rotation1 to a 45 degree turn around the vertical axis. The construction frame and
 		// the building both spawn with rotation1.
 		rotation1.eulerAngles = new Vector3(0, 45, 0);

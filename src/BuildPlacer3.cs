@@ -579,7 +579,7 @@ public class BuildPlacer3 : MonoBehaviour {
 	/// Turns rotation1 to 90 degrees about the vertical axis and keeps rotation2 at no rotation.
 	/// Every scaffold stage and placed building uses rotation1.
 	/// </summary>
-	public void Main () {
+	public void Awake () {
 		rotation1.eulerAngles = new Vector3(0,90,0);
 		rotation2.eulerAngles = new Vector3 (0,0,0);
 	}

@@ -562,7 +562,7 @@ public class BuildinForestOut : MonoBehaviour {
 		}
 	}
 	
-	void Main () {
+	void Awake () {
 		rotation2.eulerAngles = new Vector3(0, 0, 0);
 	}
 }

@@ -782,10 +782,9 @@ public class BuildinForestOut270 : MonoBehaviour {
 		}				
     }
 	/// <summary>
-	/// Main is not one of Unity's own messages. rotation1 and rotation2 stay identity until
-	/// something calls it, so buildings would then spawn unrotated.
+	/// Awake sets rotation1 and rotation2 when the object loads, before any building spawns.
 	/// </summary>
-	public void Main(){
+	public void Awake(){
 	
 	// rotation1 holds the plot's 270-degree turn about Y, applied to stage models and finished
 	// buildings.

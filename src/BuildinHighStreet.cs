@@ -610,10 +610,10 @@ public class BuildinHighStreet : MonoBehaviour {
 	}//END GUI LOOP
 
 	/// <summary>
-	/// Main is not a Unity message, so this runs only if something calls it. rotation2 is already
+	/// Awake runs when the object loads. rotation2 is already
 	/// identity from its initializer.
 	/// </summary>
-	public void Main () {
+	public void Awake () {
 		rotation2.eulerAngles = new Vector3(0,0,0);
 	}
 

@@ -607,10 +607,10 @@ public class BuildinMapCanal : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Main is not a Unity message, so it is called only if other code calls it; rotation2 already
+	/// Awake runs when the object loads; rotation2 already
 	/// starts as Quaternion.identity, which is the same as zero Euler angles.
 	/// </summary>
-	public void Main () {
+	public void Awake () {
 
 		rotation2.eulerAngles = new Vector3(0, 0, 0);
 	}

@@ -859,7 +859,7 @@ public class BuildinMapFieldMars : MonoBehaviour {
     /// Sets rotation2 to zero Euler angles, the same as its identity initial value; the terrain
     /// spawn relies on this orientation.
     /// </summary>
-    public virtual void  Main ()
+    public virtual void  Awake ()
     {
     	rotation2.eulerAngles = new Vector3(0, 0, 0);// sets the angle to zero.
     }

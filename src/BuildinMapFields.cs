@@ -610,10 +610,10 @@ public class BuildinMapFields : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Main is not a Unity message on a MonoBehaviour, so Unity does not call this on its own. The
+	/// Awake runs when the object loads. The
 	/// field initializer already sets rotation2 to identity.
 	/// </summary>
-	public void Main(){
+	public void Awake(){
 		rotation2.eulerAngles = new Vector3(0,0,0);
 	}
 

@@ -542,10 +542,10 @@ if(buildTer){
 	}
 	
 	/// <summary>
-	/// Main is not a Unity message, so this runs only if something calls it. rotation2 already
+	/// Awake runs when the object loads. rotation2 already
 	/// starts as identity.
 	/// </summary>
-	public void Main() {
+	public void Awake() {
 		rotation2.eulerAngles = new Vector3(0,0,0);
 	}
 }

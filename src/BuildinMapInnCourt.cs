@@ -747,7 +747,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
     /// Zero Euler angles give the same value as Quaternion.identity, which rotation2 already starts
     /// with.
     /// </summary>
-    public virtual void Main() {
+    public virtual void Awake() {
 
         rotation2.eulerAngles = new Vector3(0, 0, 0);
     }

@@ -824,10 +824,10 @@ public class BuildinMapMilPort : MonoBehaviour
 	}
 
     /// <summary>
-    /// Unity does not call a method named Main by itself. rotation2 already starts as
+    /// Awake runs when the object loads. rotation2 already starts as
     /// Quaternion.identity, which gives the same zero angles that this sets.
     /// </summary>
-    public virtual void Main()
+    public virtual void Awake()
     {
       	rotation2.eulerAngles = new Vector3 (0, 0, 0);   
     }

@@ -708,7 +708,7 @@ public class BuildinMapMines : MonoBehaviour {
 		}
 	}
 
-	void Main() {
+	void Awake() {
 		// Setting the angles to zero keeps rotation2 equal to its identity default.
 		rotation2.eulerAngles = new Vector3(0, 0, 0);
 	}

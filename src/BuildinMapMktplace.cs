@@ -710,10 +710,10 @@ public class BuildinMapMktplace : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Unity does not call a method named Main on a MonoBehaviour by itself, and rotation2 already
+	/// Awake runs when the object loads, and rotation2 already
 	/// starts as identity.
 	/// </summary>
-	void Main()
+	void Awake()
 	{
 	
 	rotation2.eulerAngles = new Vector3(0,0,0);

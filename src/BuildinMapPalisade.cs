@@ -493,7 +493,7 @@ public class BuildinMapPalisade : MonoBehaviour {
 	/// Sets rotation2 to zero Euler angles, which matches the identity value it is initialised
 	/// with.
 	/// </summary>
-	void Main(){
+	void Awake(){
 		rotation2.eulerAngles = new Vector3(0,0,0);
 	}
 }

@@ -669,10 +669,10 @@ public class BuildinMapPlaza : MonoBehaviour
 	}
 		
 	/// <summary>
-	/// Unity does not call a method named Main on a MonoBehaviour, so this assignment never runs.
-	/// rotation2 keeps its initial identity value whether or not it does.
+	/// Awake runs when the object loads. rotation2 keeps its initial identity value, since
+	/// zero Euler angles are the identity.
 	/// </summary>
-	void Main () 
+	void Awake () 
 	{
 		rotation2.eulerAngles = new Vector3(0, 0, 0);
 	}

@@ -728,10 +728,10 @@ public class BuildinMapPort : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Main is not one of Unity's message methods, so this runs only if something calls it. The
+	/// Awake runs when the object loads. The
 	/// zero Euler angles give the same identity rotation that rotation2 already starts with.
 	/// </summary>
-	public virtual void Main() 
+	public virtual void Awake() 
 	{
 		rotation2.eulerAngles = new Vector3(0, 0, 0);		
 	}

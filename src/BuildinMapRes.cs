@@ -64,7 +64,7 @@ public class BuildinMapRes : MonoBehaviour
 	/// <summary>
 	/// rotation2 is set to zero Euler angles, the same value as its identity initialiser.
 	/// </summary>
-	public virtual void Main () {
+	public virtual void Awake () {
 		rotation2.eulerAngles = new Vector3(0, 0, 0);
 	}
 	#endregion

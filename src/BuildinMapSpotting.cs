@@ -690,7 +690,7 @@ public class BuildinMapSpotting : MonoBehaviour {
 	}
 	
 	
-	public void Main () 
+	public void Awake () 
 	{
 	// This sets the rotation used for ground pieces to no rotation, though rotation2 already
 	// starts as Quaternion.identity.

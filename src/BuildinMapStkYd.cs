@@ -620,7 +620,7 @@ public class BuildinMapStkYd : MonoBehaviour
     /// </summary>
     public Quaternion rotation2 = Quaternion.identity;
 
-    public void Main()
+    public void Awake()
     {
 
         rotation2.eulerAngles = new Vector3(0, 0, 0);

@@ -609,7 +609,7 @@ public class BuildinMapTS : MonoBehaviour{
 		}
 	}
 
-    public void Main()
+    public void Awake()
     {
         // A zero Euler rotation is the same as Quaternion.identity, the value rotation2 already
         // starts with.

@@ -688,7 +688,7 @@ public class BuildinMapTemple : UnityEngine.MonoBehaviour
         }
     }
 
-    public void Main () {
+    public void Awake () {
 	 // Zero Euler angles set the same value as the identity default, so rotation2 stays unrotated.
 	 rotation2.eulerAngles = new UnityEngine.Vector3(0,0,0);
 	}

@@ -192,7 +192,7 @@ public class BuildinMapTemple270 : MonoBehaviour
 				construction4.transform.rotation = constRot;
 			}
 			if (myTimer <= 1.02f && myTimer >= 1){
-				// The ground piece uses rotation2, which Main sets to no rotation, while the
+				// The ground piece uses rotation2, which Awake sets to no rotation, while the
 				// building uses the plot's 270-degree rotation1.
 				terrainStill = (GameObject)Instantiate(bTerrain, position1, rotation2); 
 				terrainBuild = (GameObject)Instantiate(tBuilding, position1, rotation1); 
@@ -593,7 +593,7 @@ public class BuildinMapTemple270 : MonoBehaviour
 	}
 
 	//Get this party started!
-	public void Main () {
+	public void Awake () {
 		rotation1.eulerAngles = new Vector3(0, 270, 0);
 		rotation2.eulerAngles = new Vector3(0, 0, 0);
 	}

@@ -669,7 +669,7 @@ public class BuildingConstructor : MonoBehaviour
 	/// Sets rotation1 to a 90 degree turn about Y and rotation2 to no rotation. Until this runs,
 	/// both keep their field values.
 	/// </summary>
-	public void Main()
+	public void Awake()
 	{
 		rotation1.eulerAngles = new Vector3(0, 90, 0);
 		rotation2.eulerAngles = new Vector3(0, 0, 0);

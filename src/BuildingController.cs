@@ -689,10 +689,10 @@ public class BuildingController : UnityEngine.MonoBehaviour
 	}
 
 	/// <summary>
-	/// Main is not a Unity message, so this runs only if something calls it. The constructor
+	/// Awake runs when the object loads. The constructor
 	/// already sets rotation2 to identity.
 	/// </summary>
-	public virtual void Main()
+	public virtual void Awake()
 	{
 		this.rotation2.eulerAngles = new UnityEngine.Vector3(0, 0, 0);
 	}

@@ -143,7 +143,7 @@ public class BuildingHighlight : MonoBehaviour
 		label.SetActive(false);
 	}
 
-	public virtual void Main ()
+	public virtual void Awake ()
 	{
 		label = GameObject.Find ("buildingText");
 	}

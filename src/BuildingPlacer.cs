@@ -601,7 +601,7 @@ public class BuildingPlacer : MonoBehaviour
 	/// This sets the Y-axis turn used for building placement: rotation1 becomes a 90-degree yaw and
 	/// rotation2 stays unrotated.
 	/// </summary>
-	void Main ()
+	void Awake ()
 	{
 		rotation1.eulerAngles = new Vector3(0, 90, 0);
 		rotation2.eulerAngles = new Vector3(0, 0, 0);

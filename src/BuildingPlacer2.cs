@@ -553,7 +553,7 @@ public class BuildingPlacer2 : MonoBehaviour {
 	/// Sets rotation1 to a 270-degree turn about the vertical axis and keeps rotation2 level, for
 	/// use by the spawns in Update.
 	/// </summary>
-	public void Main () {
+	public void Awake () {
 	rotation1.eulerAngles = new Vector3(0, 270, 0);
 	rotation2.eulerAngles = new Vector3(0, 0, 0);
 	}

@@ -576,7 +576,7 @@ public class BuildingPlacer3 : MonoBehaviour
 		}
 	}
 
-	public virtual void Main () 
+	public virtual void Awake () 
 	{
 		// rotation1 turns the scaffolds and buildings 270 degrees about the vertical axis.
 		// rotation2 keeps the terrain unrotated.

@@ -592,11 +592,10 @@ public class BuildingPlacer4 : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Unity does not call a method named Main on a MonoBehaviour by itself, so these rotations
-	/// apply only if something else calls it. Until then rotation1 keeps its serialized value or
-	/// identity.
+	/// Awake sets these rotations when the object loads, replacing any serialized value of
+	/// rotation1.
 	/// </summary>
-	void	Main()
+	void	Awake()
 	{
 		rotation1.eulerAngles = new Vector3(0, 270, 0);
 		rotation2.eulerAngles = new Vector3(0, 0, 0);

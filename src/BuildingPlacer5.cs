@@ -902,7 +902,7 @@ public class BuildingPlacer5 : MonoBehaviour {
 	/// This sets the two rotations. rotation1 turns 270 degrees about Y, and rotation2 has no
 	/// rotation.
 	/// </summary>
-	public void Main () {
+	public void Awake () {
 
 		rotation1.eulerAngles = new Vector3( 0, 270, 0);
 		rotation2.eulerAngles = new Vector3( 0, 0, 0);

@@ -655,7 +655,7 @@ public class BuildingPlacer6 : MonoBehaviour
 					
 	}
 	
-	public void Main() 
+	public void Awake() 
 	{
 		// This sets the yaw used when placing scaffolds and finished buildings to 270 degrees.
 		// rotation2 stays at identity for terrain pieces.

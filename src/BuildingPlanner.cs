@@ -633,7 +633,7 @@ void OnGUI()
 /// <summary>
 /// This sets rotation1 to 90 degrees about Y and rotation2 to no rotation.
 /// </summary>
-void Main(){
+void Awake(){
 	// eulerAngles is assigned to the field itself, because Quaternion is a value type.
 	rotation1.eulerAngles = new UnityEngine.Vector3(0, 90, 0);
 	rotation2.eulerAngles = new UnityEngine.Vector3(0, 0, 0);

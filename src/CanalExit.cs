@@ -115,7 +115,7 @@ using UnityEngine;
 			
 	    }
 		
-	    public void Main(){
+	    public void Awake(){
 
             // Throws if "Outside Canal" is missing; thisPos holds a copy from call time.
             teleTo = GameObject.Find ("Outside Canal");

@@ -26,8 +26,10 @@ public bool openButton=false;
 void Start () {
 
 GetComponent<Renderer> ().enabled=false;
-// parent must already be assigned when Start runs. Main sets it, but Main is not a Unity message.
+// parent must already be assigned when Start runs; Awake sets it.
 teleTo = parent.transform.Find("CannonTowerB").gameObject;
+// thisPos is read once here, so later moves of teleTo are not followed.
+thisPos = teleTo.transform.position;
 // An object tagged "OculusPlayer" must exist, or this throws.
 Ocplayer = GameObject.FindWithTag("OculusPlayer").transform;
 }
@@ -108,10 +110,8 @@ void OnGUI () {
 	GUI.EndGroup ();
 	}
 }
-void Main () {
+void Awake () {
 
 parent = transform.parent.root.gameObject;
-// thisPos is read once here, so later moves of teleTo are not followed.
-thisPos = teleTo.transform.position;
 }
 		}

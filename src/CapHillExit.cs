@@ -112,7 +112,7 @@ using UnityEngine;
 			
 	    }
 		
-	    public void Main(){
+	    public void Awake(){
 
             // Requires "Outside CapHill" in the scene, or this throws; the position is copied, not
             // tracked.

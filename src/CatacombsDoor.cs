@@ -90,7 +90,7 @@ public class CatacombsDoor : MonoBehaviour
 			}
 	}
 	
-	public  void  Main()  
+	public  void  Awake()  
 	{
 		// The target comes from the object named "Outside Catacombs", and its position is copied
 		// into thisPos.

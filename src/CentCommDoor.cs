@@ -88,7 +88,7 @@ public class CentCommDoor : MonoBehaviour
 			}
 	}
 	
-	public  void  Main()  
+	public  void  Awake()  
 	{
 		// thisPos is copied from "Outside CentComm" and goes stale if that marker moves later.
 		teleTo =  GameObject.Find("Outside CentComm" )  ;

@@ -86,7 +86,7 @@ public class CommercialDoor : MonoBehaviour
 			}
 	}
 	
-	public  void  Main()  
+	public  void  Awake()  
 	{
 		// This is the single source of thisPos, taken from the "Outside Commercial" marker.
 		teleTo =  GameObject.Find("Outside Commercial" )  ;

@@ -59,7 +59,7 @@ public class ConstructionBuilder : MonoBehaviour
     
     public Vector3 position1;
     /// <summary>
-    /// Placement rotation for construction stages and finished buildings. Main sets it to a 270
+    /// Placement rotation for construction stages and finished buildings. Awake sets it to a 270
     /// degree turn about Y.
     /// </summary>
     public Quaternion rotation1 = Quaternion.identity;
@@ -825,7 +825,7 @@ public class ConstructionBuilder : MonoBehaviour
     }
     
 
-    void Main () 
+    void Awake () 
     {
         // Setting eulerAngles on the field stores the whole new quaternion back into rotation1.
         // Any value set in the Inspector is replaced.

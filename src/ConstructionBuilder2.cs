@@ -157,7 +157,7 @@ public class ConstructionBuilder2 : MonoBehaviour
 		
 		
 	}
-	public virtual void Main ()
+	public virtual void Awake ()
 	{
 		rotation2.eulerAngles = new Vector3 ( (float)0,(float) 0, (float)0);
 	}

@@ -76,7 +76,7 @@ public class ConstructionController : MonoBehaviour
 	/// Gives rotation1 a 90 degree turn about Y. Until this runs, rotation1 keeps its identity
 	/// default.
 	/// </summary>
-	public void Main()
+	public void Awake()
 	{
 		// Set rotations through their euler angles
 		rotation1.eulerAngles = new Vector3 (0, 90, 0);

@@ -235,7 +235,7 @@ public class ConstructionController2 : MonoBehaviour
 			if(myTimer <= 1.02f && myTimer >= 1) {
 			
 			// Terrain uses rotation2 while the building uses rotation1, so the two can face
-			// differently on the same plot. Main gives them a 90 degree yaw and a 0 degree yaw.
+			// differently on the same plot. Awake gives them a 90 degree yaw and a 0 degree yaw.
 			terrainStill = (GameObject) Instantiate(bTerrain, position1, rotation2);
 			terrainBuild = (GameObject) Instantiate(tBuilding, position1, rotation1);
 	    	construction5.transform.position = constPos;
@@ -657,10 +657,9 @@ public class ConstructionController2 : MonoBehaviour
     
     
 	/// <summary>
-	/// Main sets rotation1 to a 90 degree yaw and rotation2 to no rotation. rotation1 and rotation2
-	/// keep their identity defaults unless this runs.
+	/// Awake sets rotation1 to a 90 degree yaw and rotation2 to no rotation when the object loads.
 	/// </summary>
-	public void Main() {
+	public void Awake() {
 		rotation1.eulerAngles = new Vector3(0f, 90f, 0f);
 		rotation2.eulerAngles = new Vector3(0f, 0f, 0f);
 	}

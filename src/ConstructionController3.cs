@@ -689,10 +689,9 @@ public void OnGUI()///GUI TO DISPLAY THE COMMAND BOX/////////
 
 
 /// <summary>
-/// Main is not a Unity message, so these rotations only take effect if something else calls it.
-/// Otherwise rotation1 and rotation2 stay at their identity defaults.
+/// Awake sets these rotations when the object loads, before Start.
 /// </summary>
-public void Main()
+public void Awake()
 		{
 			// Setting eulerAngles on the field itself works because rotation1 is a field and not a
 			// copy. The result is a 90-degree turn about the vertical axis.

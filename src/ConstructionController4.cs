@@ -986,7 +986,7 @@ public class ConstructionController4 : MonoBehaviour
 	/// Sets rotation1 to a 90-degree turn about the vertical axis and rotation2 to no rotation.
 	/// These are the orientations used above for the building and the ground piece.
 	/// </summary>
-	public void  Main (){
+	public void  Awake (){
 		
 		rotation1.eulerAngles = new Vector3 (0, 90, 0);
 		rotation2.eulerAngles = new Vector3 (0,0,0);

@@ -631,7 +631,7 @@ public class ConstructionController5 : MonoBehaviour {
 		}
 	}
 	
-	void Main() {
+	void Awake() {
 	
 		// Gives rotation1 a 90-degree turn around Y and leaves rotation2 at identity.
 		rotation1.eulerAngles = new Vector3(0, 90, 0);

@@ -239,7 +239,7 @@ public class ConstructionController6 : MonoBehaviour {
 			}
 			
 			if(myTimer <= 1.02f && myTimer >= 1){
-				// The terrain uses rotation2 (identity after Main) while the building on top uses
+				// The terrain uses rotation2 (identity after Awake) while the building on top uses
 				// rotation1, so the two can face different ways.
 				terrainStill = Instantiate(bTerrain, position1, rotation2) as GameObject;
 				terrainBuild = Instantiate(tBuilding, position1, rotation1) as GameObject;
@@ -716,10 +716,10 @@ public class ConstructionController6 : MonoBehaviour {
 	}
 	
 
-	public virtual void  Main (){
+	public virtual void  Awake (){
 		
-		// Main is not a Unity message, so these rotations are set only when something calls it. It
-		// turns rotation1 to a 90-degree yaw and leaves rotation2 level.
+		// Awake runs when the object loads. It turns rotation1 to a 90-degree yaw and leaves
+		// rotation2 level.
 		rotation1.eulerAngles = new Vector3(0, 90, 0);
 		rotation2.eulerAngles = new Vector3(0, 0, 0);
 		

@@ -563,7 +563,7 @@ public class ConstructionManager : MonoBehaviour{
 		}
 	}
 	
-	public void  Main (){
+	public void  Awake (){
 		// rotation1 turns scaffolds and the building 270 degrees about Y. rotation2 leaves ground
 		// pieces unrotated.
 		rotation1.eulerAngles = new Vector3(0, 270, 0);

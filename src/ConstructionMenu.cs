@@ -203,7 +203,7 @@ public class ConstructionMenu : UnityEngine.MonoBehaviour
             if (this.myTimer <= 1.02f && this.myTimer >= 1)
             {
                 // The ground piece uses rotation2 while the structure on it uses rotation1. With
-                // the values set in Main, the ground keeps zero yaw and the structure is turned
+                // the values set in Awake, the ground keeps zero yaw and the structure is turned
                 // 270 degrees about Y.
                 terrainStill = ((UnityEngine.GameObject)UnityEngine.Object.Instantiate(bTerrain, position1, rotation2));
                 terrainBuild = ((UnityEngine.GameObject)UnityEngine.Object.Instantiate(tBuilding, position1, rotation1));
@@ -626,7 +626,7 @@ public class ConstructionMenu : UnityEngine.MonoBehaviour
     /// This sets the placement rotations. rotation1 yaws 270 degrees about Y for the construction
     /// stages and the finished building. rotation2 keeps the ground piece unrotated.
     /// </summary>
-    public virtual void Main()
+    public virtual void Awake()
     {
         rotation1.eulerAngles = new UnityEngine.Vector3(0, 270, 0);
         rotation2.eulerAngles = new UnityEngine.Vector3(0, 0, 0);

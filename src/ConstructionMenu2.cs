@@ -546,9 +546,8 @@ public class ConstructionMenu2 : MonoBehaviour {
     }
    }
  
- public void Main(){
- // This sets rotation1 to a 90-degree yaw and rotation2 to identity. They keep their field initial
- // values until Main is called.
+ public void Awake(){
+ // This sets rotation1 to a 90-degree yaw and rotation2 to identity when the object loads.
  rotation1.eulerAngles=new Vector3(0,90,0);
  rotation2.eulerAngles=new Vector3 (0,0,0);
  }

@@ -704,7 +704,7 @@ public class ConstructionPlacer : MonoBehaviour {
 	
 	
 	// Main initializer
-	void Main() {
+	void Awake() {
 		// Structures are turned 90 degrees about Y. Ground pieces keep the identity rotation.
 		rotation1 =Quaternion.Euler(new Vector3(0, 90, 0));
 		rotation2 =Quaternion.Euler(new Vector3(0, 0, 0));

@@ -661,7 +661,7 @@ public class ConstructionPlacer2 : UnityEngine.MonoBehaviour
     /// This sets rotation1 to a 270 degree turn about the vertical axis and rotation2 to no
     /// rotation. These are the rotations used when placing scaffolds, buildings and terrain.
     /// </summary>
-    public virtual void Main()
+    public virtual void Awake()
     {
         rotation1.eulerAngles = new UnityEngine.Vector3(0, 270f, 0);
         rotation2.eulerAngles = new UnityEngine.Vector3(0, 0f, 0);

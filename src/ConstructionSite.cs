@@ -261,8 +261,8 @@ void Update () {
 
 // END OF UPDATE
 
-	void Main (){
-		// Unity does not call Main by itself, so this runs only if something invokes it.
+	void Awake (){
+		// Unity calls Awake when the object loads, before Start.
 		rotation2.eulerAngles = new Vector3(0,0,0);
 	}
 }

@@ -22,7 +22,7 @@ public GameObject text;
 		GetComponent<Renderer>().enabled = false;
 		text.SetActive(false);
 	}
-    void Main () {
+    void Awake () {
 		text.SetActive(false);
     }
 	

@@ -84,7 +84,7 @@ public class DoorToBlvd : MonoBehaviour {
 			
 	}
 	
-	void Main () {
+	void Awake () {
 		teleTo = GameObject.Find ("Inside Blvd");
 		thisPos = teleTo.transform.position;
 	}

@@ -82,7 +82,7 @@ public class DoorToCanal : MonoBehaviour {
 			
 	}
 	
-	void Main () {
+	void Awake () {
 		// GameObject.Find returns null unless an active object has this name, and .transform then
 		// throws.
 		teleTo = GameObject.Find ("Inside Canal");

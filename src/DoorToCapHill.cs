@@ -85,7 +85,7 @@ public class DoorToCapHill : MonoBehaviour {
 			
 	}
 	
-	void Main () {
+	void Awake () {
 		teleTo = GameObject.Find ("Inside CapHill");
 		thisPos = teleTo.transform.position;
 	}

@@ -82,7 +82,7 @@ public class DoorToCatacombs : MonoBehaviour {
 			
 	}
 	
-	void Main () {
+	void Awake () {
 		// Only source of thisPos. Find returns null if no active object is named "Inside
 		// Catacombs".
 		teleTo = GameObject.Find ("Inside Catacombs");

@@ -87,7 +87,7 @@ public class DoorToCentComm : MonoBehaviour {
 			
 	}
 	
-	void Main () {
+	void Awake () {
 		teleTo = GameObject.Find ("Inside CentComm");
 		thisPos = teleTo.transform.position;
 	}

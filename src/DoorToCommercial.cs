@@ -85,7 +85,7 @@ public class DoorToCommercial : MonoBehaviour {
 			
 	}
 	
-	void Main () {
+	void Awake () {
 		teleTo = GameObject.Find ("Inside Commercial");
 		thisPos = teleTo.transform.position;
 	}

@@ -83,7 +83,7 @@ public class DoorToEnt : MonoBehaviour {
 			
 	}
 	
-	void Main () {
+	void Awake () {
 		// Find yields null if "Inside Ent" is inactive or absent, and .transform then throws.
 		teleTo = GameObject.Find ("Inside Ent");
 		thisPos = teleTo.transform.position;

@@ -81,7 +81,7 @@ public class DoorToFieldMars : MonoBehaviour {
 			
 	}
 	
-	void Main () {
+	void Awake () {
 		// thisPos is copied once from this object; later moves of it are not followed.
 		teleTo = GameObject.Find ("Inside FieldMars");
 		thisPos = teleTo.transform.position;

@@ -86,7 +86,7 @@ public class DoorToFields : MonoBehaviour {
 			
 	}
 	
-	void Main () {
+	void Awake () {
 		teleTo = GameObject.Find ("Inside Fields");
 		thisPos = teleTo.transform.position;
 	}

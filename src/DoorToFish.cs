@@ -85,7 +85,7 @@ public class DoorToFish : MonoBehaviour {
 			
 	}
 	
-	void Main () {
+	void Awake () {
 		teleTo = GameObject.Find ("Inside Fish");
 		thisPos = teleTo.transform.position;
 	}

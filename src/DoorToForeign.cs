@@ -84,7 +84,7 @@ public class DoorToForeign : MonoBehaviour {
 			
 	}
 	
-	void Main () {
+	void Awake () {
 		// Find returns null if "Inside Foreign" is missing or inactive.
 		teleTo = GameObject.Find ("Inside Foreign");
 		thisPos = teleTo.transform.position;

@@ -85,7 +85,7 @@ public class DoorToForest : MonoBehaviour {
 			
 	}
 	
-	void Main () {
+	void Awake () {
 		teleTo = GameObject.Find ("Inside Forest");
 		thisPos = teleTo.transform.position;
 	}

@@ -80,7 +80,7 @@ public class DoorToHighSt : MonoBehaviour {
 			
 	}
 	
-	void Main () {
+	void Awake () {
 		teleTo = GameObject.Find ("Inside HighSt");
 		// Find misses inactive objects, which leaves teleTo null.
 		thisPos = teleTo.transform.position;

@@ -80,7 +80,7 @@ public class DoorToInnWalls : MonoBehaviour
             GUI.EndGroup();
         }
     }
-    public virtual void Main () 
+    public virtual void Awake () 
     {
         // GameObject.Find sees only active objects, so "Inside InnWalls" must be active here.
         teleTo = GameObject.Find("Inside InnWalls");

@@ -80,7 +80,7 @@ public class DoorToMainGate : MonoBehaviour
             GUI.EndGroup();
         }
     }
-    public virtual void Main () 
+    public virtual void Awake () 
     {
         // GameObject.Find sees only active objects, so "Inside Main Gate" must be active here.
         teleTo = GameObject.Find("Inside Main Gate");

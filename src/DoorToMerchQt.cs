@@ -80,7 +80,7 @@ public class DoorToMerchQt : MonoBehaviour
             GUI.EndGroup();
         }
     }
-    public virtual void Main () 
+    public virtual void Awake () 
     {
         // GameObject.Find sees only active objects, so "Inside MerchQt" must be active here.
         teleTo = GameObject.Find("Inside MerchQt");

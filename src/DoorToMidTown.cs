@@ -80,7 +80,7 @@ public class DoorToMidTown : MonoBehaviour
             GUI.EndGroup();
         }
     }
-    public virtual void Main () 
+    public virtual void Awake () 
     {
         // GameObject.Find sees only active objects, so "Inside MidTown" must be active here.
         teleTo = GameObject.Find("Inside MidTown");

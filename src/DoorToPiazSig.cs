@@ -80,7 +80,7 @@ public class DoorToPiazSig : MonoBehaviour
             GUI.EndGroup();
         }
     }
-    public virtual void Main () 
+    public virtual void Awake () 
     {
         // GameObject.Find sees only active objects, so "Inside PiazSig" must be active here.
         teleTo = GameObject.Find("Inside PiazSig");

@@ -80,7 +80,7 @@ public class DoorToPlaza : MonoBehaviour
             GUI.EndGroup();
         }
     }
-    public virtual void Main () 
+    public virtual void Awake () 
     {
         // GameObject.Find sees only active objects, so "Inside Plaza" must be active here.
         teleTo = GameObject.Find("Inside Plaza");

@@ -86,7 +86,7 @@ public class EntDoor : MonoBehaviour
 			}
 	}
 	
-	public  void  Main()  
+	public  void  Awake()  
 	{
 		// This is the single source of thisPos, taken from the "Outside Ent" marker.
 		teleTo =  GameObject.Find("Outside Ent" )  ;

@@ -221,7 +221,7 @@ public class FastConstructionBuilder : MonoBehaviour
 		
 		
 	}
-	public virtual void Main ()
+	public virtual void Awake ()
 	{
 		rotation2.eulerAngles = new Vector3 ( (float)0,(float) 0, (float)0);
 	}

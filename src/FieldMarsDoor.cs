@@ -86,7 +86,7 @@ public class FieldMarsDoor : MonoBehaviour
 			}
 	}
 	
-	public  void  Main()  
+	public  void  Awake()  
 	{
 		// This is the single source of thisPos, taken from the "Outside FieldMars" marker.
 		teleTo =  GameObject.Find("Outside FieldMars" )  ;

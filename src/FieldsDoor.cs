@@ -86,7 +86,7 @@ public class FieldsDoor : MonoBehaviour
 			}
 	}
 	
-	public  void  Main()  
+	public  void  Awake()  
 	{
 		// This is the single source of thisPos, taken from the "Outside Fields" marker.
 		teleTo =  GameObject.Find("Outside Fields" )  ;

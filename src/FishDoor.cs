@@ -86,7 +86,7 @@ public class FishDoor : MonoBehaviour
 			}
 	}
 	
-	public  void  Main()  
+	public  void  Awake()  
 	{
 		// This is the single source of thisPos, taken from the "Outside Fish" marker.
 		teleTo =  GameObject.Find("Outside Fish" )  ;

@@ -86,7 +86,7 @@ public class ForeignDoor : MonoBehaviour
 			}
 	}
 	
-	public  void  Main()  
+	public  void  Awake()  
 	{
 		// This is the single source of thisPos, taken from the "Outside Foreign" marker.
 		teleTo =  GameObject.Find("Outside Foreign" )  ;

@@ -86,7 +86,7 @@ public class ForestDoor : MonoBehaviour
 			}
 	}
 	
-	public  void  Main()  
+	public  void  Awake()  
 	{
 		// This is the single source of thisPos, taken from the "Outside Forest" marker.
 		teleTo =  GameObject.Find("Outside Forest" )  ;

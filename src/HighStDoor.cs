@@ -86,7 +86,7 @@ public class HighStDoor : MonoBehaviour
 			}
 	}
 	
-	public  void  Main()  
+	public  void  Awake()  
 	{
 		// This is the single source of thisPos, taken from the "Outside HighSt" marker.
 		teleTo =  GameObject.Find("Outside HighSt" )  ;

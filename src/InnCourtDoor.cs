@@ -93,7 +93,7 @@ public class InnCourtDoor : MonoBehaviour
         }
     }
 
-    public void Main()
+    public void Awake()
     {
         // thisPos is copied once from "Outside InnCourt". The call throws if no object has that
         // name.

@@ -91,7 +91,7 @@ public class InnWallsDoor : MonoBehaviour
         }
     }
 
-    public void Main()
+    public void Awake()
     {
         // thisPos is copied once from "Outside InnWalls". The call throws if no object has that
         // name.

@@ -70,8 +70,7 @@ public class InsideAcropolisOc : MonoBehaviour
 		    {
 		        playAssets.SendMessage("HackTheChat", "/goto InAcropolis");
 		    }else{
-				// thisPos is only set by Main, which Unity does not call, so it stays zero unless
-				// set elsewhere.
+				// thisPos is only set by Awake, which runs when the object loads.
 				player.position = thisPos;
 		    }
 		}
@@ -84,7 +83,7 @@ public class InsideAcropolisOc : MonoBehaviour
 		cycleOnce = false; 
 	}
 	
-void Main()
+void Awake()
 	{
 		teleTo = GameObject.Find("Inside Acropolis");
 		thisPos = teleTo.transform.position; 

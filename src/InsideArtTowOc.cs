@@ -68,8 +68,7 @@ public class InsideArtTowOc : MonoBehaviour
 		    {
 		        playAssets.SendMessage("HackTheChat", "/goto InArtTow");
 		    }else{
-				// thisPos is only set by Main, which Unity does not call, so it stays zero unless
-				// set elsewhere.
+				// thisPos is only set by Awake, which runs when the object loads.
 				player.position = thisPos;
 		    }
 		}
@@ -82,7 +81,7 @@ public class InsideArtTowOc : MonoBehaviour
 		cycleOnce = false; 
 	}
 	
-void Main()
+void Awake()
 	{
 		teleTo = GameObject.Find("Inside ArtTow");
 		thisPos = teleTo.transform.position; 

@@ -69,8 +69,7 @@ public class InsideBankingOc : MonoBehaviour
 		    	playAssets.SendMessage("HackTheChat", "/goto InBanking");
 		    		        
 		    }else{
-				// thisPos is only set by Main, which Unity does not call, so it stays zero unless
-				// set elsewhere.
+				// thisPos is only set by Awake, which runs when the object loads.
 				player.position = thisPos;
 		    }
 		}
@@ -83,7 +82,7 @@ public class InsideBankingOc : MonoBehaviour
 		cycleOnce = false; 
 	}
 
-void Main()
+void Awake()
 	{
 		teleTo = GameObject.Find("Inside Banking");
 		thisPos = teleTo.transform.position; 

@@ -82,7 +82,7 @@ public virtual void Stop () {
 		
 	
 	
-	public virtual void Main () {
+	public virtual void Awake () {
 		teleTo = GameObject.Find("Inside MidTown");
 		thisPos = teleTo.transform.position;
 		// Every door picks up the same first object named buildingText.

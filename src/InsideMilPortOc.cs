@@ -80,7 +80,7 @@ public virtual void Stop () {
 		
 	
 	
-	public virtual void Main () {
+	public virtual void Awake () {
 		teleTo = GameObject.Find("Inside MilPort");
 		// Throws if Find found no active object of that name.
 		thisPos = teleTo.transform.position;

@@ -65,7 +65,7 @@ public class InsideMinesOc : MonoBehaviour {
 				}
 				else
 				{
-					// thisPos holds whatever Main last stored.
+					// thisPos holds whatever Awake stored.
 					player.position = thisPos;
 					
 				}
@@ -84,7 +84,7 @@ public virtual void Stop () {
 		
 	
 	
-	public virtual void Main () {
+	public virtual void Awake () {
 		teleTo = GameObject.Find("Inside Mines");
 		thisPos = teleTo.transform.position;
 		label = GameObject.Find("buildingText");

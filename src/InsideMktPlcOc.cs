@@ -81,7 +81,7 @@ public virtual void Stop () {
 		
 	
 	
-	public virtual void Main () {
+	public virtual void Awake () {
 		teleTo = GameObject.Find("Inside MktPlc");
 		// Find returns null without an active object of this name, and this line then throws.
 		thisPos = teleTo.transform.position;

@@ -51,7 +51,7 @@ public class InsidePiazSigOc : MonoBehaviour {
 	
 	public virtual void Update(){
 		// Searches the scene every frame until found. It fills only teleTo; thisPos is set only by
-		// Main.
+		// Awake.
 		if(teleTo == null){
 			teleTo = GameObject.Find("Inside PiazSig");
 		}
@@ -84,7 +84,7 @@ public virtual void Stop () {
 		
 	
 	
-	public virtual void Main () {
+	public virtual void Awake () {
 		teleTo = GameObject.Find("Inside PiazSig");
 		// Throws if Find found no active object of that name.
 		thisPos = teleTo.transform.position;

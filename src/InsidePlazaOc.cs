@@ -65,7 +65,7 @@ public class InsidePlazaOc : MonoBehaviour {
 				}
 				else
 				{
-					// thisPos is set only by Main.
+					// thisPos is set only by Awake.
 					player.position = thisPos;
 					
 				}
@@ -81,7 +81,7 @@ public virtual void Stop () {
 		
 	
 	
-	public virtual void Main () {
+	public virtual void Awake () {
 		teleTo = GameObject.Find("Inside Plaza");
 		// Find returns null without an active object of this name; this line then throws.
 		thisPos = teleTo.transform.position;

@@ -84,7 +84,7 @@ public virtual void Stop () {
 		
 	
 	
-	public virtual void Main () {
+	public virtual void Awake () {
 		teleTo = GameObject.Find("Inside Port");
 		thisPos = teleTo.transform.position;
 		label = GameObject.Find("buildingText");

@@ -51,7 +51,7 @@ public class InsidePrintingOc : MonoBehaviour {
 	
 	public virtual void Update(){
 		// Retries the lookup every frame while null. It fills only teleTo; thisPos is still set
-		// only by Main.
+		// only by Awake.
 		if(teleTo == null){
 			teleTo = GameObject.Find("Inside Printing");
 		}
@@ -84,7 +84,7 @@ public virtual void Stop () {
 		
 	
 	
-	public virtual void Main () {
+	public virtual void Awake () {
 		teleTo = GameObject.Find("Inside Printing");
 		// Throws if Find found no active object of that name.
 		thisPos = teleTo.transform.position;

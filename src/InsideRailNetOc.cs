@@ -52,7 +52,7 @@ public class InsideRailNetOc : MonoBehaviour {
 	
 	public virtual void Update(){
 		// Searches the scene every frame until found. It fills only teleTo; thisPos is set only by
-		// Main.
+		// Awake.
 		if(teleTo == null){
 			teleTo = GameObject.Find("Inside RailNet");
 		}
@@ -85,7 +85,7 @@ public virtual void Stop () {
 		
 	
 	
-	public virtual void Main () {
+	public virtual void Awake () {
 		teleTo = GameObject.Find("Inside RailNet");
 		// Find returns null without an active object of this name; this line then throws.
 		thisPos = teleTo.transform.position;

@@ -66,7 +66,7 @@ public class InsideRangeTowOc : MonoBehaviour {
 				}
 				else
 				{
-					// thisPos holds whatever Main last stored.
+					// thisPos holds whatever Awake stored.
 					player.position = thisPos;
 					
 				}
@@ -82,7 +82,7 @@ public virtual void Stop () {
 		
 	
 	
-	public virtual void Main () {
+	public virtual void Awake () {
 		teleTo = GameObject.Find("Inside MidTown");
 		thisPos = teleTo.transform.position;
 		label = GameObject.Find("buildingText");

@@ -82,7 +82,7 @@ public virtual void Stop () {
 		
 	
 	
-	public virtual void Main () {
+	public virtual void Awake () {
 		teleTo = GameObject.Find("Inside Res");
 		thisPos = teleTo.transform.position;
 		label = GameObject.Find("buildingText");

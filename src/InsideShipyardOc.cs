@@ -50,7 +50,7 @@ public GameObject playAssets;
 	
 	public virtual void Update () {
 		// This finds teleTo again each frame while it is null. thisPos is not refreshed here; only
-		// Main sets it.
+		// Awake sets it.
 		if(teleTo == null)
 		{
 		    teleTo = GameObject.Find("Inside Shipyard");
@@ -74,7 +74,7 @@ public GameObject playAssets;
 	    cycleOnce = false;
     }
 	
-	public virtual void Main(){
+	public virtual void Awake(){
 	    teleTo = GameObject.Find("Inside Shipyard");
 	    // This copies the position once, so later moves of the target do not change where the
 	    // visitor lands.

@@ -70,7 +70,7 @@ public GameObject playAssets;
 	    cycleOnce = false;
     }
 	
-	public virtual void Main(){
+	public virtual void Awake(){
 	    teleTo = GameObject.Find("Inside SiegeWorks");
 	    // The position is read once, and the visitor lands there even if the target object later
 	    // moves.

@@ -49,7 +49,7 @@ public GameObject playAssets;
 	
 	
 	public virtual void Update () {
-		// This finds teleTo again while it is null. thisPos keeps whatever Main last copied.
+		// This finds teleTo again while it is null. thisPos keeps whatever Awake copied.
 		if(teleTo == null)
 		{
 		    teleTo = GameObject.Find("Inside StarFort");
@@ -72,7 +72,7 @@ public GameObject playAssets;
 	    cycleOnce = false;
     }
 	
-	public virtual void Main(){
+	public virtual void Awake(){
 	    teleTo = GameObject.Find("Inside StarFort");
 	    // The position is copied once, so later moves of the target are not followed.
 	    thisPos = teleTo.transform.position;

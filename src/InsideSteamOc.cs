@@ -48,7 +48,7 @@ public GameObject playAssets;
 	
 	
 	public virtual void Update () {
-		// This finds teleTo again each frame while it is null. thisPos is set only in Main.
+		// This finds teleTo again each frame while it is null. thisPos is set only in Awake.
 		if(teleTo == null)
 		{
 		    teleTo = GameObject.Find("Inside Steam");
@@ -71,7 +71,7 @@ public GameObject playAssets;
 	    cycleOnce = false;
     }
 	
-	public virtual void Main(){
+	public virtual void Awake(){
 	    teleTo = GameObject.Find("Inside Steam");
 	    // The position is copied once, so the landing spot does not follow later moves of the
 	    // target.

@@ -56,7 +56,7 @@ public GameObject playAssets;
 	    {
 	        if(multiPlayer)
 	        {
-	            // The command word differs from the object name Main looks up.
+	            // The command word differs from the object name Awake looks up.
 	            playAssets.SendMessage("HackTheChat", "/goto InStockyards");
 	        }
 	        else
@@ -69,7 +69,7 @@ public GameObject playAssets;
 	    cycleOnce = false;
     }
 	
-	public virtual void Main(){
+	public virtual void Awake(){
 	    teleTo = GameObject.Find("Inside Stockyd");
 	    // The position is read once, and the visitor lands there even if the target object moves
 	    // later.

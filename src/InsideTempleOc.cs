@@ -68,7 +68,7 @@ public GameObject playAssets;
 	    cycleOnce = false;
     }
 	
-	public virtual void Main(){
+	public virtual void Awake(){
 	    teleTo = GameObject.Find("Inside Temple");
 	    // The position is copied once, so later moves of the target are not followed.
 	    thisPos = teleTo.transform.position;

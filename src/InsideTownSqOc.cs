@@ -68,7 +68,7 @@ public GameObject playAssets;
 	    cycleOnce = false;
     }
 	
-	public virtual void Main(){
+	public virtual void Awake(){
 	    teleTo = GameObject.Find("Inside TownSq");
 	    // The position is read once, and the landing spot does not follow the target afterwards.
 	    thisPos = teleTo.transform.position;

@@ -48,7 +48,7 @@ public GameObject playAssets;
 	
 	
 	public virtual void Update () {
-		// This finds teleTo again each frame while it is null. thisPos changes only in Main.
+		// This finds teleTo again each frame while it is null. thisPos changes only in Awake.
 		if(teleTo == null)
 		{
 		    teleTo = GameObject.Find("Inside University");
@@ -71,7 +71,7 @@ public GameObject playAssets;
 	    cycleOnce = false;
     }
 	
-	public virtual void Main(){
+	public virtual void Awake(){
 	    teleTo = GameObject.Find("Inside University");
 	    // The position is copied once, so later moves of the target do not matter.
 	    thisPos = teleTo.transform.position;

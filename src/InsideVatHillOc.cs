@@ -72,7 +72,7 @@ public GameObject playAssets;
 	    cycleOnce = false;
     }
 	
-	public virtual void Main(){
+	public virtual void Awake(){
 	    teleTo = GameObject.Find("Inside VatHill");
 	    // The position is read once, and the visitor lands at that copy.
 	    thisPos = teleTo.transform.position;

@@ -48,7 +48,7 @@ public GameObject playAssets;
 	
 	
 	public virtual void Update () {
-		// This finds teleTo again each frame while it is null. thisPos is set only in Main.
+		// This finds teleTo again each frame while it is null. thisPos is set only in Awake.
 		if(teleTo == null)
 		{
 		    teleTo = GameObject.Find("Inside Warehouse");
@@ -71,7 +71,7 @@ public GameObject playAssets;
 	    cycleOnce = false;
     }
 	
-	public virtual void Main(){
+	public virtual void Awake(){
 	    teleTo = GameObject.Find("Inside Warehouse");
 	    // The position is copied once, so later moves of the target are not followed.
 	    thisPos = teleTo.transform.position;

@@ -86,7 +86,7 @@ public class IntRoadsDoor : MonoBehaviour
 			}
 	}
 	
-	public  void  Main()  
+	public  void  Awake()  
 	{
 		// This is the single source of thisPos, taken from the "Outside IntRoads" marker.
 		teleTo =  GameObject.Find("Outside IntRoads" )  ;

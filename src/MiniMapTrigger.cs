@@ -36,7 +36,7 @@ public class MiniMapTrigger : MonoBehaviour {
 		miniMapMat.SetTexture("_MainTex", playerFollowRT);
 	}
 	
-	public virtual void Main () {
+	public virtual void Awake () {
 		text.SetActive(false);
 	}
 }

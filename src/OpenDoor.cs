@@ -57,9 +57,9 @@ public class OpenDoor : MonoBehaviour
 		cycleOnce = false; 
 	}
 	/// <summary>
-	/// Main is not a Unity message, so thisPos stays at its default unless something calls it.
+	/// Awake sets thisPos when the object loads.
 	/// </summary>
-	void Main()
+	void Awake()
 	{
 		teleTo = GameObject.Find("Inside Fields");
 		thisPos = teleTo.transform.position; 

@@ -56,7 +56,7 @@ public GameObject playAssets;
 	    {
 	        if(multiPlayer)
 	        {
-	            // The command word differs from the object name Main looks up.
+	            // The command word differs from the object name Awake looks up.
 	            playAssets.SendMessage("HackTheChat", "/goto Acropolis");
 	        }
 	        else
@@ -69,7 +69,7 @@ public GameObject playAssets;
 	    cycleOnce = false;
     }
 	
-	public virtual void Main(){
+	public virtual void Awake(){
 	    teleTo = GameObject.Find("Outside Acropolis");
 	    // The position is read once, and the landing spot does not follow the target.
 	    thisPos = teleTo.transform.position;

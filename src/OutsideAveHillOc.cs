@@ -69,7 +69,7 @@ public GameObject playAssets;
 	    cycleOnce = false;
     }
 	
-	public virtual void Main(){
+	public virtual void Awake(){
 	    teleTo = GameObject.Find("Outside AveHill");
 	    // The position is read once, and the visitor lands at that copy.
 	    thisPos = teleTo.transform.position;

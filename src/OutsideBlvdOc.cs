@@ -69,7 +69,7 @@ public GameObject playAssets;
 	    cycleOnce = false;
     }
 	
-	public virtual void Main(){
+	public virtual void Awake(){
 	    teleTo = GameObject.Find("Outside Blvd");
 	    // The position is read once, and the landing spot does not follow the target afterwards.
 	    thisPos = teleTo.transform.position;

@@ -58,7 +58,7 @@ public class OutsideStarFortOc : MonoBehaviour
 					// Play Assets accepts.
 					playAssets.SendMessage("HackTheChat", "/goto StarFort");
 				}else {
-                    // thisPos is filled only by Main.
+                    // thisPos is filled only by Awake.
                     player.position = thisPos;
 				}
 			}
@@ -70,7 +70,7 @@ public class OutsideStarFortOc : MonoBehaviour
 		cycleOnce = false;
 	}
 
-	public virtual void Main() {
+	public virtual void Awake() {
 		teleTo = GameObject.Find("Outside StarFort");
 		thisPos = teleTo.transform.position;
         label = GameObject.Find("buildingText");

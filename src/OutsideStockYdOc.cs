@@ -58,7 +58,7 @@ public class OutsideStockYdOc : MonoBehaviour
 					// Play Assets accepts.
 					playAssets.SendMessage("HackTheChat", "/goto Stockyards");
 				}else {
-                    // thisPos is filled only by Main.
+                    // thisPos is filled only by Awake.
                     player.position = thisPos;
 				}
 			}
@@ -70,7 +70,7 @@ public class OutsideStockYdOc : MonoBehaviour
 		cycleOnce = false;
 	}
 
-	public virtual void Main() {
+	public virtual void Awake() {
 		teleTo = GameObject.Find("Outside Stockyd");
 		thisPos = teleTo.transform.position;
         label = GameObject.Find("buildingText");

@@ -58,7 +58,7 @@ public class OutsideTempleOc : MonoBehaviour
 					// Play Assets accepts.
 					playAssets.SendMessage("HackTheChat", "/goto Temple");
 				}else {
-                    // thisPos is filled only by Main.
+                    // thisPos is filled only by Awake.
                     player.position = thisPos;
 				}
 			}
@@ -70,7 +70,7 @@ public class OutsideTempleOc : MonoBehaviour
 		cycleOnce = false;
 	}
 
-	public virtual void Main() {
+	public virtual void Awake() {
 		teleTo = GameObject.Find("Outside Temple");
 		thisPos = teleTo.transform.position;
         label = GameObject.Find("buildingText");

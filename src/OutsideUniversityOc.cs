@@ -58,7 +58,7 @@ public class OutsideUniversityOc : MonoBehaviour
 					// Play Assets accepts.
 					playAssets.SendMessage("HackTheChat", "/goto University");
 				}else {
-                    // thisPos is filled only by Main.
+                    // thisPos is filled only by Awake.
                     player.position = thisPos;
 				}
 			}
@@ -70,7 +70,7 @@ public class OutsideUniversityOc : MonoBehaviour
 		cycleOnce = false;
 	}
 
-	public virtual void Main() {
+	public virtual void Awake() {
 		teleTo = GameObject.Find("Outside University");
 		thisPos = teleTo.transform.position;
         label = GameObject.Find("buildingText");

@@ -602,10 +602,9 @@ public class PlotBuilder : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Main is not a Unity message, so this only runs if something calls it; until then rotation1
-	/// and rotation2 keep their inspector or identity values.
+	/// Awake sets rotation1 and rotation2 when the object loads, replacing any inspector values.
 	/// </summary>
-	public void Main () {
+	public void Awake () {
         // Setting eulerAngles on the stored quaternion turns the building 270 degrees about the
         // vertical axis.
         rotation1.eulerAngles = new Vector3(0, 270, 0);

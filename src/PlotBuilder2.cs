@@ -573,7 +573,7 @@ public class PlotBuilder2: MonoBehaviour{
 			}
 	}
 
-	public void Main ()
+	public void Awake ()
 	{
 		// Setting eulerAngles on the field rewrites the stored rotation: a quarter turn about the
 		// vertical axis for the building and no turn for the terrain.

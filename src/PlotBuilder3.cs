@@ -465,10 +465,10 @@ MonoBehaviour
     }
 
     /// <summary>
-    /// Unity calls Main on a MonoBehaviour only by name, just as it calls Start; it sets the
+    /// Unity calls Awake when the object loads, before Start; it sets the
     /// building's yaw to -90 degrees and the ground's to 0.
     /// </summary>
-    void Main()
+    void Awake()
     {
         rotation1.eulerAngles = new Vector3(0, -90, 0);
         rotation2.eulerAngles = new Vector3(0, 0, 0);

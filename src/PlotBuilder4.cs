@@ -618,7 +618,7 @@ public class PlotBuilder4 : MonoBehaviour {
 		
 	}
 	
-	void Main () {
+	void Awake () {
 		rotation1.eulerAngles = new Vector3(0, 90, 0);
 		rotation2.eulerAngles = new Vector3(0, 0, 0);
 	}

@@ -726,7 +726,7 @@ public class PlotBuilder5 : MonoBehaviour {
     /// This sets the two rotations: the building is turned 90° about Y and the ground is left
     /// unrotated. Both must hold these values before a build's finishing step to take effect.
     /// </summary>
-    public void Main()
+    public void Awake()
     {
         rotation1.eulerAngles = new Vector3(0, 90, 0);
         rotation2.eulerAngles = new Vector3(0, 0, 0);

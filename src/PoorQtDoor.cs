@@ -102,7 +102,7 @@ public class PoorQtDoor : MonoBehaviour {
       
     }
 
-	public void Main()
+	public void Awake()
 	{
 	    // Find teleports
 		teleTo = GameObject.Find("Inside PoorQt");

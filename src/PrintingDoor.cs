@@ -104,7 +104,7 @@ public class PrintingDoor : MonoBehaviour {
       
     }
 
-	public void Main()
+	public void Awake()
 	{
 	    // Find teleports
 		teleTo = GameObject.Find("Inside Printing");

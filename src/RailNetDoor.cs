@@ -102,7 +102,7 @@ public class RailNetDoor : MonoBehaviour {
       
     }
 
-	public void Main()
+	public void Awake()
 	{
 	    // Find teleports
 		teleTo = GameObject.Find("Inside RailNet");

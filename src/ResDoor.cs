@@ -139,7 +139,7 @@ public class ResDoor : MonoBehaviour {
 	}
 	
 	
-	public void Main()
+	public void Awake()
 	{
 	    // Find teleports
 		teleTo = GameObject.Find("Inside Res");

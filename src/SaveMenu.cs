@@ -16,7 +16,7 @@ public class SaveMenu : MonoBehaviour
 		}
 	}
 	
-	public virtual void OnGui() {
+	public virtual void OnGUI() {
     	if (GUI.Button(new Rect(20,40,80,20), "Save Menu")) {
        		openMenu = true;
     	}

@@ -104,7 +104,7 @@ public class ServSectDoor : MonoBehaviour {
       
     }
 
-	public void Main()
+	public void Awake()
 	{
 	    // Find teleports
 		teleTo = GameObject.Find("Inside ServSect");

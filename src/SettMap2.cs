@@ -702,12 +702,11 @@ public class SettMap2 : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// This gathers each district's teleport marker by scene name. Unity does not call a method
-	/// named Main, so it runs only if it is invoked from elsewhere. Until then the markers stay as
-	/// set in the Inspector. GameObject.Find returns null for inactive or missing objects, which
-	/// would make "Go to" throw.
+	/// This gathers each district's teleport marker by scene name when the object loads,
+	/// replacing any markers set in the Inspector. GameObject.Find returns null for inactive or
+	/// missing objects, which would make "Go to" throw.
 	/// </summary>
-	public void Main()
+	public void Awake()
 	{
 		teleFieldsT = GameObject.Find("Behind Fields Desk");
 		teleFishT = GameObject.Find("Behind Fish Desk");

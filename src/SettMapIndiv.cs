@@ -398,8 +398,9 @@ public class SettMapIndiv : MonoBehaviour
 		waited = true;
 	}
 	
-	public virtual void Main ()
+	public virtual void Awake ()
 	{
+		StartCoroutine(WaitNow());
 		// This looks up the Player-tagged object. A missing tag makes FindGameObjectWithTag return
 		// null, and reading .transform then throws.
 		player = GameObject.FindGameObjectWithTag("Player").transform;

@@ -316,6 +316,7 @@ public class SettMapShow : MonoBehaviour {
             _playerMouseLook = (MouseLook)GameObject.FindWithTag("Player").GetComponent(typeof(MouseLook));
             _playerCameraMouseLook = (MouseLook)GameObject.Find("Player Camera").GetComponent(typeof(MouseLook));
         }
+		StartCoroutine(WaitNow());
 	}
 
     /// <summary>
@@ -2101,11 +2102,11 @@ public class SettMapShow : MonoBehaviour {
 	}
 
     /// <summary>
-    /// Unity does not call this method by name, so a caller must run it before the map is used.
+    /// Unity calls this when the object loads, before the map is used.
     /// OnGUI reads the district and desk fields it fills, and any of those still null makes a
     /// button throw.
     /// </summary>
-    void Main()
+    void Awake()
     {
         ////Fill all of the Distric Polys
         fieldsDist = GameObject.Find("Fields");

@@ -1151,10 +1151,9 @@ public class SettMapShowSing : MonoBehaviour
     }
 	
 	/// <summary>
-	/// Unity does not call a method named Main by itself. These references are filled only when
-	/// something invokes this method.
+	/// Awake fills these references when the object loads, before Start.
 	/// </summary>
-	public void Main()
+	public void Awake()
 	{ 
 		
 		// Each GameObject.Find matches the exact object name and returns only active objects. A
@@ -1233,7 +1232,7 @@ public class SettMapShowSing : MonoBehaviour
 		vatHillDist = GameObject.Find("Vatican Hill");
 		
 		
-		// As in Update, this throws if no Player-tagged object is present when Main runs.
+		// As in Update, this throws if no Player-tagged object is present when Awake runs.
 		player = GameObject.FindGameObjectWithTag("Player").transform;
 			
 	}

@@ -292,10 +292,9 @@ public class SettNavigate : MonoBehaviour
     }
 
     /// <summary>
-    /// Unity does not call Main; it only runs if something else invokes it, so thisPos stays unset
-    /// otherwise.
+    /// Runs when the object loads: thisPos comes from teleTo, which the scene sets.
     /// </summary>
-    public void Main()
+    public void Awake()
     {
         thisPos = teleTo.transform.position;
         label = GameObject.Find("buildingText");

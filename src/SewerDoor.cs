@@ -103,7 +103,7 @@ public class SewerDoor : MonoBehaviour {
       
     }
 
-	public void Main()
+	public void Awake()
 	{
 	    // Find teleports
 		teleTo = GameObject.Find("Inside Sewer");

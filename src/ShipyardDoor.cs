@@ -102,7 +102,7 @@ public class ShipyardDoor : MonoBehaviour {
 		  
     }
 
-	public void Main()
+	public void Awake()
 	{
 	    // Find teleports
 		teleTo = GameObject.Find("Inside Shipyard");

@@ -103,7 +103,7 @@ public class SiegeWorksDoor : MonoBehaviour {
       
     }
 
-	public void Main()
+	public void Awake()
 	{
 	    // Find teleports
 		teleTo = GameObject.Find("Inside SiegeWorks");

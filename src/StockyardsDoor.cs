@@ -118,7 +118,7 @@ using UnityEngine;
 			
 	    }
 		
-	    public void Main(){
+	    public void Awake(){
 
             // This throws if no object has this name. thisPos is a Vector3 copy taken at call
             // time.

@@ -119,7 +119,7 @@ using UnityEngine;
 			
 	    }
 		
-	    public void Main(){
+	    public void Awake(){
 
             // This needs an object named "Inside Temple" in the scene, or Find returns null and
             // the next line throws.

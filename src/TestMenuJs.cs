@@ -22,9 +22,8 @@ public class TestMenuJs : MonoBehaviour
         label = GameObject.Find("buildingText");
         labelText = label.GetComponent<TextMesh>().text;
         buildingName = "1 to Build";
-        // Starts a coroutine by name; no method with that name exists in this class, so this
-        // starts nothing.
-        StartCoroutine("offLabel");
+        // WaitaBit takes the label off after two seconds.
+        StartCoroutine("WaitaBit");
     }
 
     

@@ -93,7 +93,7 @@ public class ToGuntowerBottom : MonoBehaviour
         }
     }
 
-    public  void Main()
+    public  void Awake()
     {
         parent = this.transform.parent.root.gameObject;
         teleTo = parent.transform.Find("GunTowerB").gameObject;

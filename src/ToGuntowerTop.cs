@@ -92,7 +92,7 @@ public class ToGuntowerTop : MonoBehaviour
     /// <summary>
     /// Reads teleTo, so it depends on Start having already set it; called earlier it throws.
     /// </summary>
-    public  void Main()
+    public  void Awake()
     {
         thisPos = teleTo.transform.position;
     }

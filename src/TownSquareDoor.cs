@@ -118,7 +118,7 @@ using UnityEngine;
 			
 	    }
 		
-	    public void Main(){
+	    public void Awake(){
 
             // Throws if "Inside TownSq" is absent. The copied position does not follow later moves
             // of that object.

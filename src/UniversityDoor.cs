@@ -119,7 +119,7 @@ using UnityEngine;
 			
 	    }
 		
-	    public void Main(){
+	    public void Awake(){
 
             // Requires an object named "Inside University"; otherwise Find gives null and this
             // throws.

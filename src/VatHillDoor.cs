@@ -118,7 +118,7 @@ using UnityEngine;
 			
 	    }
 		
-	    public void Main(){
+	    public void Awake(){
 
             // Throws if "Inside VatHill" is missing; thisPos is copied by value at call time.
             teleTo = GameObject.Find ("Inside VatHill");

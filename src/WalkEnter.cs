@@ -97,8 +97,7 @@ public class WalkEnter : MonoBehaviour
         else if (triggered == true && endTime > targetTime && cycleOnce == false)
         {
 
-            // thisPos comes only from Main, so if Main is never called the player is moved to the
-            // zero vector.
+            // thisPos comes only from Awake, which sets it when the object loads.
             player.position = thisPos;
             // cycleOnce stops a repeat move until Stop clears it on exit.
             cycleOnce = true;
@@ -114,7 +113,7 @@ public class WalkEnter : MonoBehaviour
         cycleOnce = false;
     }
 
-    public void Main()
+    public void Awake()
     {
         teleTo = GameObject.Find("Inside Pantheon");
         thisPos = teleTo.transform.position;

@@ -96,7 +96,7 @@ public class WalkExit : MonoBehaviour
         else if (triggered == true && endTime > targetTime && cycleOnce == false)
         {
 
-            // The player's position comes from Main; Start does not set thisPos.
+            // The player's position comes from Awake; Start does not set thisPos.
             player.position = thisPos;
             cycleOnce = true;
             endTime = 0;
@@ -111,7 +111,7 @@ public class WalkExit : MonoBehaviour
         cycleOnce = false;
     }
 
-    public void Main()
+    public void Awake()
     {
         teleTo = GameObject.Find("Outside InnCourt");
         thisPos = teleTo.transform.position;

@@ -117,7 +117,7 @@ using UnityEngine;
 			
 	    }
 		
-	    public void Main(){
+	    public void Awake(){
 
             // Requires "Inside Warehouse" to exist, or this throws; the position is copied, not
             // tracked.

@@ -89,10 +89,10 @@ public class WarehouseDoor2 : MonoBehaviour
     }
 
     /// <summary>
-    /// Main is the only place thisPos is read from the Outside Warehouse object; if it never runs,
-    /// thisPos stays at its serialized value.
+    /// Awake is the only place thisPos is read from the Outside Warehouse object; it runs when
+    /// the object loads and replaces any serialized value.
     /// </summary>
-    public  void Main()
+    public  void Awake()
     {
         teleTo = GameObject.Find("Outside Warehouse");
         thisPos = teleTo.transform.position;
