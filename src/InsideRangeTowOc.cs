@@ -83,7 +83,7 @@ public virtual void Stop () {
 	
 	
 	public virtual void Awake () {
-		teleTo = GameObject.Find("Inside MidTown");
+		teleTo = GameObject.Find("Inside RangeTow");
 		thisPos = teleTo.transform.position;
 		label = GameObject.Find("buildingText");
 	}
