@@ -89,11 +89,10 @@ public class ToGuntowerTop : MonoBehaviour
         }
     }
 
-    /// <summary>
-    /// Reads teleTo, so it depends on Start having already set it; called earlier it throws.
-    /// </summary>
     public  void Awake()
     {
+        parent = this.transform.parent.root.gameObject;
+        teleTo = parent.transform.Find("GunTowerA").gameObject;
         thisPos = teleTo.transform.position;
     }
 }
