@@ -60,6 +60,7 @@ public class WalkEnter : MonoBehaviour
         GetComponent<Renderer>().enabled = false;
         Stop();
         buildingName = "Interrupted";
+        label.GetComponent<TextMesh>().text = buildingName;
         yield return new WaitForSeconds(2);
         label.SetActive(false);
     }

@@ -50,7 +50,7 @@ public class WalkExit : MonoBehaviour
     }
 
     /// <summary>
-    /// Exit clears the timer right away; the label stays two seconds showing the last text written.
+    /// Exit clears the timer right away; the label shows "Interrupted" for two seconds, then hides.
     /// </summary>
     IEnumerator OnTriggerExit(Collider other)
     {
@@ -59,6 +59,7 @@ public class WalkExit : MonoBehaviour
         GetComponent<Renderer>().enabled = false;
         Stop();
         buildingName = "Interrupted";
+        label.GetComponent<TextMesh>().text = buildingName;
         yield return new WaitForSeconds(2);
         label.SetActive(false);
     }
