@@ -42,6 +42,7 @@ public class LaserPointer : MonoBehaviour
 			Debug.LogError("Sending OnMouseExit " + targetObject) ;
 			targetObject.SendMessage("OnMouseExit") ;
 			targetObject.SendMessageUpwards("OnMouseExit") ;
+			targetObject = null ;
 		}
 	
 	

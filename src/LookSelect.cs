@@ -29,6 +29,7 @@ public class LookSelect : MonoBehaviour
 			Debug.Log("Sending OnMouseExit " + targetObject) ;
 			targetObject.SendMessage("OnMouseExit") ;
 			targetObject.SendMessageUpwards("OnMouseExit") ;
+			targetObject = null ;
 		}
 	
 	

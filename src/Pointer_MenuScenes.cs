@@ -34,8 +34,7 @@ public class Pointer_MenuScenes : MonoBehaviour
 		// not the ray's direction.
 		Ray forwardRayTest = new Ray(forwardRay.GetPoint(3), transform.forward);
 		
-		// targetObject is reassigned from last frame's hit, so the "acquired from null" branch
-		// only runs before any hit.
+		// targetObject is reassigned from last frame's hit.
 		if(hit.collider != null)
 			targetObject = hit.collider.gameObject ;
 
@@ -45,6 +44,7 @@ public class Pointer_MenuScenes : MonoBehaviour
 			Debug.LogError("Sending OnMouseExit " + targetObject) ;
 			targetObject.SendMessage("OnMouseExit") ;
 			targetObject.SendMessageUpwards("OnMouseExit") ;
+			targetObject = null ;
 		}
 	
 	

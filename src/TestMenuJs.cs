@@ -30,8 +30,6 @@ public class TestMenuJs : MonoBehaviour
     public void OnMouseEnter()
     {
         label.SetActive(true);
-        // The label is deactivated on exit, and Find skips inactive objects, so after the first
-        // exit this sets label to null.
         label = GameObject.Find("buildingText");
         canBuild = true;
     }
@@ -45,7 +43,6 @@ public class TestMenuJs : MonoBehaviour
     void OnMouseExit()
     {
         label.SetActive(false);
-        label = GameObject.Find("buildingText");
         canBuild = false;
 }
 

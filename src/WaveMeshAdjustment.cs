@@ -22,7 +22,7 @@ public class WaveMeshAdjustment : MonoBehaviour
 		var hit = new RaycastHit();
 		// Vertices are taken in pairs: the ray starts at odd vertex i and heads toward i-1, and
 		// only i-1 is moved.
-		for (var i = 1; i < v.Length - 1; i+= 2) {
+		for (var i = 1; i < v.Length; i+= 2) {
 			var dir = v[i-1]-v[i];
 			if (trans.TransformDirection(dir) == Vector3.zero)
 				continue;

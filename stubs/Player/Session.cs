@@ -89,7 +89,10 @@ namespace Player
                     var message = a[0] == "enter" ? "OnTriggerEnter" : "OnTriggerExit";
                     Engine.events.Add((zone, message, other.GetComponent<Collider>()));
                     Engine.events.Add((other, message, zone.GetComponent<Collider>()));
+                    var pair = (zone.GetComponent<Collider>(), other.GetComponent<Collider>());
+                    Engine.touching.Remove(pair);
                     Engine.Frame();
+                    if (a[0] == "enter") Engine.touching.Add(pair);
                     break;
                 case "key":
                     var key = Key(Arg(1));
@@ -134,6 +137,10 @@ namespace Player
                     break;
                 case "show":
                     Show(Lookup(Arg(1)));
+                    break;
+                case "settings":
+                    Print($"  skybox {Describe(RenderSettings.skybox)}, ambient light {RenderSettings.ambientLight}, fog {RenderSettings.fogColor}");
+                    Print($"  cursor {(Cursor.visible ? "visible" : "hidden")}, {Cursor.lockState}, Screen.lockCursor {Screen.lockCursor}");
                     break;
                 case "list":
                     foreach (var g in Engine.objects.Where(g => !g.destroyed))
@@ -224,19 +231,19 @@ namespace Player
             {
                 if (t.GetField(member, all | BindingFlags.DeclaredOnly) is FieldInfo f)
                 {
-                    f.SetValue(owner, Parse(f.FieldType, text));
+                    f.SetValue(owner, Parse(f.FieldType, text, member));
                     return;
                 }
                 if (t.GetProperty(member, all | BindingFlags.DeclaredOnly) is PropertyInfo p && p.CanWrite)
                 {
-                    p.SetValue(owner, Parse(p.PropertyType, text));
+                    p.SetValue(owner, Parse(p.PropertyType, text, member));
                     return;
                 }
             }
             throw new ArgumentException($"{typeName} has no member {member}");
         }
 
-        static object Parse(Type type, string text)
+        static object Parse(Type type, string text, string member)
         {
             if (type == typeof(string)) return text;
             if (type == typeof(bool)) return bool.Parse(text);
@@ -252,8 +259,12 @@ namespace Player
                 return type == typeof(Vector3) ? v : (object)Quaternion.Euler(v);
             }
             if (text == "null") return null;
-            if (text == "new" && typeof(Texture).IsAssignableFrom(type)) return new Texture2D { name = "texture" };
-            if (text == "new" && type == typeof(Material)) return new Material { name = "material" };
+            // A new blank asset bears the member's name.
+            if (text == "new" && typeof(Texture).IsAssignableFrom(type))
+                return type == typeof(RenderTexture) ? new RenderTexture { name = member } : (Texture)new Texture2D { name = member };
+            if (text == "new" && type == typeof(Material)) return new Material { name = member };
+            if (type == typeof(Mesh))
+                return new Mesh { name = member, vertices = text.Split(';').Select(v => (Vector3)Parse(typeof(Vector3), v, member)).ToArray() };
             if (type == typeof(GameObject)) return Lookup(text);
             if (type == typeof(Transform)) return Lookup(text).transform;
             if (typeof(Component).IsAssignableFrom(type))
@@ -276,6 +287,7 @@ namespace Player
                     Print($"    {f.Name} = {Describe(f.GetValue(c))}");
                 if (c is CoherentUIView v) Print($"    page = {v.View.page ?? "none"}");
                 if (c is TextMesh tm) Print($"    text = {tm.text}");
+                if (c is MeshFilter mf) Print($"    vertices = {string.Join(" ", mf.mesh.vertices)}");
             }
         }
 

@@ -22,6 +22,8 @@ namespace UnityEngine
         // Mouse and trigger events queued for the next frame, and the object under the mouse.
         internal static readonly List<(GameObject target, string message, object arg)> events = new List<(GameObject, string, object)>();
         internal static GameObject hovered;
+        // Colliders inside a trigger: each frame after the enter both get OnTriggerStay until the exit.
+        internal static readonly List<(Collider zone, Collider other)> touching = new List<(Collider, Collider)>();
 
         internal static void Write(string line)
         {
@@ -56,12 +58,13 @@ namespace UnityEngine
         internal static void Reset()
         {
             foreach (var g in objects) g.destroyed = true;
-            objects.Clear(); destroyQueue.Clear(); coroutines.Clear(); pendingAwake.Clear(); events.Clear(); log.Clear();
+            objects.Clear(); touching.Clear(); destroyQueue.Clear(); coroutines.Clear(); pendingAwake.Clear(); events.Clear(); log.Clear();
             pendingLevel = null; hovered = null;
             Time.time = 0; Time.deltaTime = 0;
             Input.EndFrame(); Input.held.Clear(); Input.axes.Clear();
             GUI.drawn.Clear(); GUI.click = null;
             Cursor.visible = true; Cursor.lockState = CursorLockMode.None; Screen.lockCursor = false;
+            RenderSettings.skybox = null; RenderSettings.ambientLight = Color.gray; RenderSettings.fogColor = Color.gray;
             Application.loadedLevelName = BuildList()[0];
         }
 
@@ -104,6 +107,12 @@ namespace UnityEngine
                     Call(mb, "Start", null);
                 }
 
+            foreach (var (zone, other) in touching.ToList())
+                if (zone && other && zone.gameObject.activeInHierarchy && other.gameObject.activeInHierarchy)
+                {
+                    Deliver(zone.gameObject, "OnTriggerStay", other, true);
+                    Deliver(other.gameObject, "OnTriggerStay", zone, true);
+                }
             foreach (var (target, message, arg) in events.ToList())
                 if (target && target.activeInHierarchy) Deliver(target, message, arg, true);
             events.Clear();
