@@ -34,15 +34,14 @@ public class SettMapBuild : MonoBehaviour {
 	{
 		// These lookups are redone every frame so that the menu reflects districts spawned or
 		// destroyed since the last frame. A null result means the district is not built.
-		// Instantiate names copies with the suffix "(Clone)" using a capital C, so these lowercase
-		// names and settMap are found only if something renames the objects.
-		fieldsBuilt = GameObject.Find("Fields(clone)");
-		fishBuilt = GameObject.Find("Fishing Outpost(clone)");
-		forestBuilt = GameObject.Find("Forest Outpost(clone)");
-        resBuilt = GameObject.Find("Residential(clone)");
-        palsdBuilt = GameObject.Find("Palisade(clone)");
-        townSqBuilt = GameObject.Find("Town Square(clone)");
-        settMap = GameObject.Find("Settlement View(clone)");
+		// Instantiate names copies with the suffix "(Clone)", as these names and settMap are written.
+		fieldsBuilt = GameObject.Find("Fields(Clone)");
+		fishBuilt = GameObject.Find("Fishing Outpost(Clone)");
+		forestBuilt = GameObject.Find("Forest Outpost(Clone)");
+        resBuilt = GameObject.Find("Residential(Clone)");
+        palsdBuilt = GameObject.Find("Palisade(Clone)");
+        townSqBuilt = GameObject.Find("Town Square(Clone)");
+        settMap = GameObject.Find("Settlement View(Clone)");
 		
 	}
 		

@@ -247,7 +247,7 @@ public class SettMapIndiv : MonoBehaviour
 					
 				if(GUI.Button (new Rect( 10,120,140,20 ), "Stockyards"))
 					{
-						Application.LoadLevel ("ForestScene");
+						Application.LoadLevel ("StockYdScene");
 					}
 					
 				if(GUI.Button (new Rect( 10,150,140,20 ), "Main Gate"))

@@ -1049,7 +1049,7 @@ public class SettMapShow : MonoBehaviour {
                 }
                 else
                 {
-                    playAssets.SendMessage("HackTheChat", "/goto CentComm");
+                    playAssets.SendMessage("HackTheChat", "/goto IntRoads");
                 }
                 hereObj.SendMessage("locationReceiver", "IntRoads");
 				showRank5 = false;
