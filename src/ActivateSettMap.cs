@@ -210,7 +210,7 @@ public class ActivateSettMap : MonoBehaviour
 				if (!menu)
 					settCam.SetActive(true); 
 				
-				StartCoroutine("activateSettView");
+				activateSettView();
 				
 		        Cursor.visible = true;
         		Cursor.lockState = CursorLockMode.None;
