@@ -281,7 +281,7 @@ public class BuildManager : MonoBehaviour {
 			
 			if (GUI.Button (new Rect(10, 70, 120, 30), "Build Linked"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Training Grounds") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Training Grounds") as GameObject;
 				buildConst = true;
 				canBuild = false;
 			}

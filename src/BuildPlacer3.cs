@@ -236,7 +236,7 @@ public class BuildPlacer3 : MonoBehaviour {
 				canBuild = false;
 				}
 			if (GUI.Button(new Rect(10,70,120,30),"Build Linked")){
-				building = Resources.Load("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Watch Tower") as GameObject;
+				building = Resources.Load("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Watchtower") as GameObject;
 				buildConst = true;
 				canBuild = false;
 			}	

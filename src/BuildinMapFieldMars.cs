@@ -322,7 +322,7 @@ public class BuildinMapFieldMars : MonoBehaviour {
                    canBuild = false;
                }
         if(GUI.Button(new Rect(10, 70, 120, 30), "Build Linked")){
-            building = Resources.Load ("Prefabs/Complete Plots/Linked Rank 1/Training Grounds") as GameObject;
+            building = Resources.Load ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Training Grounds") as GameObject;
                    
                    // Initialize The Construction Sequence.
                    // Start!

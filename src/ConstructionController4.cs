@@ -305,7 +305,7 @@ public class ConstructionController4 : MonoBehaviour
 			if (GUI.Button (new Rect (10,70,120,30),"Build Linked")) {
 				
 				
-				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Watch Tower") as GameObject; //The object you want to build
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Watchtower") as GameObject; //The object you want to build
 				buildConst = true;
 				canBuild = false;
 				
