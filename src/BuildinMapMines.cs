@@ -270,8 +270,8 @@ public class BuildinMapMines : MonoBehaviour {
 			if ( GUI.Button (new Rect (10, 30, 120, 30), "Build Exclusive" ) ){
 				// Resources.Load looks under a Resources folder, and the path must match the asset
 				// name exactly.
-				bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Exclusives/Rank 1 Mineral Mine") as GameObject;
-				buildTer = true;
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Exclusives/Rank 1 Mineral Mine") as GameObject;
+				buildConst = true;
 				canBuild = false;
 			}
 			

@@ -211,15 +211,13 @@ public class BuildinMapPalisade : MonoBehaviour {
 		//Placeables
 			//Terrain Based Palisade
 			if (GUI.Button (new Rect (10,30,120,30), "Build Exclusive")) {
-				// This entry and the next set only one of tBuilding and bTerrain. The build then
-				// uses whatever the other field already holds.
-				tBuilding = Resources.Load<GameObject> ("Prefabs/Complete Plots/Exclusives/Rank 1 Abatis") as GameObject;
-				buildTer = true;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Exclusives/Rank 1 Abatis") as GameObject;
+				buildConst = true;
 				canBuild = false;
 			}
 			if (GUI.Button (new Rect (10,70,120,30), "Build Linked")) {
 				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Happy/Rank 1 Roadblock") as GameObject;
-				buildTer = true;
+				buildConst = true;
 				canBuild = false;
 			}
 

@@ -246,10 +246,8 @@ public class BuildingPlacer3 : MonoBehaviour
 				buttonReady = false;
 			}
 			if (GUI.Button (new Rect (10, 30, 120, 30), "Build Exclusive")) {
-				// Only bTerrain is loaded here. tBuilding keeps whatever an earlier choice left in
-				// it, and may be unset, when buildThere instantiates it.
-				bTerrain = Resources.Load("Prefabs/Complete Plots/Exclusives/Rank 1 Mineral Mine") as GameObject;
-				buildTer = true;
+				building = Resources.Load("Prefabs/Complete Plots/Exclusives/Rank 1 Mineral Mine") as GameObject;
+				buildConst = true;
 				canBuild = false;
 			}
 			// A button that picks a prefab sets canBuild false straight away. Update then clears

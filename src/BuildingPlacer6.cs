@@ -269,16 +269,16 @@ public class BuildingPlacer6 : MonoBehaviour
 			if(GUI.Button(new Rect(10, 30, 120, 30), "Build Exclusive"))
 			{
 				// Resources.Load returns null if the path is not found, and the as-cast then
-				// leaves tBuilding null. Instantiate in the final stage would then receive null.
-				tBuilding = Resources.Load("Prefabs/Complete Plots/Exclusives/Rank 1 Abatis") as GameObject;
-				buildTer = true;
+				// leaves building null. Instantiate in the final stage would then receive null.
+				building = Resources.Load("Prefabs/Complete Plots/Exclusives/Rank 1 Abatis") as GameObject;
+				buildConst = true;
 				canBuild = false;
 			}
 			
 			if(GUI.Button(new Rect(10, 70, 120, 30), "Build Linked"))
 			{
 				building = Resources.Load("Prefabs/Complete Plots/Linked Happy/Rank 1 Roadblock") as GameObject;
-				buildTer = true;
+				buildConst = true;
 				canBuild = false;
 			}
 			

@@ -292,11 +292,9 @@ public class ConstructionController6 : MonoBehaviour {
 			// PROVIDE PREFAB PARAMETERS			
 			if(GUI.Button(new Rect(10, 30, 120, 30), "Build Exclusive")){
 				
-				// The exclusive choice sets only tBuilding and starts the terrain sequence.
-				// bTerrain keeps whatever it held before.
-				tBuilding = Resources.Load("Prefabs/Complete Plots/Exclusives/Rank 1 Abatis") as GameObject;
+				building = Resources.Load("Prefabs/Complete Plots/Exclusives/Rank 1 Abatis") as GameObject;
 				
-				buildTer = true;
+				buildConst = true;
 				canBuild = false;
 			}
 			
@@ -304,11 +302,9 @@ public class ConstructionController6 : MonoBehaviour {
 			// PROVIDE PREFAB PARAMETERS
 			if(GUI.Button(new Rect(10, 70, 120, 30), "Build Linked")){
 				
-				// This assigns building but raises buildTer. The terrain sequence spawns tBuilding
-				// and bTerrain, not building.
 				building = Resources.Load("Prefabs/Complete Plots/Linked Happy/Rank 1 Roadblock") as GameObject;
 				
-				buildTer = true;
+				buildConst = true;
 				canBuild = false;
 			}
 			

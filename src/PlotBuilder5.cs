@@ -286,8 +286,8 @@ public class PlotBuilder5 : MonoBehaviour {
             {
                 // Resources.Load returns null if nothing exists at this path under a Resources
                 // folder. The "as" cast also yields null when the asset is not a GameObject.
-                bTerrain = Resources.Load ("Prefabs/Complete Plots/Exclusives/Rank 1 Mineral Mine") as GameObject;
-                buildTer = true;
+                building = Resources.Load ("Prefabs/Complete Plots/Exclusives/Rank 1 Mineral Mine") as GameObject;
+                buildConst = true;
                 // Clearing canBuild here makes the next Update close every menu, including this
                 // one.
                 canBuild = false;
