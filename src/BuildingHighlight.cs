@@ -58,7 +58,7 @@ public class BuildingHighlight : MonoBehaviour
 			lookCam = thirdPlayer.transform.Find("LooksAtMap Cam").gameObject;
 			tLabel = lookCam.transform.Find("buildingText").gameObject;
 		}
-		if(GameObject.Find("OculusPlayerSing")!= null)
+		if(GameObject.Find("Oculus Player Sing")!= null)
 		{
 			ocPlayer = GameObject.Find("Oculus Player Sing");
 			oLabel = ocPlayer.transform.Find("OVRPlayerController1/OVRCameraRig/buildingText").gameObject;
@@ -76,7 +76,7 @@ public class BuildingHighlight : MonoBehaviour
 			label = tLabel;
 		if (ocPlayer != null && ocPlayer.activeSelf)
 		{
-			lookCam = firstPlayer.transform.Find("LooksAtMap Cam").gameObject;
+			lookCam = ocPlayer.transform.Find("OVRPlayerController1/OVRCameraRig").gameObject;
 			label = (GameObject) lookCam.transform.Find("buildingText").gameObject;
 		}
 		//make sure the name is right
@@ -122,7 +122,7 @@ public class BuildingHighlight : MonoBehaviour
 	
 	public virtual void OnTriggerExit (Collider hit)
 	{
-		if(hit.transform.name == "LookCollider" || hit.transform.name == "PointColldider")
+		if(hit.transform.name == "LookCollider" || hit.transform.name == "PointerColldider")
 			trigger = false;
 	}
 
