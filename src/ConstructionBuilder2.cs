@@ -90,7 +90,6 @@ public class ConstructionBuilder2 : MonoBehaviour
 			if( myTimer <= 0 )
 			{
 				Destroy(constDef5);
-				building = Resources.Load("Prefabs/Complete Plots/Linked Happy/Rank 1 Church") as GameObject;
 				buildNow =  (GameObject)Instantiate(building,position1,rotation1) ;
 			}
 			// The final decrement usually takes the timer below zero, which ends the sequence.
