@@ -17,7 +17,6 @@ namespace UnityEngine
         internal static string pendingLevel;
         internal static float frameLength = 0.02f;
         internal static Action<string> Output = Console.WriteLine;
-        internal static readonly List<string> log = new List<string>();
 
         // Mouse and trigger events queued for the next frame, and the object under the mouse.
         internal static readonly List<(GameObject target, string message, object arg)> events = new List<(GameObject, string, object)>();
@@ -25,11 +24,7 @@ namespace UnityEngine
         // Colliders inside a trigger: each frame after the enter both get OnTriggerStay until the exit.
         internal static readonly List<(Collider zone, Collider other)> touching = new List<(Collider, Collider)>();
 
-        internal static void Write(string line)
-        {
-            log.Add(line);
-            Output?.Invoke(line);
-        }
+        internal static void Write(string line) => Output?.Invoke(line);
 
         internal static IEnumerable<GameObject> Live() =>
             objects.Where(g => !g.destroyed && g.activeInHierarchy).ToList();
@@ -58,7 +53,7 @@ namespace UnityEngine
         internal static void Reset()
         {
             foreach (var g in objects) g.destroyed = true;
-            objects.Clear(); touching.Clear(); destroyQueue.Clear(); coroutines.Clear(); pendingAwake.Clear(); events.Clear(); log.Clear();
+            objects.Clear(); touching.Clear(); destroyQueue.Clear(); coroutines.Clear(); pendingAwake.Clear(); events.Clear();
             pendingLevel = null; hovered = null;
             Time.time = 0; Time.deltaTime = 0;
             Input.EndFrame(); Input.held.Clear(); Input.axes.Clear();

@@ -71,7 +71,6 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         internal bool activeSelfFlag = true;
         internal bool keepOnLoad;
-        internal bool isAsset;
 
         internal GameObject(string name)
         {

@@ -55,7 +55,7 @@ namespace UnityEngine
         {
             if (loaded.TryGetValue(path, out var prefab)) return prefab;
             if (!File.Exists(Path.Combine(Engine.ProjectRoot, "Resources", path + ".prefab"))) return null;
-            prefab = new GameObject(Path.GetFileName(path)) { isAsset = true };
+            prefab = new GameObject(Path.GetFileName(path));
             loaded[path] = prefab;
             return prefab;
         }
