@@ -6,8 +6,6 @@ namespace Tests
 {
     public class BuildingTests
     {
-        static bool Drawn(string text) => GUI.drawn.Any(i => i.text == text);
-
         // A plot at (5, 0, 7) with five scaffolds waiting below the ground at (0, -50, 0).
         static Scene Plot(string script, params string[] more)
         {
@@ -27,16 +25,16 @@ namespace Tests
         public void B1_a_plot_choice_builds_the_prefab_at_the_plot_after_60_seconds()
         {
             var s = Plot("BuildManager");
-            Assert.True(Drawn("Build Something!"));
+            Assert.True(Scene.Drawn("Build Something!"));
             s.Run("press \"Build Linked\"", "frame");
-            Assert.False(Drawn("Build Something!"));
-            Assert.True(Drawn("Constructing Building"));
+            Assert.False(Scene.Drawn("Build Something!"));
+            Assert.True(Scene.Drawn("Constructing Building"));
             Assert.Equal(Site, Scene.At("S1"));
             s.Run("wait 61");
             var built = Scene.Find("Rank 1 Training Grounds(Clone)");
             Assert.Equal(Site, built.transform.position);
             Assert.Equal(new Vector3(0, 270, 0), built.transform.rotation.eulerAngles);
-            Assert.False(Drawn("Constructing Building"));
+            Assert.False(Scene.Drawn("Constructing Building"));
         }
 
         [Fact]
@@ -44,13 +42,13 @@ namespace Tests
         {
             var s = Plot("BuildMenu");
             s.Run("press \"Linked Harvesting\"");
-            Assert.True(Drawn("Linked Harvesting"));
+            Assert.True(Scene.Drawn("Linked Harvesting"));
             s.Run("press Back");
-            Assert.True(Drawn("Build Something!"));
+            Assert.True(Scene.Drawn("Build Something!"));
             s.Run("press \"Build Exclusive\"", "click Plot");
-            Assert.False(Drawn("Build Something!"));
+            Assert.False(Scene.Drawn("Build Something!"));
             s.Run("wait 61", "click Plot");
-            Assert.False(Drawn("Build Something!"));
+            Assert.False(Scene.Drawn("Build Something!"));
         }
 
         [Fact]
@@ -150,7 +148,7 @@ namespace Tests
             Assert.Equal(Site, built.transform.position);
             Assert.Equal(new Vector3(0, 90, 0), built.transform.rotation.eulerAngles);
             s.Run("click Plot");
-            Assert.False(Drawn("Build Something!"));
+            Assert.False(Scene.Drawn("Build Something!"));
         }
 
         [Fact]
@@ -159,11 +157,11 @@ namespace Tests
             var s = new Scene("new Bakery", "new Lot", "add Lot Collider", "add Lot ResLotBuild",
                 "set Lot ResLotBuild.bakery1 Bakery", "set Lot ResLotBuild.position1 5,0,7",
                 "new Walker", "add Walker Collider", "frame");
-            Assert.False(Drawn("Level Select"));
+            Assert.False(Scene.Drawn("Level Select"));
             s.Run("enter Lot Walker", "press \"Rank 1 Bakery\"");
             Assert.Equal(Site, Scene.At("Bakery(Clone)"));
             s.Run("exit Lot Walker");
-            Assert.False(Drawn("Level Select"));
+            Assert.False(Scene.Drawn("Level Select"));
         }
 
         // A building "Forum" with its outline and a highlighted wall, and a player's label.

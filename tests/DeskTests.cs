@@ -6,10 +6,6 @@ namespace Tests
 {
     public class DeskTests
     {
-        static bool Drawn(string text) => GUI.drawn.Any(i => i.text == text);
-
-        static bool Active(string name) => Scene.Find(name) != null;
-
         // The Acropolis building (HoldJsIDs 42) with its prompt on a child, the desk and its camera,
         // the shared web view, the settlement view (hidden), the player and its camera at (1, 2, 3).
         static Scene AcropolisDesk() => new Scene(
@@ -31,16 +27,16 @@ namespace Tests
         public void D1_Sit_at_Desk_hands_the_building_address_and_player_pose_to_the_desk()
         {
             var s = AcropolisDesk().Run("click Seat");
-            Assert.True(Drawn("Manage District"));
+            Assert.True(Scene.Drawn("Manage District"));
             s.Run("press \"Sit at Desk\"", "frame");
             var desk = Scene.Get<AcropolisDeskCamSwitch>("Acropolis Desk");
             Assert.Equal("http://district.example/set_did/42", desk.districtURL);
             Assert.True(desk.deskCam && desk.clicked);
             Assert.Equal(new Vector3(1, 2, 3), desk.playerPos);
-            Assert.True(Active("Acropolis deskCam1"));
+            Assert.True(Scene.Active("Acropolis deskCam1"));
             Assert.Equal(new Vector3(50, 5, 50), Scene.At("Player Camera"));
             Assert.False(Scene.Get<myTimer>("Wilderness Character").enabled);
-            Assert.True(Drawn("Flip Page"));
+            Assert.True(Scene.Drawn("Flip Page"));
         }
 
         [Fact]
@@ -59,13 +55,13 @@ namespace Tests
                 "add \"Canal Building\" CanalDeskManager",
                 "set \"Canal Building\" CanalDeskManager.canalDesk \"Canal Desk\"",
                 "frame", "click \"Canal Building\"");
-            Assert.True(Drawn("Manage Canal District"));
-            Assert.False(Active("Canal Desk"));
+            Assert.True(Scene.Drawn("Manage Canal District"));
+            Assert.False(Scene.Active("Canal Desk"));
             s.Run("press \"Sit at Desk\"", "frame");
             var desk = Scene.Get<CanalDeskCamSwitch>("Canal Desk");
             Assert.True(desk.deskCam);
             Assert.False(desk.clicked);
-            Assert.True(Active("Canal deskCam1"));
+            Assert.True(Scene.Active("Canal deskCam1"));
             Assert.Equal(new Vector3(1, 2, 3), Scene.At("Player Camera"));
         }
 
@@ -83,12 +79,12 @@ namespace Tests
         public void D2_Web_View_loads_the_district_page_and_Settlement_Map_returns_the_player()
         {
             var s = AcropolisDesk().Run("click Seat", "press \"Sit at Desk\"", "frame", "press \"Web View\"");
-            Assert.True(Active("DeskWebView"));
+            Assert.True(Scene.Active("DeskWebView"));
             s.Run("show DeskWebView");
             Assert.True(s.Logged("page = http://district.example/set_did/42"));
             s.Run("press \"Settlement Map\"");
-            Assert.True(Active("Settlement View"));
-            Assert.False(Active("Acropolis Desk") || Active("DeskWebView") || Active("Acropolis deskCam1"));
+            Assert.True(Scene.Active("Settlement View"));
+            Assert.False(Scene.Active("Acropolis Desk") || Scene.Active("DeskWebView") || Scene.Active("Acropolis deskCam1"));
             Assert.Equal(new Vector3(1, 2, 3), Scene.At("Player Camera"));
             Assert.True(Scene.Get<myTimer>("Wilderness Character").enabled);
         }
@@ -102,7 +98,7 @@ namespace Tests
             s.Run("press \"Go Back\"");
             Assert.Equal(new Vector3(1, 2, 3), Scene.At("Player Camera"));
             Assert.True(Scene.Get<myTimer>("Wilderness Character").enabled);
-            Assert.False(Active("Settlement View"));
+            Assert.False(Scene.Active("Settlement View"));
             s.Run("set \"Player Camera\" Transform.position 9,9,9", "frame");
             Assert.Equal(new Vector3(9, 9, 9), Scene.At("Player Camera"));
         }
@@ -118,15 +114,15 @@ namespace Tests
                 "set \"Canal Desk\" CanalDeskCamSwitch2.fullMenu true",
                 "frame", "press Brune.com");
             Assert.True(s.Logged("Loaded level 'BruneView' additively"));
-            Assert.True(Active("Canal Desk") && Active("BruneCam"));
-            Assert.False(Active("Wilderness Character") || Active("Settlement View"));
+            Assert.True(Scene.Active("Canal Desk") && Scene.Active("BruneCam"));
+            Assert.False(Scene.Active("Wilderness Character") || Scene.Active("Settlement View"));
             // The additive level's root, as the loaded scene would bring it.
             s.Run("new BruneView", "frame");
-            Assert.False(Drawn("Flip Page"));
+            Assert.False(Scene.Drawn("Flip Page"));
             s.Run("press \"Go Back\"");
             Assert.Null(Scene.Find("BruneView"));
-            Assert.True(Active("Wilderness Character") && Active("Trigger"));
-            Assert.False(Active("Canal Desk") || Active("BruneCam"));
+            Assert.True(Scene.Active("Wilderness Character") && Scene.Active("Trigger"));
+            Assert.False(Scene.Active("Canal Desk") || Scene.Active("BruneCam"));
         }
 
         [Fact]

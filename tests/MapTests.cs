@@ -16,8 +16,6 @@ namespace Tests
 
         static string[] With(params string[] more) => Player.Concat(more).ToArray();
 
-        static bool Drawn(string text) => GUI.drawn.Any(i => i.text == text);
-
         // The settlement view with the travel map and ActivateSettMap, both characters set up.
         static Scene MapWithKeys() => new Scene(
             "new \"Settlement View\"", "add \"Settlement View\" SettMapShow",
@@ -60,13 +58,13 @@ namespace Tests
                 "new \"Behind TownSq Desk\"", "set \"Behind TownSq Desk\" Transform.position 120,4,-60",
                 "new \"Settlement View\"", "add \"Settlement View\" SettMapShow",
                 "frame", "press \"Go to a Rank 2 District\""));
-            Assert.True(Drawn("Rank 2 Districts"));
+            Assert.True(Scene.Drawn("Rank 2 Districts"));
             s.Run("press \"Town Square\"");
             Assert.Equal(new Vector3(120, 4, -60), Scene.At("Player"));
             var client = Scene.Get<MultiplayerClient>("Play Assets");
             Assert.Equal("TownSq", client.location);
             Assert.Null(client.lastChat);
-            Assert.False(Drawn("Rank 2 Districts"));
+            Assert.False(Scene.Drawn("Rank 2 Districts"));
         }
 
         [Fact]
@@ -98,10 +96,10 @@ namespace Tests
             var s = new Scene(With("new Palisade",
                 "new \"Settlement View\"", "add \"Settlement View\" SettMapShow",
                 "frame", "press \"Go to a Rank 1 District\""));
-            Assert.True(Drawn("Palisade"));
+            Assert.True(Scene.Drawn("Palisade"));
             s.Run("set Palisade GameObject.active false", "frame");
-            Assert.True(Drawn("Residential"));
-            Assert.False(Drawn("Palisade"));
+            Assert.True(Scene.Drawn("Residential"));
+            Assert.False(Scene.Drawn("Palisade"));
         }
 
         [Fact]
@@ -112,7 +110,7 @@ namespace Tests
             Assert.DoesNotContain(GUI.drawn, i => i.kind == "button");
             s.Run("key M", "key M");
             Assert.False(s.Logged("couldn't be started"));
-            Assert.True(Drawn("Go to a Rank 7 District"));
+            Assert.True(Scene.Drawn("Go to a Rank 7 District"));
         }
 
         [Fact]
@@ -131,9 +129,9 @@ namespace Tests
         {
             var s = new Scene(With("new \"Settlement View\"", "new IndivMapMenu \"Settlement View\"",
                 "add IndivMapMenu SettMapIndiv", "frame"));
-            Assert.True(Drawn("Go to a Rank 2 District"));
+            Assert.True(Scene.Drawn("Go to a Rank 2 District"));
             s.Run("key M");
-            Assert.False(Drawn("Go to a Rank 2 District"));
+            Assert.False(Scene.Drawn("Go to a Rank 2 District"));
             s.Run("key M", "press \"Go to a Rank 2 District\"", "press Stockyards", "frame");
             Assert.Equal("StockYdScene", Application.loadedLevelName);
         }
@@ -149,11 +147,11 @@ namespace Tests
             var view = Scene.Find("Settlement View");
             s.Run("frame", "press \"Build Rank 2 Districts\"", "press \"Start Town Square\"", "frame");
             Assert.True(Scene.Find("Town Square").activeSelf);
-            Assert.True(Drawn("Construction in Progress"));
-            Assert.False(Drawn("Start High Street"));
+            Assert.True(Scene.Drawn("Construction in Progress"));
+            Assert.False(Scene.Drawn("Start High Street"));
             s.Run("wait 21");
-            Assert.False(Drawn("Construction in Progress"));
-            Assert.True(Drawn("Start High Street"));
+            Assert.False(Scene.Drawn("Construction in Progress"));
+            Assert.True(Scene.Drawn("Start High Street"));
             s.Run("press \"Go to\"");
             Assert.Equal(new Vector3(300, 2, 40), Scene.At("Player"));
             Assert.False(view.activeSelf);
@@ -182,11 +180,11 @@ namespace Tests
             var s = new Scene(new[] { "new \"Fields(Clone)\"" }.Concat(Builder).ToArray());
             var view = Scene.Find("Settlement View(Clone)");
             s.Run("press \"Build Rank 1 Districts\"");
-            Assert.False(Drawn("Establish Fields"));
+            Assert.False(Scene.Drawn("Establish Fields"));
             s.Run("press \"Start Fishing Outpost\"", "frame");
             Assert.NotNull(Scene.Find("Fishing Outpost(Clone)"));
-            Assert.False(Drawn("Start Fishing Outpost"));
-            Assert.True(Drawn("Start Forest Outpost"));
+            Assert.False(Scene.Drawn("Start Fishing Outpost"));
+            Assert.True(Scene.Drawn("Start Forest Outpost"));
             s.Run("press X");
             Assert.False(view.activeSelf);
         }
@@ -201,11 +199,11 @@ namespace Tests
             var view = Scene.Find("Settlement View");
             s.Run("frame", "click Stone");
             Assert.False(view.activeSelf);
-            Assert.True(Drawn("Build Something!"));
+            Assert.True(Scene.Drawn("Build Something!"));
             s.Run("press \"Establish Fields\"");
             Assert.True(Scene.Find("Fields").activeSelf);
             Assert.Equal(new Vector3(8203.82f, -4, 347), Scene.At("Player"));
-            Assert.False(Drawn("Build Something!"));
+            Assert.False(Scene.Drawn("Build Something!"));
         }
 
         // The keypad: "Text/" is found as the path Text + "", as GameObject.Find reads a slash.

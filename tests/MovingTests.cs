@@ -7,8 +7,6 @@ namespace Tests
     /// <summary>Jobs N1-N11: doors, exits, walk-in zones, pads, lifts, avatar swaps, level loads, turning.</summary>
     public class MovingTests
     {
-        static bool Drawn(string text) => GUI.drawn.Any(i => i.text == text);
-
         static string Label() => Scene.Get<TextMesh>("buildingText").text;
 
         // A door of N1/N2 with its marker and a Player; MP adds the "Play Assets" client.
@@ -34,10 +32,10 @@ namespace Tests
         public void N1_Go_Inside_moves_the_player_to_the_inside_marker()
         {
             var s = Door("AcropolisDoor", "Inside Acropolis", mp: false);
-            Assert.True(Drawn("Use Door") && Drawn("X"));
+            Assert.True(Scene.Drawn("Use Door") && Scene.Drawn("X"));
             s.Run("press \"Go Inside\"");
             Assert.Equal(new Vector3(10, 2, 30), Scene.At("Player"));
-            Assert.False(Drawn("Use Door"));
+            Assert.False(Scene.Drawn("Use Door"));
             Assert.Null(Scene.Get<MultiplayerClient>("Play Assets").lastChat);
         }
 
@@ -49,7 +47,7 @@ namespace Tests
             Assert.Equal("/goto InAcropolis", Scene.Get<MultiplayerClient>("Play Assets").lastChat);
             Assert.True(s.Logged("chat to server: /goto InAcropolis"));
             Assert.Equal(Vector3.zero, Scene.At("Player"));
-            Assert.False(Drawn("Use Door"));
+            Assert.False(Scene.Drawn("Use Door"));
         }
 
         [Fact]
@@ -57,7 +55,7 @@ namespace Tests
         {
             var s = Door("AcropolisDoor", "Inside Acropolis", mp: false);
             s.Run("press X");
-            Assert.False(Drawn("Use Door"));
+            Assert.False(Scene.Drawn("Use Door"));
             Assert.Equal(Vector3.zero, Scene.At("Player"));
         }
 
@@ -65,10 +63,10 @@ namespace Tests
         public void N2_Go_Outside_moves_the_player_to_the_outside_marker()
         {
             var s = Door("CatacombsDoor", "Outside Catacombs", mp: false);
-            Assert.True(Drawn("Use Door"));
+            Assert.True(Scene.Drawn("Use Door"));
             s.Run("press \"Go Outside\"");
             Assert.Equal(new Vector3(10, 2, 30), Scene.At("Player"));
-            Assert.False(Drawn("Use Door"));
+            Assert.False(Scene.Drawn("Use Door"));
         }
 
         [Fact]
@@ -167,7 +165,7 @@ namespace Tests
                 "new Door", "add Door Collider", "add Door TeleToPLInside",
                 "frame", "click Door", "press \"Go Inside\"");
             Assert.Equal(new Vector3(2357, 1, 270), Scene.At("Player"));
-            Assert.False(Drawn("Use Door"));
+            Assert.False(Scene.Drawn("Use Door"));
         }
 
         [Fact]
@@ -196,7 +194,7 @@ namespace Tests
             Assert.False(Scene.Find("player1"));
             Assert.True(Scene.Find("player2"));
             Assert.False(Scene.Find("cam1"));
-            Assert.False(Drawn("Use Door"));
+            Assert.False(Scene.Drawn("Use Door"));
         }
 
         [Fact]

@@ -8,8 +8,6 @@ namespace Tests
     {
         static bool Shown(string name) => Scene.Get<Renderer>(name).enabled;
 
-        static bool Active(string name) => Scene.Find(name) != null;
-
         [Fact]
         public void M9_Z_swaps_the_navigating_and_selecting_players_and_T_the_head_and_mouse_cameras()
         {
@@ -21,17 +19,17 @@ namespace Tests
                 "frame", "key Z");
             Assert.True(s.Logged("Player Should Be Able To Navigate"));
             Assert.Equal(new Vector3(1, 0, 1), Scene.At("Nav"));
-            Assert.False(Active("OVRCameraController1") || Active("SelectPlane") || Active("Pointer"));
+            Assert.False(Scene.Active("OVRCameraController1") || Scene.Active("SelectPlane") || Scene.Active("Pointer"));
             s.Run("set Nav Transform.position 7,0,7", "key Z");
             Assert.Equal(new Vector3(7, 0, 7), Scene.At("First Person Controller Oc1"));
-            Assert.True(Active("OVRCameraController1") && Active("Pointer") && !Active("Nav"));
+            Assert.True(Scene.Active("OVRCameraController1") && Scene.Active("Pointer") && !Scene.Active("Nav"));
 
             s.Run("key T");
             Assert.Equal("MainCamera", Scene.Find("CameraLeft1").tag);
-            Assert.False(Active("Main Camera") || Active("Pointer"));
+            Assert.False(Scene.Active("Main Camera") || Scene.Active("Pointer"));
             s.Run("key T");
             Assert.Equal("Untagged", Scene.Find("CameraRight1").tag);
-            Assert.True(Active("Main Camera") && Active("Pointer"));
+            Assert.True(Scene.Active("Main Camera") && Scene.Active("Pointer"));
         }
 
         [Fact]
@@ -105,12 +103,12 @@ namespace Tests
             Assert.Equal("DefaultMaterial", Scene.Get<Renderer>("Box").material.name);
 
             s.Run("wait 2");
-            Assert.False(Active("buildingText"));
+            Assert.False(Scene.Active("buildingText"));
             s.Run("hover Sign", "leave Sign", "hover Sign", "key Keypad1");
-            Assert.True(Active("House"));
+            Assert.True(Scene.Active("House"));
             Assert.Equal("1 to Build", Scene.Get<TextMesh>("buildingText").text);
             s.Run("leave Sign");
-            Assert.False(Active("buildingText"));
+            Assert.False(Scene.Active("buildingText"));
             Assert.False(s.Logged("Error"));
         }
 
@@ -123,7 +121,7 @@ namespace Tests
                 "new Box", "add Box Renderer", "add Box Collider", "add Box ColorCube", "set Box ColorCube.colorCube Box",
                 "set Box ColorCube.DefaultMaterial new", "set Box ColorCube.HoverMaterial new", "set Box ColorCube.ClickedMaterial new",
                 "frame", "key Keypad1", "hover Box", "leave Box");
-            Assert.False(Active("House"));
+            Assert.False(Scene.Active("House"));
             Assert.Equal("HoverMaterial", Scene.Get<Renderer>("Box").material.name);
         }
 
@@ -139,16 +137,16 @@ namespace Tests
                 "set Board ClickSign.webPlane SignWeb", "set Board ClickSign.highLight SignGlow",
                 "new Hall", "new Pad", "add Pad Collider", "add Pad TriggerButtons", "set Pad TriggerButtons.building Hall",
                 "frame", "click Plane");
-            Assert.True(!Active("Web") && Active("Glow"));
+            Assert.True(!Scene.Active("Web") && Scene.Active("Glow"));
             Assert.True(Scene.Get<MouseLook>("PCam").enabled);
-            Assert.False(Active("SignWeb"));
+            Assert.False(Scene.Active("SignWeb"));
             s.Run("click Board");
-            Assert.True(Active("SignWeb") && !Active("SignGlow"));
+            Assert.True(Scene.Active("SignWeb") && !Scene.Active("SignGlow"));
             Assert.DoesNotContain(GUI.drawn, i => i.text == "Activate");
             s.Run("enter Pad Player", "press Activate");
             Assert.NotNull(Scene.Find("Hall(Clone)"));
             s.Run("press Deactivate", "exit Pad Player");
-            Assert.False(Active("Hall"));
+            Assert.False(Scene.Active("Hall"));
             Assert.DoesNotContain(GUI.drawn, i => i.text == "Activate");
         }
 
@@ -192,16 +190,16 @@ namespace Tests
             Assert.Equal(new Vector3(30, 0, 0), Scene.Find("MiniMap").transform.eulerAngles);
             Assert.Equal(new Vector3(5, 2, 0), Scene.At("MapCam"));
             Assert.Equal(90f, Scene.Find("MapCam").transform.eulerAngles.y, 2);
-            Assert.False(Active("AreaText"));
+            Assert.False(Scene.Active("AreaText"));
 
             var map = Scene.Get<MiniMapTrigger>("Area");
             s.Run("enter Area Deer", "frame");
-            Assert.False(Active("AreaText"));
+            Assert.False(Scene.Active("AreaText"));
             s.Run("enter Area \"Wilderness Character\"", "frame");
-            Assert.True(Active("AreaText"));
+            Assert.True(Scene.Active("AreaText"));
             Assert.Same(map.myMapRT, map.miniMapMat.textures["_MainTex"]);
             s.Run("exit Area \"Wilderness Character\"");
-            Assert.False(Active("AreaText"));
+            Assert.False(Scene.Active("AreaText"));
             Assert.Same(map.playerFollowRT, map.miniMapMat.textures["_MainTex"]);
         }
 
@@ -239,15 +237,15 @@ namespace Tests
             s.Run("press \"Cycle Day\"", "press \"Cycle Day\"");
             Assert.Equal("dayMaterial", RenderSettings.skybox.name);
 
-            Assert.False(Active("Hint"));
+            Assert.False(Scene.Active("Hint"));
             var v = Scene.Get<MeshFilter>("Sea").mesh.vertices;
             Assert.Equal((0f, 2f, 16.67f), (v[0].x, v[0].y, (float)System.Math.Round(v[0].z, 2)));
             Assert.Equal((1f, 2f, 16.67f), (v[2].x, v[2].y, (float)System.Math.Round(v[2].z, 2)));
-            Assert.True(Active("Splash"));
+            Assert.True(Scene.Active("Splash"));
             s.Run("wait 4");
-            Assert.False(Active("Splash"));
+            Assert.False(Scene.Active("Splash"));
             s.Run("level ResidentialScene");
-            Assert.True(Active("Keeper/KeptChild") && !Active("Sky"));
+            Assert.True(Scene.Active("Keeper/KeptChild") && !Scene.Active("Sky"));
         }
 
         [Fact]

@@ -34,5 +34,9 @@ namespace Tests
         public bool Logged(string text) => Lines.Any(l => l.Contains(text));
 
         public static Vector3 At(string name) => GameObject.Find(name).transform.position;
+
+        public static bool Drawn(string text) => GUI.drawn.Any(i => i.text == text);
+
+        public static bool Active(string name) => GameObject.Find(name) != null;
     }
 }
