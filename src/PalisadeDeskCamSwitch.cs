@@ -116,7 +116,6 @@ public class PalisadeDeskCamSwitch : MonoBehaviour {
 			if (GUI.Button (new Rect (10, 110, 120, 30), "Web View")) {
 				palsdDeskCam2.SetActive (false);
 				palsdDeskCam1.SetActive (true);
-				palsdDesk.SetActive (false);
 				deskWebView.SetActive (true);
 				// The page loads only after the view is active again.
 				deskWebView.GetComponent<CoherentUIView>().View.Load (districtURL);

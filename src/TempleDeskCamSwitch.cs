@@ -142,6 +142,7 @@ public class TempleDeskCamSwitch : MonoBehaviour {
 				templeDeskCam1.SetActive (false);
 				templeDeskCam2.SetActive (false);
 				myTrigger.SetActive (true);
+				deskWebView.SetActive (false);
 				CamToCharacter ();
 			}
 			

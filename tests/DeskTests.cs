@@ -104,6 +104,30 @@ namespace Tests
         }
 
         [Fact]
+        public void D2_the_Palisade_menu_stays_after_Web_View_and_the_Temple_Go_Back_hides_the_web_view()
+        {
+            string[] shared = { "new \"Player Camera\"", "new \"Wilderness Character\"",
+                "add \"Wilderness Character\" myTimer", "new DeskWebView", "add DeskWebView CoherentUIView",
+                "new Cam1", "new Cam2" };
+            var s = new Scene(shared.Concat(new[] {
+                "new \"Palisade Desk\"", "add \"Palisade Desk\" PalisadeDeskCamSwitch",
+                "set \"Palisade Desk\" PalisadeDeskCamSwitch.palsdDeskCam1 Cam1",
+                "set \"Palisade Desk\" PalisadeDeskCamSwitch.palsdDeskCam2 Cam2",
+                "set \"Palisade Desk\" PalisadeDeskCamSwitch.palsdDesk \"Palisade Desk\"",
+                "frame", "press \"Web View\"" }).ToArray());
+            Assert.True(Scene.Active("DeskWebView") && Scene.Drawn("Flip Page"));
+            s.Run("press \"Go Back\"");
+            Assert.False(Scene.Active("DeskWebView") || Scene.Active("Palisade Desk"));
+            new Scene(shared.Concat(new[] {
+                "new Trigger", "new \"Temple Desk\"", "add \"Temple Desk\" TempleDeskCamSwitch",
+                "set \"Temple Desk\" TempleDeskCamSwitch.templeDeskCam1 Cam1",
+                "set \"Temple Desk\" TempleDeskCamSwitch.templeDeskCam2 Cam2",
+                "set \"Temple Desk\" TempleDeskCamSwitch.myTrigger Trigger",
+                "frame", "press \"Web View\"", "press \"Go Back\"" }).ToArray());
+            Assert.False(Scene.Active("DeskWebView") || Scene.Active("Temple Desk"));
+        }
+
+        [Fact]
         public void D3_Brune_com_loads_BruneView_additively_and_Go_Back_destroys_it()
         {
             var s = new Scene(
