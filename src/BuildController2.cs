@@ -580,8 +580,7 @@ public class BuildController2 : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Sets rotation1 to a 90° turn about Y and rotation2 to no rotation. This is a plain method,
-	/// so it only takes effect if something calls it.
+	/// Sets rotation1 to a 90° turn about Y and rotation2 to no rotation when the object loads.
 	/// </summary>
 	public void Awake(){
 		this.rotation1.eulerAngles = new UnityEngine.Vector3 (0,90,0);

@@ -228,13 +228,9 @@ public class BuildMenu10 : UnityEngine.MonoBehaviour {
 				canBuild = false;
 			}
 			if (UnityEngine.GUI.Button(new UnityEngine.Rect(10,190,120,30),("Rank 1 Pasture"))) {
-				// The pasture option loads two prefabs into tBuilding and bTerrain and sets
-				// buildTer instead of buildConst. Update reads only buildConst, so the
-				// construction countdown there is not started by this choice. It does still set
-				// canBuild to false.
-				tBuilding = (UnityEngine.Resources.Load(("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Pasture"),typeof(UnityEngine.GameObject))as UnityEngine.GameObject);
+				building = (UnityEngine.Resources.Load(("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Pasture"),typeof(UnityEngine.GameObject))as UnityEngine.GameObject);
 				bTerrain = (UnityEngine.Resources.Load(("Prefabs/Complete Plots/Linked Harvesting/Rank 1 PastureGrass"),typeof(UnityEngine.GameObject))as UnityEngine.GameObject);
-				buildTer = true;
+				buildConst = true;
 				canBuild = false;
 			}
 			if (UnityEngine.GUI.Button(new UnityEngine.Rect(10,230,120,30),("Back"))) {

@@ -322,11 +322,9 @@ void OnGUI ()
 	}
 	if(GUI.Button (new Rect(10, 190, 120, 30), "Rank 1 Pasture"))
 	{
-	// The pasture sets tBuilding, bTerrain and buildTer instead of building and buildConst, so
-	// Update here spawns no construction frame for it.
-	tBuilding = Resources.Load("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Pasture") as GameObject;
+	building = Resources.Load("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Pasture") as GameObject;
 	bTerrain = Resources.Load("Prefabs/Complete Plots/Linked Harvesting/Rank 1 PastureGrass") as GameObject;
-	buildTer = true;
+	buildConst = true;
 	canBuild = false;
 	}
 	

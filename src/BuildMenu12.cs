@@ -252,11 +252,9 @@ public GameObject baseLot;
 				canBuild = false;
 			}
 			if(GUI.Button(new Rect(10,190,120,30), "Rank 1 Pasture")) {
-				// The pasture fills tBuilding and bTerrain and sets buildTer, not buildConst, so
-				// Update never starts a frame or a timer for it.
-				tBuilding = Resources.Load("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Pasture", typeof(GameObject)) as GameObject;
+				building = Resources.Load("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Pasture", typeof(GameObject)) as GameObject;
 				bTerrain = Resources.Load("Prefabs/Complete Plots/Linked Harvesting/Rank 1 PastureGrass", typeof(GameObject)) as GameObject;
-				buildTer = true;
+				buildConst = true;
 				canBuild = false;
 			}
 			if(GUI.Button(new Rect(10,230,120,30), "Back")) {

@@ -259,14 +259,11 @@ public class BuildPlacer2 : MonoBehaviour {
 							buildConst = true;
 							canBuild = false;
 						}
-				// The pasture loads a building and a separate ground prefab into tBuilding and
-				// bTerrain. It sets buildTer instead of buildConst, so Update does not start a
-				// construction frame or timer for it.
 				if (GUI.Button (new Rect (10, 190, 120, 30), "Rank 1 Pasture")) {
 							
-					tBuilding = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Pasture") as GameObject;
+					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Pasture") as GameObject;
 					bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Harvesting/Rank 1 PastureGrass") as GameObject;
-					buildTer = true;
+					buildConst = true;
 							canBuild = false;
 						}
 						if (GUI.Button (new Rect (10, 230, 120, 30), "Back")) {

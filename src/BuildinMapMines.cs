@@ -265,8 +265,6 @@ public class BuildinMapMines : MonoBehaviour {
 				buttonReady = false;
 			}
 			
-			// This sets only bTerrain. tBuilding keeps whatever was last assigned to it, and that
-			// object is what gets spawned at the end of the terrain path.
 			if ( GUI.Button (new Rect (10, 30, 120, 30), "Build Exclusive" ) ){
 				// Resources.Load looks under a Resources folder, and the path must match the asset
 				// name exactly.

@@ -101,8 +101,7 @@ public class FastConstructionBuilder : MonoBehaviour
 			{
 				buildFastHere = false ;
 			}
-			// This slow branch sits inside the buildFastHere block, so it only starts and ticks
-			// while the fast sequence is active.
+		}
 			if( buildConst )
 			{
 				buildConst = false ;
@@ -167,7 +166,6 @@ public class FastConstructionBuilder : MonoBehaviour
 				
 				
 			}
-		}
 		
 		
 		

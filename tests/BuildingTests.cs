@@ -90,6 +90,7 @@ namespace Tests
             s = Plot("BuildinMapMines");
             s.Run("press \"Build Exclusive\"", "wait 61");
             Assert.Equal(Site, Scene.At("Rank 1 Mineral Mine(Clone)"));
+            Assert.False(s.Logged("Error"));
         }
 
         [Fact]
@@ -119,6 +120,33 @@ namespace Tests
             }
             Assert.Equal(Site, Scene.At("Rank 1 Barber Shop(Clone)"));
             Assert.Null(Scene.Find("Rank 1 Church(Clone)"));
+        }
+
+        [Theory]
+        [InlineData("BuildMenu10")]
+        [InlineData("BuildMenu11")]
+        [InlineData("BuildMenu12")]
+        [InlineData("BuildPlacer2")]
+        public void B2_Rank_1_Pasture_goes_through_the_frame_build(string script)
+        {
+            var s = new Scene("new Plot", "add Plot Collider", $"add Plot {script}",
+                $"set Plot {script}.position1 5,0,7", "frame", "click Plot",
+                "press \"Linked Harvesting\"", "press \"Rank 1 Pasture\"", "frame");
+            Assert.Equal(Site, Scene.At("Construction Frame(Clone)"));
+            s.Run("wait 5.1");
+            Assert.Equal(Site, Scene.At("Rank 1 Pasture(Clone)"));
+        }
+
+        [Fact]
+        public void B2_the_fast_builder_slow_choice_builds_on_its_own()
+        {
+            var s = new Scene("new Plot", "add Plot Collider", "add Plot FastConstructionBuilder",
+                "set Plot FastConstructionBuilder.position1 5,0,7", "frame", "click Plot",
+                "press \"Build Exclusive\"", "frame");
+            Assert.Equal(Site, Scene.At("Construction Frame 1(Clone)"));
+            s.Run("wait 61");
+            Assert.Equal(Site, Scene.At("Rank 1 Barber Shop(Clone)"));
+            Assert.Null(Scene.Find("Construction Frame 5(Clone)"));
         }
 
         [Fact]
