@@ -21,6 +21,11 @@ namespace Tests
 
         static readonly Vector3 Site = new Vector3(5, 0, 7);
 
+        // A plot at (5, 0, 7) of a frame-build script, its menu opened and the buttons pressed in turn.
+        static Scene FramePlot(string script, params string[] buttons) => new Scene(new[] {
+            "new Plot", "add Plot Collider", $"add Plot {script}", $"set Plot {script}.position1 5,0,7",
+            "frame", "click Plot" }.Concat(buttons.Select(b => $"press \"{b}\"")).Append("frame").ToArray());
+
         [Fact]
         public void B1_a_plot_choice_builds_the_prefab_at_the_plot_after_60_seconds()
         {
@@ -96,9 +101,7 @@ namespace Tests
         [Fact]
         public void B2_a_construction_frame_stands_on_the_plot_until_the_building_replaces_it()
         {
-            var s = new Scene("new Plot", "add Plot Collider", "add Plot BuildMenu11",
-                "set Plot BuildMenu11.position1 5,0,7", "frame", "click Plot",
-                "press \"Build Linked\"", "frame");
+            var s = FramePlot("BuildMenu11", "Build Linked");
             Assert.Equal(Site, Scene.At("Construction Frame(Clone)"));
             s.Run("wait 5");
             Assert.Null(Scene.Find("Construction Frame(Clone)"));
@@ -110,9 +113,7 @@ namespace Tests
         [Fact]
         public void B2_frames_1_to_5_take_turns_and_the_chosen_building_stands()
         {
-            var s = new Scene("new Plot", "add Plot Collider", "add Plot ConstructionBuilder2",
-                "set Plot ConstructionBuilder2.position1 5,0,7", "frame", "click Plot",
-                "press \"Build Exclusive\"", "frame");
+            var s = FramePlot("ConstructionBuilder2", "Build Exclusive");
             for (int frame = 1; frame <= 5; frame++)
             {
                 Assert.Equal(Site, Scene.At($"Construction Frame {frame}(Clone)"));
@@ -129,9 +130,7 @@ namespace Tests
         [InlineData("BuildPlacer2")]
         public void B2_Rank_1_Pasture_goes_through_the_frame_build(string script)
         {
-            var s = new Scene("new Plot", "add Plot Collider", $"add Plot {script}",
-                $"set Plot {script}.position1 5,0,7", "frame", "click Plot",
-                "press \"Linked Harvesting\"", "press \"Rank 1 Pasture\"", "frame");
+            var s = FramePlot(script, "Linked Harvesting", "Rank 1 Pasture");
             Assert.Equal(Site, Scene.At("Construction Frame(Clone)"));
             s.Run("wait 5.1");
             Assert.Equal(Site, Scene.At("Rank 1 Pasture(Clone)"));
@@ -140,9 +139,7 @@ namespace Tests
         [Fact]
         public void B2_the_fast_builder_slow_choice_builds_on_its_own()
         {
-            var s = new Scene("new Plot", "add Plot Collider", "add Plot FastConstructionBuilder",
-                "set Plot FastConstructionBuilder.position1 5,0,7", "frame", "click Plot",
-                "press \"Build Exclusive\"", "frame");
+            var s = FramePlot("FastConstructionBuilder", "Build Exclusive");
             Assert.Equal(Site, Scene.At("Construction Frame 1(Clone)"));
             s.Run("wait 61");
             Assert.Equal(Site, Scene.At("Rank 1 Barber Shop(Clone)"));
