@@ -95,18 +95,12 @@ namespace Player
                     if (a[0] == "enter") Engine.touching.Add(pair);
                     break;
                 case "key":
+                case "hold":
                     var key = Key(Arg(1));
                     Input.down.Add(key); Input.held.Add(key);
                     Engine.Frame();
+                    if (a[0] == "hold") Wait(Number(Arg(2)) - Engine.frameLength);
                     Input.held.Remove(key); Input.up.Add(key);
-                    Engine.Frame();
-                    break;
-                case "hold":
-                    var k = Key(Arg(1));
-                    Input.down.Add(k); Input.held.Add(k);
-                    Engine.Frame();
-                    Wait(Number(Arg(2)) - Engine.frameLength);
-                    Input.held.Remove(k); Input.up.Add(k);
                     Engine.Frame();
                     break;
                 case "axis":
