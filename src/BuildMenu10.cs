@@ -229,7 +229,6 @@ public class BuildMenu10 : UnityEngine.MonoBehaviour {
 			}
 			if (UnityEngine.GUI.Button(new UnityEngine.Rect(10,190,120,30),("Rank 1 Pasture"))) {
 				building = (UnityEngine.Resources.Load(("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Pasture"),typeof(UnityEngine.GameObject))as UnityEngine.GameObject);
-				bTerrain = (UnityEngine.Resources.Load(("Prefabs/Complete Plots/Linked Harvesting/Rank 1 PastureGrass"),typeof(UnityEngine.GameObject))as UnityEngine.GameObject);
 				buildConst = true;
 				canBuild = false;
 			}

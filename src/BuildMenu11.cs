@@ -323,7 +323,6 @@ void OnGUI ()
 	if(GUI.Button (new Rect(10, 190, 120, 30), "Rank 1 Pasture"))
 	{
 	building = Resources.Load("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Pasture") as GameObject;
-	bTerrain = Resources.Load("Prefabs/Complete Plots/Linked Harvesting/Rank 1 PastureGrass") as GameObject;
 	buildConst = true;
 	canBuild = false;
 	}

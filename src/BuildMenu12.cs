@@ -253,7 +253,6 @@ public GameObject baseLot;
 			}
 			if(GUI.Button(new Rect(10,190,120,30), "Rank 1 Pasture")) {
 				building = Resources.Load("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Pasture", typeof(GameObject)) as GameObject;
-				bTerrain = Resources.Load("Prefabs/Complete Plots/Linked Harvesting/Rank 1 PastureGrass", typeof(GameObject)) as GameObject;
 				buildConst = true;
 				canBuild = false;
 			}

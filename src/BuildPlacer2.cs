@@ -262,7 +262,6 @@ public class BuildPlacer2 : MonoBehaviour {
 				if (GUI.Button (new Rect (10, 190, 120, 30), "Rank 1 Pasture")) {
 							
 					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Pasture") as GameObject;
-					bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Harvesting/Rank 1 PastureGrass") as GameObject;
 					buildConst = true;
 							canBuild = false;
 						}
