@@ -106,13 +106,13 @@ public class BuildController2 : MonoBehaviour {
 		if(this.buildHere== true) {
 			// The countdown stops at or just below zero because it is only decremented while
 			// positive. Nothing shown here sets it back to 60.
+			float prevTimer= this.myTimer;
 			if(this.myTimer > 0) {
 				this.myTimer -= UnityEngine.Time.deltaTime;
 			}
-			// Each stage swap fires only on a frame whose timer lies between 48 and 48.02, so a
-			// frame step longer than 0.02 s can pass over the window and leave the earlier stage
-			// in place. The same holds for 36, 24, 12 and 1.
-			if(this.myTimer <= 48.02f && this.myTimer >= 48) {
+			// Each stage swap fires on the frame whose step takes the timer from above 48 to 48 or
+			// below, so a long frame step cannot pass over it. The same holds for 36, 24, 12 and 1.
+			if(prevTimer > 48 && this.myTimer <= 48) {
 				construction2.transform.position= this.position1;
 				construction2.transform.rotation= this.rotation1;
 				// The previous stage is moved to constPos/constRot, not destroyed, so all five
@@ -120,29 +120,27 @@ public class BuildController2 : MonoBehaviour {
 				construction1.transform.position= this.constPos;
 				construction1.transform.rotation= this.constRot;
 			}
-			if(this.myTimer <= 36.02f && this.myTimer >= 36) {
+			if(prevTimer > 36 && this.myTimer <= 36) {
 				construction3.transform.position= this.position1;
 				construction3.transform.rotation= this.rotation1;
 				construction2.transform.position= this.constPos;
 				construction2.transform.rotation= this.constRot;
 			}
-			if(this.myTimer <= 24.02f && this.myTimer >= 24) {
+			if(prevTimer > 24 && this.myTimer <= 24) {
 				construction4.transform.position= this.position1;
 				construction4.transform.rotation= this.rotation1;
 				construction3.transform.position= this.constPos;
 				construction3.transform.rotation= this.constRot;
 			}
-			if(this.myTimer <= 12.02f && this.myTimer >= 12) {
+			if(prevTimer > 12 && this.myTimer <= 12) {
 				construction5.transform.position= this.position1;
 				construction5.transform.rotation= this.rotation1;
 				construction4.transform.position= this.constPos;
 				construction4.transform.rotation= this.constRot;
 			}
 			
-			// The finished building is instantiated only in the 1.00–1.02 window. If the timer
-			// drops below 1 without a frame in that window, construction ends with no building
-			// spawned.
-			if(this.myTimer <= 1.02f && this.myTimer >= 1) {
+			// The finished building is instantiated once, on the frame the timer crosses 1.
+			if(prevTimer > 1 && this.myTimer <= 1) {
 				construction5.transform.position= this.constPos;
 				construction5.transform.rotation= this.constRot;
 
@@ -154,7 +152,7 @@ public class BuildController2 : MonoBehaviour {
 				this.nowBuilding= false;
 				this.notBuilding= true;
 			}
-			// This check follows the spawn window, so the frame that lands in 1.00–1.02 spawns the
+			// This check follows the spawn check, so the frame that crosses 1 spawns the
 			// building before buildHere is cleared.
 			if(this.myTimer <= 1) {
 				this.buildHere= false;
@@ -173,35 +171,36 @@ public class BuildController2 : MonoBehaviour {
 			this.notBuilding= false;
 		}
 		if(this.buildThere== true) {
+			float prevTimer= this.myTimer;
 			if(this.myTimer > 0) {
 				this.myTimer -= UnityEngine.Time.deltaTime;
 			}
-			if(this.myTimer <= 48.02f && this.myTimer >= 48) {
+			if(prevTimer > 48 && this.myTimer <= 48) {
 				construction2.transform.position= this.position1;
 				construction2.transform.rotation= this.rotation1;
 				construction1.transform.position= this.constPos;
 				construction1.transform.rotation= this.constRot;
 			}
-			if(this.myTimer <= 36.02f && this.myTimer >= 36) {
+			if(prevTimer > 36 && this.myTimer <= 36) {
 				construction3.transform.position= this.position1;
 				construction3.transform.rotation= this.rotation1;
 				construction2.transform.position= this.constPos;
 				construction2.transform.rotation= this.constRot;
 			}
-			if(this.myTimer <= 24.02f && this.myTimer >= 24) {
+			if(prevTimer > 24 && this.myTimer <= 24) {
 				construction4.transform.position= this.position1;
 				construction4.transform.rotation= this.rotation1;
 				construction3.transform.position= this.constPos;
 				construction3.transform.rotation= this.constRot;
 			}
-			if(this.myTimer <= 12.02f && this.myTimer >= 12) {
+			if(prevTimer > 12 && this.myTimer <= 12) {
 				construction5.transform.position= this.position1;
 				construction5.transform.rotation= this.rotation1;
 				construction4.transform.position= this.constPos;
 				construction4.transform.rotation= this.constRot;
 			}
 			
-			if(this.myTimer <= 1.02f && this.myTimer >= 1) {
+			if(prevTimer > 1 && this.myTimer <= 1) {
 				// Lots with their own ground piece spawn it with rotation2, and the building on it
 				// with rotation1. The two can therefore face differently.
 				this.terrainStill= (UnityEngine.GameObject) UnityEngine.Object.Instantiate(this.bTerrain, this.position1, this.rotation2);
