@@ -114,42 +114,41 @@ public class BuildController3 : MonoBehaviour
         if (buildHere)
         {
             // Clamped at zero so the timer stops moving once it reaches zero.
+            var lastTimer = myTimer;
             if (myTimer > 0.0)
                 myTimer -= Time.deltaTime;
-            // Each stage swap runs on every frame whose timer falls in a 0.02-second window.
-            // Example: at 60 fps a frame is about 0.0167 s, so a window can be hit once or twice.
-            // Running the swap twice only repeats the same moves.
-            if (myTimer <= 48.02f && myTimer >= 48.0)
+            // Each stage swap runs once, on the frame the timer passes its mark.
+            if (lastTimer > 48.0 && myTimer <= 48.0)
             {
                 construction2.transform.position = position1;
                 construction2.transform.rotation = rotation1;
                 construction1.transform.position = constPos;
                 construction1.transform.rotation = constRot;
             }
-            if (myTimer <= 36.02f && myTimer >= 36.0)
+            if (lastTimer > 36.0 && myTimer <= 36.0)
             {
                 construction3.transform.position = position1;
                 construction3.transform.rotation = rotation1;
                 construction2.transform.position = constPos;
                 construction2.transform.rotation = constRot;
             }
-            if (myTimer <= 24.02f && myTimer >= 24.0)
+            if (lastTimer > 24.0 && myTimer <= 24.0)
             {
                 construction4.transform.position = position1;
                 construction4.transform.rotation = rotation1;
                 construction3.transform.position = constPos;
                 construction3.transform.rotation = constRot;
             }
-            if (myTimer <= 12.02f && myTimer >= 12.0)
+            if (lastTimer > 12.0 && myTimer <= 12.0)
             {
                 construction5.transform.position = position1;
                 construction5.transform.rotation = rotation1;
                 construction4.transform.position = constPos;
                 construction4.transform.rotation = constRot;
             }
-            // Final window: the scaffolding is parked and the chosen building prefab is spawned at
-            // position1 with rotation1.
-            if (myTimer <= 1.02f && myTimer >= 1.0)
+            // Final step, once, on the frame the timer passes 1: the scaffolding is parked and the
+            // chosen building prefab is spawned at position1 with rotation1.
+            if (lastTimer > 1.0 && myTimer <= 1.0)
             {
                 construction5.transform.position = constPos;
                 construction5.transform.rotation = constRot;
@@ -178,30 +177,31 @@ public class BuildController3 : MonoBehaviour
         // this return.
         if (!buildThere)
             return;
+        var lastTerTimer = myTimer;
         if (myTimer > 0.0)
             myTimer -= Time.deltaTime;
-        if (myTimer <= 48.02f && myTimer >= 48.0)
+        if (lastTerTimer > 48.0 && myTimer <= 48.0)
         {
             construction2.transform.position = position1;
             construction2.transform.rotation = rotation1;
             construction1.transform.position = constPos;
             construction1.transform.rotation = constRot;
         }
-        if (myTimer <= 36.02f && myTimer >= 36.0)
+        if (lastTerTimer > 36.0 && myTimer <= 36.0)
         {
             construction3.transform.position = position1;
             construction3.transform.rotation = rotation1;
             construction2.transform.position = constPos;
             construction2.transform.rotation = constRot;
         }
-        if (myTimer <= 24.02f && myTimer >= 24.0)
+        if (lastTerTimer > 24.0 && myTimer <= 24.0)
         {
             construction4.transform.position = position1;
             construction4.transform.rotation = rotation1;
             construction3.transform.position = constPos;
             construction3.transform.rotation = constRot;
         }
-        if (myTimer <= 12.02f && myTimer >= 12.0)
+        if (lastTerTimer > 12.0 && myTimer <= 12.0)
         {
             construction5.transform.position = position1;
             construction5.transform.rotation = rotation1;
@@ -210,7 +210,7 @@ public class BuildController3 : MonoBehaviour
         }
         // The ground piece uses rotation2 and the building uses rotation1, so the two can face
         // different ways on the same spot.
-        if (myTimer <= 1.02f && myTimer >= 1.0)
+        if (lastTerTimer > 1.0 && myTimer <= 1.0)
         {
             terrainStill = (GameObject)Instantiate(bTerrain, position1, rotation2);
             terrainBuild = (GameObject)Instantiate(tBuilding, position1, rotation1);
