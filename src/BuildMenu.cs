@@ -136,6 +136,7 @@ if (buildConst == true)
 
 if (buildHere == true)
 {
+	float lastTimer = myTimer;
 	// The timer stops at 0 instead of going negative.
 	if (myTimer <= 0)
 	{
@@ -145,10 +146,10 @@ if (buildHere == true)
 		myTimer -= Time.deltaTime;
 	}
 	
-	// Each stage swap fires only on frames where the timer lands inside a 0.02-second window just
-	// above the threshold. The new stage moves onto the plot and the previous one is parked at
+	// Each stage swap fires once, on the frame where the timer passes 0.02 seconds above the
+	// threshold. The new stage moves onto the plot and the previous one is parked at
 	// constPos.
-	if (myTimer <= 48.02f && myTimer >= 48)
+	if (myTimer <= 48.02f && lastTimer > 48.02f)
 	{
 		construction2.transform.position = position1;
 		construction2.transform.rotation = rotation1;
@@ -156,7 +157,7 @@ if (buildHere == true)
 		construction1.transform.rotation = constRot;
 	}
 	
-	if (myTimer <= 36.02f && myTimer >= 36)
+	if (myTimer <= 36.02f && lastTimer > 36.02f)
 	{
 		construction3.transform.position = position1;
 		construction3.transform.rotation = rotation1;
@@ -164,7 +165,7 @@ if (buildHere == true)
 		construction2.transform.rotation = constRot;
 	}
 	
-	if (myTimer <= 24.02f && myTimer >= 24)
+	if (myTimer <= 24.02f && lastTimer > 24.02f)
 	{
 		construction4.transform.position = position1;
 		construction4.transform.rotation = rotation1;
@@ -172,7 +173,7 @@ if (buildHere == true)
 		construction3.transform.rotation = constRot;
 	}
 	
-	if (myTimer <= 12.02f && myTimer >= 12)
+	if (myTimer <= 12.02f && lastTimer > 12.02f)
 	{
 		construction5.transform.position = position1;
 		construction5.transform.rotation = rotation1;
@@ -180,9 +181,9 @@ if (buildHere == true)
 		construction4.transform.rotation = constRot;
 	}
 	
-	// Finish window. Stage 5 is parked and the chosen prefab is instantiated once for each frame
-	// that falls between 1 and 1.02.
-	if (myTimer <= 1.02f && myTimer >= 1)
+	// Finish step. Stage 5 is parked and the chosen prefab is instantiated once, on the frame
+	// the timer passes 1.02.
+	if (myTimer <= 1.02f && lastTimer > 1.02f)
 	{
 		construction5.transform.position = constPos;
 		construction5.transform.rotation = constRot;
@@ -215,6 +216,7 @@ if (buildTer == true)
 // Same stage timing as the buildHere branch. Only the finishing step differs.
 if (buildThere == true)
 {
+	float lastTimer = myTimer;
 	if (myTimer <= 0)
 	{
 	}
@@ -223,7 +225,7 @@ if (buildThere == true)
 		myTimer -= Time.deltaTime;
 	}
 	
-	if (myTimer <= 48.02f && myTimer >= 48)
+	if (myTimer <= 48.02f && lastTimer > 48.02f)
 	{
 		construction2.transform.position = position1;
 		construction2.transform.rotation = rotation1;
@@ -231,7 +233,7 @@ if (buildThere == true)
 		construction1.transform.rotation = constRot;
 	}
 	
-	if (myTimer <= 36.02f && myTimer >= 36)
+	if (myTimer <= 36.02f && lastTimer > 36.02f)
 	{
 		construction3.transform.position = position1;
 		construction3.transform.rotation = rotation1;
@@ -239,7 +241,7 @@ if (buildThere == true)
 		construction2.transform.rotation = constRot;
 	}
 	
-	if (myTimer <= 24.02f && myTimer >= 24)
+	if (myTimer <= 24.02f && lastTimer > 24.02f)
 	{
 		construction4.transform.position = position1;
 		construction4.transform.rotation = rotation1;
@@ -247,7 +249,7 @@ if (buildThere == true)
 		construction3.transform.rotation = constRot;
 	}
 	
-	if (myTimer <= 12.02f && myTimer >= 12)
+	if (myTimer <= 12.02f && lastTimer > 12.02f)
 	{
 		construction5.transform.position = position1;
 		construction5.transform.rotation = rotation1;
@@ -255,7 +257,7 @@ if (buildThere == true)
 		construction4.transform.rotation = constRot;
 	}
 	
-	if (myTimer <= 1.02f && myTimer >= 1)
+	if (myTimer <= 1.02f && lastTimer > 1.02f)
 	{
 		// The terrain uses rotation2, the identity rotation, so it stays axis-aligned while the
 		// building uses the plot's rotation1.
