@@ -108,7 +108,7 @@ public class BuildMenu11 : MonoBehaviour {
 				Destroy(constDef);
 				buildNow = Instantiate(building, position1, rotation1) as GameObject;
 			}
-			if(myTimer < 0)
+			if(myTimer <= 0)
 				{buildHere = false;}
 		}
 		
