@@ -83,8 +83,8 @@ public GameObject baseLot;
 			myTimer -= Time.deltaTime;
 			
 			
-			// If a frame lands exactly on zero, this runs while buildHere stays true, so the next
-			// frame spawns the building again; only a negative timer ends the stage.
+			// Once the timer is at or below zero the building is spawned, and the check below ends
+			// the stage on the same frame.
 			if(myTimer <= 0)
 			{
 			Destroy(constDef);
@@ -95,7 +95,7 @@ public GameObject baseLot;
 			
 			// Example: 5.0 seconds at 0.02 seconds a frame goes negative after about 251 frames,
 			// and that frame both spawns the building and ends the stage.
-			if(myTimer < 0)
+			if(myTimer <= 0)
 			{
 			buildHere = false;
 			}
