@@ -105,6 +105,7 @@ public class BuildMenu4 : MonoBehaviour
 		if (buildHere)
 		{
 
+			float prevTimer = myTimer;
 			// The guard stops the countdown at 0. Each window below is checked against the
 			// already-decremented value.
 			if (myTimer > 0)
@@ -112,31 +113,30 @@ public class BuildMenu4 : MonoBehaviour
 				myTimer -= Time.deltaTime;
 			}
 
-			// Each stage swap fires only while the timer is inside a 0.02-second window. It can
-			// run on several frames in that window, which is harmless because it only reassigns
-			// the same transforms. Example: 60 s start, so stage 2 appears after about 12 s.
-			if (myTimer <= 48.02f && myTimer >= 48)
+			// Each stage swap fires once, on the frame the timer crosses its threshold.
+			// Example: 60 s start, so stage 2 appears after about 12 s.
+			if (prevTimer > 48 && myTimer <= 48)
 			{
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if (myTimer <= 36.02f && myTimer >= 36)
+			if (prevTimer > 36 && myTimer <= 36)
 			{
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if (myTimer <= 24.02f && myTimer >= 24)
+			if (prevTimer > 24 && myTimer <= 24)
 			{
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if (myTimer <= 12.02f && myTimer >= 12)
+			if (prevTimer > 12 && myTimer <= 12)
 			{
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
@@ -144,8 +144,8 @@ public class BuildMenu4 : MonoBehaviour
 				construction4.transform.rotation = constRot;
 			}
 			// Final step: park the last scaffold and spawn the finished building at the plot.
-			// Instantiate runs on every frame whose timer falls in this window.
-			if (myTimer <= 1.02f && myTimer >= 1)
+			// Instantiate runs once, on the frame the timer reaches 1.
+			if (prevTimer > 1 && myTimer <= 1)
 			{
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
@@ -175,39 +175,40 @@ public class BuildMenu4 : MonoBehaviour
 		}
 		if (buildThere)
 		{
+			float prevTimer = myTimer;
 			if (myTimer > 0)
 			{
 				myTimer -= Time.deltaTime;
 			}
-			if (myTimer <= 48.02f && myTimer >= 48)
+			if (prevTimer > 48 && myTimer <= 48)
 			{
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if (myTimer <= 36.02f && myTimer >= 36)
+			if (prevTimer > 36 && myTimer <= 36)
 			{
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if (myTimer <= 24.02f && myTimer >= 24)
+			if (prevTimer > 24 && myTimer <= 24)
 			{
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if (myTimer <= 12.02f && myTimer >= 12)
+			if (prevTimer > 12 && myTimer <= 12)
 			{
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;
 			}
-			if (myTimer <= 1.02f && myTimer >= 1)
+			if (prevTimer > 1 && myTimer <= 1)
 			{
 				// The terrain uses rotation2 while the building uses rotation1. This lets the
 				// ground piece keep its own orientation.
@@ -219,8 +220,8 @@ public class BuildMenu4 : MonoBehaviour
 				nowBuilding = false;
 				notBuilding = true;
 			}
-			// Ends the terrain construction after the spawn block has had its chance at timer
-			// values of 1 to 1.02.
+			// Ends the terrain construction after the spawn block has had its chance as the
+			// timer reaches 1.
 			if (myTimer <= 1)
 			{
 				buildThere = false;
