@@ -92,39 +92,38 @@ public class BuildMenu5 : MonoBehaviour {
 		if (buildHere) {
 			// The timer stops decreasing at zero and never goes below it by more than one frame's
 			// deltaTime.
+			float prevTimer = this.myTimer;
 			if (this.myTimer > 0)
 				this.myTimer -= Time.deltaTime;
-			// Each stage change fires in every frame whose timer falls inside this 0.02-second
-			// window. Repeating the same position and rotation within the window makes no
-			// difference.
-			if(this.myTimer <= 48.02f && this.myTimer >= 48) {
+			// Each stage change fires once, in the frame whose timer crosses the stage boundary.
+			if(prevTimer > 48 && this.myTimer <= 48) {
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if(this.myTimer <= 36.02f && this.myTimer >= 36) {
+			if(prevTimer > 36 && this.myTimer <= 36) {
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if(this.myTimer <= 24.02f && this.myTimer >= 24) {
+			if(prevTimer > 24 && this.myTimer <= 24) {
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if(this.myTimer <= 12.02f && this.myTimer >= 12) {
+			if(prevTimer > 12 && this.myTimer <= 12) {
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;
 			}
-			// This is the last window. The final scaffold is removed, the chosen prefab is
+			// This is the last stage. The final scaffold is removed, the chosen prefab is
 			// instantiated at the plot, and the status flags are flipped. Anything in this block
-			// runs once for each frame that lands inside the window.
-			if(this.myTimer <= 1.02f && this.myTimer >= 1) {
+			// runs once, in the frame that crosses 1 second.
+			if(prevTimer > 1 && this.myTimer <= 1) {
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
 				buildNow = (GameObject)Instantiate(building, position1, rotation1);
@@ -151,33 +150,34 @@ public class BuildMenu5 : MonoBehaviour {
 			notBuilding = false;
 		}
 		if (buildThere) {
+			float prevTimer = this.myTimer;
 			if (this.myTimer > 0)
 				this.myTimer -= Time.deltaTime;
-			if(this.myTimer <= 48.02f && this.myTimer >= 48) {
+			if(prevTimer > 48 && this.myTimer <= 48) {
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if(this.myTimer <= 36.02f && this.myTimer >= 36) {
+			if(prevTimer > 36 && this.myTimer <= 36) {
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if(this.myTimer <= 24.02f && this.myTimer >= 24) {
+			if(prevTimer > 24 && this.myTimer <= 24) {
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if(this.myTimer <= 12.02f && this.myTimer >= 12) {
+			if(prevTimer > 12 && this.myTimer <= 12) {
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;
 			}
-			if(this.myTimer <= 1.02f && this.myTimer >= 1) {
+			if(prevTimer > 1 && this.myTimer <= 1) {
 				// The terrain is instantiated before the building. Both share position1, and only
 				// their rotations differ.
 				terrainStill = (GameObject)Instantiate(bTerrain, position1, rotation2);
