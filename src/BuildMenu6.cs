@@ -97,15 +97,15 @@ public class BuildMenu6 : MonoBehaviour {
 		{
 			// The timer counts down by frame time and stops at 0. It is not reset here, so its
 			// starting value counts only for the first build.
+			float lastTimer = myTimer;
 			if(myTimer > 0)
 			{
 				this.myTimer -= Time.deltaTime;
 			}
-			// Each stage swap runs on every frame whose timer lands inside a 0.02-second window
-			// just above a whole second. Moving a stage to constPos takes it off the lot while the
-			// next one replaces it at position1. At 60 fps a frame lasts about 0.0167 s, so a
-			// window usually catches one or two frames.
-			if(myTimer <= 48.02F && myTimer >= 48)
+			// Each stage swap runs once, on the frame whose timer step crosses its whole second.
+			// Moving a stage to constPos takes it off the lot while the next one replaces it at
+			// position1. A slow frame that crosses several seconds runs each swap in order.
+			if(lastTimer > 48 && myTimer <= 48)
 			{
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
@@ -113,31 +113,30 @@ public class BuildMenu6 : MonoBehaviour {
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if(myTimer <= 36.02F && myTimer >= 36)
+			if(lastTimer > 36 && myTimer <= 36)
 			{
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if(myTimer <= 24.02F && myTimer >= 24)
+			if(lastTimer > 24 && myTimer <= 24)
 			{
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if(myTimer <= 12.02F && myTimer >= 12)
+			if(lastTimer > 12 && myTimer <= 12)
 			{
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;
 			}
-			// The final window sits at 1.02 to 1. The building is spawned here, before the timer
-			// reaches 1 and buildHere is cleared. Instantiate runs once for every frame inside
-			// this window, so slow or fast frames change how many copies appear.
-			if(myTimer <= 1.02F && myTimer >= 1)
+			// The final step runs on the frame the timer crosses 1. The building is spawned here,
+			// on the same frame that buildHere is cleared, so Instantiate runs once per build.
+			if(lastTimer > 1 && myTimer <= 1)
 			{
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
@@ -172,39 +171,40 @@ public class BuildMenu6 : MonoBehaviour {
 		// look the same.
 		if(buildThere)
 		{
+			float lastTimer = myTimer;
 			if(myTimer > 0)
 			{
 				this.myTimer -= Time.deltaTime;
 			}
-			if(myTimer <= 48.02F && myTimer >= 48)
+			if(lastTimer > 48 && myTimer <= 48)
 			{
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if(myTimer <= 36.02F && myTimer >= 36)
+			if(lastTimer > 36 && myTimer <= 36)
 			{
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if(myTimer <= 24.02F && myTimer >= 24)
+			if(lastTimer > 24 && myTimer <= 24)
 			{
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if(myTimer <= 12.02F && myTimer >= 12)
+			if(lastTimer > 12 && myTimer <= 12)
 			{
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;
 			}
-			if(myTimer <= 1.02F && myTimer >= 1)
+			if(lastTimer > 1 && myTimer <= 1)
 			{
 				// The terrain takes rotation2 while the building takes rotation1, so the two
 				// pieces can face different ways on the same lot.
