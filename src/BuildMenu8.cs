@@ -89,47 +89,48 @@ public class BuildMenu8 : MonoBehaviour
         } 
         if (buildHere == true)
         {
+            float prevTimer = myTimer;
             // The timer only counts down while it is above zero. The shown code never sets it back
             // to 60, so it is shared by both build paths.
             if (myTimer <= 0){
             }
             else
                 myTimer -= Time.deltaTime;
-            // Each stage window is 0.02 seconds wide and is checked against the countdown every
-            // frame. Inside a window, the next model moves onto the plot at position1 and the
+            // Each stage fires once, on the frame the countdown crosses its mark. On that
+            // frame, the next model moves onto the plot at position1 and the
             // previous one is parked at constPos. Stages change at 48, 36, 24 and 12 seconds left,
             // about every 12 seconds of the 60-second timer.
-            if (myTimer <= 48.02f && myTimer >= 48)
+            if (prevTimer > 48 && myTimer <= 48)
             {
                 construction2.transform.position = position1;
                 construction2.transform.rotation = rotation1;
                 construction1.transform.position = constPos;
                 construction1.transform.rotation = constRot;
             }
-            if (myTimer <= 36.02f && myTimer >= 36)
+            if (prevTimer > 36 && myTimer <= 36)
             {
                 construction3.transform.position = position1;
                 construction3.transform.rotation = rotation1;
                 construction2.transform.position = constPos;
                 construction2.transform.rotation = constRot;
             }
-            if (myTimer <= 24.02f && myTimer >= 24)
+            if (prevTimer > 24 && myTimer <= 24)
             {
                 construction4.transform.position = position1;
                 construction4.transform.rotation = rotation1;
                 construction3.transform.position = constPos;
                 construction3.transform.rotation = constRot;
             }
-            if (myTimer <= 12.02f && myTimer >= 12)
+            if (prevTimer > 12 && myTimer <= 12)
             {
                 construction5.transform.position = position1;
                 construction5.transform.rotation = rotation1;
                 construction4.transform.position = constPos;
                 construction4.transform.rotation = constRot;
             }
-            // Final window: the last construction model is parked and a copy of the chosen prefab
+            // Final step: the last construction model is parked and a copy of the chosen prefab
             // is created on the plot with rotation1. The finished building is kept in buildNow.
-            if (myTimer <= 1.02f && myTimer >= 1)
+            if (prevTimer > 1 && myTimer <= 1)
             {
                 construction5.transform.position = constPos;
                 construction5.transform.rotation = constRot;
@@ -159,32 +160,33 @@ public class BuildMenu8 : MonoBehaviour
         // timer. The only difference is in the final step.
         if (buildThere == true)
         {
+            float prevTimer = myTimer;
             if (myTimer <= 0){
             }
             else
                 myTimer -= Time.deltaTime;
-            if (myTimer <= 48.02f && myTimer >= 48)
+            if (prevTimer > 48 && myTimer <= 48)
             {
                 construction2.transform.position = position1;
                 construction2.transform.rotation = rotation1;
                 construction1.transform.position = constPos;
                 construction1.transform.rotation = constRot;
             }
-            if (myTimer <= 36.02f && myTimer >= 36)
+            if (prevTimer > 36 && myTimer <= 36)
             {
                 construction3.transform.position = position1;
                 construction3.transform.rotation = rotation1;
                 construction2.transform.position = constPos;
                 construction2.transform.rotation = constRot;
             }
-            if (myTimer <= 24.02f && myTimer >= 24)
+            if (prevTimer > 24 && myTimer <= 24)
             {
                 construction4.transform.position = position1;
                 construction4.transform.rotation = rotation1;
                 construction3.transform.position = constPos;
                 construction3.transform.rotation = constRot;
             }
-            if (myTimer <= 12.02f && myTimer >= 12)
+            if (prevTimer > 12 && myTimer <= 12)
             {
                 construction5.transform.position = position1;
                 construction5.transform.rotation = rotation1;
@@ -193,7 +195,7 @@ public class BuildMenu8 : MonoBehaviour
             }
             // The terrain piece is created with rotation2 and the building with rotation1, both at
             // position1, so the two can face different ways. The terrain is created first.
-            if (myTimer <= 1.02f && myTimer >= 1)
+            if (prevTimer > 1 && myTimer <= 1)
             {
                 terrainStill = (GameObject)Instantiate (bTerrain, position1, rotation2);
                 terrainBuild = (GameObject)Instantiate (tBuilding, position1, rotation1);
