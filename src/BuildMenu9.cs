@@ -99,30 +99,31 @@ public class BuildMenu9 : MonoBehaviour
         if (buildHere == true) {
         	// The timer stops at 0 rather than going negative, which keeps the progress-bar
         	// fraction non-negative.
+        	float prevTimer = myTimer;
         	if (myTimer > 0)
         		myTimer -= Time.deltaTime;
-        	// Each stage swap happens only on frames where the timer falls inside this 0.02-second
-        	// window, so a long frame can step past it. Each swap moves the next scaffold onto the
+        	// Each stage swap happens on the one frame where the timer crosses its threshold. Each
+        	// swap moves the next scaffold onto the
         	// plot and parks the previous one at constPos/constRot.
-        	if(48.02f >= myTimer && myTimer >= 48) {
+        	if(prevTimer > 48 && myTimer <= 48) {
         		construction2.transform.position = position1;
         		construction2.transform.rotation = rotation1;
         		construction1.transform.position = constPos;
         		construction1.transform.rotation = constRot;
         	}
-        	if(36.02f >= myTimer && myTimer >= 36) {
+        	if(prevTimer > 36 && myTimer <= 36) {
         		construction3.transform.position = position1;
         		construction3.transform.rotation = rotation1;
         		construction2.transform.position =  constPos;
         		construction2.transform.rotation = constRot;
         	}
-        	if(24.02f >= myTimer && myTimer >= 24) {
+        	if(prevTimer > 24 && myTimer <= 24) {
         		construction4.transform.position = position1;
         		construction4.transform.rotation = rotation1;
         		construction3.transform.position =  constPos;
         		construction3.transform.rotation = constRot;
         	}
-        	if(12.02f >= myTimer && myTimer >= 12) {
+        	if(prevTimer > 12 && myTimer <= 12) {
         		construction5.transform.position = position1;
         		construction5.transform.rotation = rotation1;
         		construction4.transform.position =  constPos;
@@ -130,7 +131,7 @@ public class BuildMenu9 : MonoBehaviour
         	}
         	// Final step: the last scaffold is parked and the chosen prefab is spawned at the
         	// plot's position and rotation.
-        	if(1.02f >= myTimer && myTimer >= 1) {
+        	if(prevTimer > 1 && myTimer <= 1) {
         		construction5.transform.position =  constPos;
         		construction5.transform.rotation = constRot;
         		buildNow = (GameObject)Instantiate(building, position1, rotation1);
@@ -156,28 +157,29 @@ public class BuildMenu9 : MonoBehaviour
         }
         
         if (buildThere == true) {
+            float prevTimer = myTimer;
             if (myTimer > 0)
                 myTimer -= Time.deltaTime;
             // Same 12-second stage schedule as the buildHere branch, driven by the same myTimer.
-            if(48.02f >= myTimer && myTimer >= 48) {
+            if(prevTimer > 48 && myTimer <= 48) {
                 construction2.transform.position = position1;
                 construction2.transform.rotation = rotation1;
                 construction1.transform.position = constPos;
                 construction1.transform.rotation = constRot;
             }
-            if(36.02f >= myTimer && myTimer >= 36) {
+            if(prevTimer > 36 && myTimer <= 36) {
                 construction3.transform.position = position1;
                 construction3.transform.rotation = rotation1;
                 construction2.transform.position =  constPos;
                 construction2.transform.rotation = constRot;
             }
-            if(24.02f >= myTimer && myTimer >= 24) {
+            if(prevTimer > 24 && myTimer <= 24) {
                 construction4.transform.position = position1;
                 construction4.transform.rotation = rotation1;
                 construction3.transform.position =  constPos;
                 construction3.transform.rotation = constRot;
             }
-            if(12.02f >= myTimer && myTimer >= 12) {
+            if(prevTimer > 12 && myTimer <= 12) {
                 construction5.transform.position = position1;
                 construction5.transform.rotation = rotation1;
                 construction4.transform.position =  constPos;
@@ -185,7 +187,7 @@ public class BuildMenu9 : MonoBehaviour
             }
             // Terrain takes rotation2 while the building on top takes rotation1, so the two pieces
             // can face different ways.
-            if(1.02f >= myTimer && myTimer >= 1) {
+            if(prevTimer > 1 && myTimer <= 1) {
                 terrainStill = (GameObject)Instantiate(bTerrain, position1, rotation2);
                 terrainBuild = (GameObject)Instantiate(tBuilding, position1, rotation1);
                 construction5.transform.position =  constPos;
