@@ -110,45 +110,45 @@ public class BuildMenuController : MonoBehaviour
 		{
 			// The timer stops at zero rather than going negative. Its starting value of 60 seconds
 			// is also the divisor used for the progress bar.
+			float prevTimer = this.myTimer;
 			if (!(this.myTimer <= 0))
 			{
 				this.myTimer -= Time.deltaTime;
 			}
-			// Each stage runs only on frames where the timer lies within a 0.02 second window just
-			// above a whole-second mark. The stages go 48, 36, 24, 12 and 1, so they are 12
-			// seconds apart until the last one. The body may run on more than one frame inside a
-			// window, so it only sets transforms to fixed values.
-			if (!(this.myTimer > 48.02f) && !(this.myTimer < 48.00f))
+			// Each stage runs once, on the frame where the timer first drops to 0.02 seconds above
+			// a whole-second mark or below. The stages go 48, 36, 24, 12 and 1, so they are 12
+			// seconds apart until the last one. The body only sets transforms to fixed values.
+			if (prevTimer > 48.02f && !(this.myTimer > 48.02f))
 			{
 				construction2.transform.position = this.position1;
 				construction2.transform.rotation = this.rotation1;
 				construction1.transform.position = this.constPos;
 				construction1.transform.rotation = this.constRot;
 			}
-			if (!(this.myTimer > 36.02f) && !(this.myTimer < 36.00f))
+			if (prevTimer > 36.02f && !(this.myTimer > 36.02f))
 			{
 				construction3.transform.position = this.position1;
 				construction3.transform.rotation = this.rotation1;
 				construction2.transform.position = this.constPos;
 				construction2.transform.rotation = this.constRot;
 			}
-			if (!(this.myTimer > 24.02f) && !(this.myTimer < 24.00f))
+			if (prevTimer > 24.02f && !(this.myTimer > 24.02f))
 			{
 				construction4.transform.position = this.position1;
 				construction4.transform.rotation = this.rotation1;
 				construction3.transform.position = this.constPos;
 				construction3.transform.rotation = this.constRot;
 			}
-			if (!(this.myTimer > 12.02f) && !(this.myTimer < 12.00f))
+			if (prevTimer > 12.02f && !(this.myTimer > 12.02f))
 			{
 				construction5.transform.position = this.position1;
 				construction5.transform.rotation = this.rotation1;
 				construction4.transform.position = this.constPos;
 				construction4.transform.rotation = this.constRot;
 			}
-			// The finished building is spawned in the 1.00 to 1.02 window, so any frame landing
-			// there spawns another copy.
-			if (!(this.myTimer > 1.02f) && !(this.myTimer < 1.00f))
+			// The finished building is spawned once, on the frame where the timer first drops to
+			// 1.02 or below.
+			if (prevTimer > 1.02f && !(this.myTimer > 1.02f))
 			{
 				construction5.transform.position = this.constPos;
 				construction5.transform.rotation = this.constRot;
@@ -182,39 +182,40 @@ public class BuildMenuController : MonoBehaviour
 		//Construction Foundations/Timer for when building plots with their own terrain
 		if (this.buildThere)
 		{
+			float prevTimer = this.myTimer;
 			if (!(this.myTimer <= 0))
 			{
 				this.myTimer -= Time.deltaTime;
 			}
-			if (!(this.myTimer > 48.02f) && !(this.myTimer < 48.00f))
+			if (prevTimer > 48.02f && !(this.myTimer > 48.02f))
 			{
 				construction2.transform.position = this.position1;
 				construction2.transform.rotation = this.rotation1;
 				construction1.transform.position = this.constPos;
 				construction1.transform.rotation = this.constRot;
 			}
-			if (!(this.myTimer > 36.02f) && !(this.myTimer < 36.00f))
+			if (prevTimer > 36.02f && !(this.myTimer > 36.02f))
 			{
 				construction3.transform.position = this.position1;
 				construction3.transform.rotation = this.rotation1;
 				construction2.transform.position = this.constPos;
 				construction2.transform.rotation = this.constRot;
 			}
-			if (!(this.myTimer > 24.02f) && !(this.myTimer < 24.00f))
+			if (prevTimer > 24.02f && !(this.myTimer > 24.02f))
 			{
 				construction4.transform.position = this.position1;
 				construction4.transform.rotation = this.rotation1;
 				construction3.transform.position = this.constPos;
 				construction3.transform.rotation = this.constRot;
 			}
-			if (!(this.myTimer > 12.02f) && !(this.myTimer < 12.00f))
+			if (prevTimer > 12.02f && !(this.myTimer > 12.02f))
 			{
 				construction5.transform.position = this.position1;
 				construction5.transform.rotation = this.rotation1;
 				construction4.transform.position = this.constPos;
 				construction4.transform.rotation = this.constRot;
 			}
-			if (!(this.myTimer > 1.02f) && !(this.myTimer < 1.00f))
+			if (prevTimer > 1.02f && !(this.myTimer > 1.02f))
 			{
 				// The terrain uses rotation2 rather than the plot rotation, so it keeps its own
 				// orientation while the building on top follows rotation1.
