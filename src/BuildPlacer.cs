@@ -105,11 +105,10 @@ public class BuildPlacer : MonoBehaviour {
 		if (buildHere == true) {
 			// The timer counts down from 60 seconds and is shared by both build paths. It stops at
 			// 0, but this branch is switched off once the timer reaches 1 or below.
+			var prevTimer = myTimer;
 			if (myTimer > 0) myTimer -= Time.deltaTime;
-			// Each stage swap runs only on a frame whose timer lands in a 0.02-second window. It
-			// runs again on every such frame, so the window width and the frame time together
-			// decide whether, and how often, a swap happens.
-			if (myTimer <= 48.02f && myTimer >= 48) { 
+			// Each stage swap runs once, on the frame whose timer step crosses its mark.
+			if (prevTimer > 48 && myTimer <= 48) { 
 				construction2.transform.position = position1; 
 				construction2.transform.rotation = rotation1; 
 				// A finished stage is not destroyed. It is moved to constPos/constRot, so all five
@@ -117,27 +116,27 @@ public class BuildPlacer : MonoBehaviour {
 				construction1.transform.position = constPos; 
 				construction1.transform.rotation = constRot; 
 			}
-			if (myTimer <= 36.02f && myTimer >= 36) { 
+			if (prevTimer > 36 && myTimer <= 36) { 
 				construction3.transform.position = position1; 
 				construction3.transform.rotation = rotation1; 
 				construction2.transform.position = constPos; 
 				construction2.transform.rotation = constRot; 
 			}
-			if (myTimer <= 24.02f && myTimer >= 24) { 
+			if (prevTimer > 24 && myTimer <= 24) { 
 				construction4.transform.position = position1; 
 				construction4.transform.rotation = rotation1; 
 				construction3.transform.position = constPos; 
 				construction3.transform.rotation = constRot; 
 			}
-			if (myTimer <= 12.02f && myTimer >= 12) { 
+			if (prevTimer > 12 && myTimer <= 12) { 
 				construction5.transform.position = position1; 
 				construction5.transform.rotation = rotation1; 
 				construction4.transform.position = constPos; 
 				construction4.transform.rotation = constRot; 
 			}
-			// The finished building appears in the last window, between 1.02 and 1 second left. It
+			// The finished building appears once, on the first frame with 1 second or less left. It
 			// uses the same position and rotation the scaffold stages used.
-			if (myTimer <= 1.02f && myTimer >= 1) {
+			if (myTimer <= 1) {
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
 				// Resources.Load returns null for a path that does not exist. `building` must hold
@@ -165,32 +164,33 @@ public class BuildPlacer : MonoBehaviour {
 			notBuilding = false;
 		}
 		if (buildThere == true) {
+			var prevTimer = myTimer;
 			if (myTimer > 0) myTimer -= Time.deltaTime;
-			if (myTimer <= 48.02f && myTimer >= 48) { 
+			if (prevTimer > 48 && myTimer <= 48) { 
 				construction2.transform.position = position1; 
 				construction2.transform.rotation = rotation1; 
 				construction1.transform.position = constPos; 
 				construction1.transform.rotation = constRot; 
 			}
-			if (myTimer <= 36.02f && myTimer >= 36) { 
+			if (prevTimer > 36 && myTimer <= 36) { 
 				construction3.transform.position = position1; 
 				construction3.transform.rotation = rotation1; 
 				construction2.transform.position = constPos; 
 				construction2.transform.rotation = constRot; 
 			}
-			if (myTimer <= 24.02f && myTimer >= 24) { 
+			if (prevTimer > 24 && myTimer <= 24) { 
 				construction4.transform.position = position1; 
 				construction4.transform.rotation = rotation1; 
 				construction3.transform.position = constPos; 
 				construction3.transform.rotation = constRot; 
 			}
-			if (myTimer <= 12.02f && myTimer >= 12) { 
+			if (prevTimer > 12 && myTimer <= 12) { 
 				construction5.transform.position = position1; 
 				construction5.transform.rotation = rotation1; 
 				construction4.transform.position = constPos; 
 				construction4.transform.rotation = constRot; 
 			}
-			if (myTimer <= 1.02f && myTimer >= 1) {
+			if (myTimer <= 1) {
 				// The ground piece uses rotation2 and the building uses rotation1. This lets the
 				// terrain keep its own orientation while the building takes the plot's facing.
 				terrainStill = (GameObject)Instantiate(bTerrain, position1, rotation2);
