@@ -102,38 +102,38 @@ public class BuildPlacer3 : MonoBehaviour {
 		if (buildHere){
 			// The timer starts at 60 and counts down, so the stages fall at 48, 36, 24, 12 and 1
 			// seconds left, twelve seconds apart.
+			float prevTimer = myTimer;
 			if (myTimer > 0)
 			myTimer -= Time.deltaTime;
 
 
-			// Each scaffold stage swaps only on a frame whose timer value falls inside this
-			// 0.02-second window; a frame step that jumps across the window skips that swap.
-			if (myTimer <= 48.02f && myTimer >= 48.00f)
+			// Each scaffold stage swaps once, on the frame whose timer step crosses its mark.
+			if (prevTimer > 48.00f && myTimer <= 48.00f)
 			{
 				construction2.transform.position = position1;
 				construction2.transform.rotation =  rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation =  constRot;
 			}
-			if (myTimer <= 36.02f && myTimer >= 36.00f){
+			if (prevTimer > 36.00f && myTimer <= 36.00f){
 				construction3.transform.position = position1;
 				construction3.transform.rotation =  rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation =  constRot;
 			}
-			if (myTimer <= 24.02f && myTimer >= 24.00f){
+			if (prevTimer > 24.00f && myTimer <= 24.00f){
 				construction4.transform.position = position1;
 				construction4.transform.rotation =  rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation =  constRot;
 			}
-			if (myTimer <= 12.02f &&  myTimer >= 12.00f){
+			if (prevTimer > 12.00f && myTimer <= 12.00f){
 				construction5.transform.position = position1;
 				construction5.transform.rotation =  rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation =  constRot;
 			}
-			if (myTimer <= 1.02f && myTimer >= 1.00f){
+			if (myTimer <= 1.02f && nowBuilding){
 			construction5.transform.position = constPos;
 			construction5.transform.rotation =  constRot;
 			// The finished building takes the scaffold's place and rotation; constPos is where
@@ -164,34 +164,35 @@ public class BuildPlacer3 : MonoBehaviour {
 		// end it places both the ground (bTerrain) and the building (tBuilding) instead of
 		// building.
 		if (buildThere){
+			float prevTimer = myTimer;
 			if (myTimer > 0)
 			myTimer -= Time.deltaTime;
-			if (myTimer <= 48.02f && myTimer >= 48.00f)
+			if (prevTimer > 48.00f && myTimer <= 48.00f)
 			{
 				construction2.transform.position = position1;
 				construction2.transform.rotation =  rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation =  constRot;
 			}
-			if (myTimer <= 36.02f && myTimer >= 36.00f){
+			if (prevTimer > 36.00f && myTimer <= 36.00f){
 				construction3.transform.position = position1;
 				construction3.transform.rotation =  rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation =  constRot;
 			}
-			if (myTimer <= 24.02f && myTimer >= 24.00f){
+			if (prevTimer > 24.00f && myTimer <= 24.00f){
 				construction4.transform.position = position1;
 				construction4.transform.rotation =  rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation =  constRot;
 			}
-			if (myTimer <= 12.02f &&  myTimer >= 12.00f){
+			if (prevTimer > 12.00f && myTimer <= 12.00f){
 				construction5.transform.position = position1;
 				construction5.transform.rotation =  rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation =  constRot;
 			}
-			if (myTimer <= 1.02f && myTimer >= 1.00f){
+			if (myTimer <= 1.02f && nowBuilding){
 				// The ground piece uses rotation2 while the building uses rotation1, so the two
 				// can face different ways on the same lot.
 				terrainStill = Instantiate(bTerrain, position1, rotation2) as GameObject;
