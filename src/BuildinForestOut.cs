@@ -91,13 +91,13 @@ public class BuildinForestOut : MonoBehaviour {
 		if (buildHere == true){
 			// The timer only counts down and stops at zero, so the checks below see each value at
 			// most once on the way down.
+			float prevTimer = this.myTimer;
 			if (this.myTimer <= 0.0f){} else { this.myTimer -= Time.deltaTime; }
 			
-			// A stage swap happens only on a frame whose timer value falls in this 0.02-second
-			// window. For example, at 60 fps each frame takes about 0.0167 s off the timer, so
-			// usually one frame lands inside it. The windows at 48, 36, 24 and 12 split the
+			// A stage swap happens only on the frame whose timer step crosses the mark, so each
+			// swap happens exactly once at any frame rate. The marks at 48, 36, 24 and 12 split the
 			// 60-second build into five 12-second stages.
-			if(this.myTimer <= 48.02f & this.myTimer >= 48){
+			if(prevTimer > 48 & this.myTimer <= 48){
 				// The next stage must be placed before the previous one is moved away, so the plot
 				// is never shown empty within the frame.
 				construction2.transform.position = position1;
@@ -105,19 +105,19 @@ public class BuildinForestOut : MonoBehaviour {
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if(this.myTimer <= 36.02f & this.myTimer >= 36){
+			if(prevTimer > 36 & this.myTimer <= 36){
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if(this.myTimer <= 24.02f & this.myTimer >= 24){
+			if(prevTimer > 24 & this.myTimer <= 24){
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if(this.myTimer <= 12.02f & this.myTimer >= 12){
+			if(prevTimer > 12 & this.myTimer <= 12){
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
@@ -125,7 +125,7 @@ public class BuildinForestOut : MonoBehaviour {
 			}
 			// This is the final window. The last scaffold is put away, and only then is the
 			// finished building placed at the plot's position and rotation.
-			if(this.myTimer <= 1.02f & this.myTimer >= 1){
+			if(prevTimer > 1 & this.myTimer <= 1){
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
 				
@@ -155,33 +155,34 @@ public class BuildinForestOut : MonoBehaviour {
 			notBuilding = false;
 		}
 		if (buildThere == true){
+			float prevTimer = this.myTimer;
 			if (this.myTimer <= 0.0f){} else { this.myTimer -= Time.deltaTime; }
 			
-			if(this.myTimer <= 48.02f & this.myTimer >= 48){
+			if(prevTimer > 48 & this.myTimer <= 48){
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if(this.myTimer <= 36.02f & this.myTimer >= 36){
+			if(prevTimer > 36 & this.myTimer <= 36){
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if(this.myTimer <= 24.02f & this.myTimer >= 24){
+			if(prevTimer > 24 & this.myTimer <= 24){
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if(this.myTimer <= 12.02f & this.myTimer >= 12){
+			if(prevTimer > 12 & this.myTimer <= 12){
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;
 			}
-			if(this.myTimer <= 1.02f & this.myTimer >= 1){
+			if(prevTimer > 1 & this.myTimer <= 1){
 				// The terrain uses rotation2, which starts as identity, so it stays unrotated
 				// while the building on it takes the plot's rotation1.
 				terrainStill = Instantiate(bTerrain, position1, rotation2) as GameObject;
