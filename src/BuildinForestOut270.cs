@@ -106,6 +106,7 @@ public class BuildinForestOut270 : MonoBehaviour {
 		if (buildHere == true)
 		{
 			
+			float lastTimer = myTimer;
 			// The timer is clamped at zero and never reset here, so a second build on this plot
 			// starts from whatever time is left.
 			if (myTimer <= 0)
@@ -116,10 +117,8 @@ public class BuildinForestOut270 : MonoBehaviour {
 				myTimer -= Time.deltaTime;
 				}
 			
-			// Each stage swap runs only on frames where the timer falls inside a 0.02-second
-			// window below the mark. Whether a swap happens, and how many frames repeat it,
-			// depends on the frame time.
-			if (myTimer <= 48.02f && myTimer >= 48)
+			// Each stage swap runs once, on the frame where the timer passes its mark.
+			if (lastTimer > 48 && myTimer <= 48)
 			{
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
@@ -128,7 +127,7 @@ public class BuildinForestOut270 : MonoBehaviour {
 				construction1.transform.rotation = constRot;
 			}
 			
-			if (myTimer <= 36.02f && myTimer >= 36)
+			if (lastTimer > 36 && myTimer <= 36)
 			{
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;				
@@ -137,7 +136,7 @@ public class BuildinForestOut270 : MonoBehaviour {
 				construction2.transform.rotation = constRot;				
 			}
 			
-			if (myTimer <= 24.02f && myTimer >= 24)
+			if (lastTimer > 24 && myTimer <= 24)
 			{
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;				
@@ -146,7 +145,7 @@ public class BuildinForestOut270 : MonoBehaviour {
 				construction3.transform.rotation = constRot;				
 			}
 			
-			if (myTimer <= 12.02f && myTimer >= 12)
+			if (lastTimer > 12 && myTimer <= 12)
 			{
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;				
@@ -155,9 +154,9 @@ public class BuildinForestOut270 : MonoBehaviour {
 				construction4.transform.rotation = constRot;				
 			}						
 			
-			// The finish window is 1.02 down to 1 rather than near 0. This is because the block
+			// The finish runs on the frame the timer passes 1 rather than near 0. This is because the block
 			// below ends the build once the timer reaches 1, so the final stretch is never timed.
-			if (myTimer <= 1.02f && myTimer >= 1)
+			if (lastTimer > 1 && myTimer <= 1)
 			{
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;				
@@ -170,8 +169,7 @@ public class BuildinForestOut270 : MonoBehaviour {
 				notBuilding = true;
 			}								
 			
-			// Ends this build phase once the timer is at or below 1, after the finish window has
-			// had its frames.
+			// Ends this build phase once the timer is at or below 1, after the finish has run.
 			if (myTimer <= 1)
 			buildHere = false;			
 		}
@@ -191,6 +189,7 @@ public class BuildinForestOut270 : MonoBehaviour {
 
         if (buildThere == true)
         {
+            float lastTimer = myTimer;
 
             if (myTimer <= 0)
             {
@@ -200,7 +199,7 @@ public class BuildinForestOut270 : MonoBehaviour {
                 myTimer -= Time.deltaTime;
             }
 
-            if (myTimer <= 48.02f && myTimer >= 48)
+            if (lastTimer > 48 && myTimer <= 48)
             {
                 construction2.transform.position = position1;
                 construction2.transform.rotation = rotation1;
@@ -209,7 +208,7 @@ public class BuildinForestOut270 : MonoBehaviour {
                 construction1.transform.rotation = constRot;
             }
 
-            if (myTimer <= 36.02f && myTimer >= 36)
+            if (lastTimer > 36 && myTimer <= 36)
             {
                 construction3.transform.position = position1;
                 construction3.transform.rotation = rotation1;
@@ -218,7 +217,7 @@ public class BuildinForestOut270 : MonoBehaviour {
                 construction2.transform.rotation = constRot;
             }
 
-            if (myTimer <= 24.02f && myTimer >= 24)
+            if (lastTimer > 24 && myTimer <= 24)
             {
                 construction4.transform.position = position1;
                 construction4.transform.rotation = rotation1;
@@ -227,7 +226,7 @@ public class BuildinForestOut270 : MonoBehaviour {
                 construction3.transform.rotation = constRot;
             }
 
-            if (myTimer <= 12.02f && myTimer >= 12)
+            if (lastTimer > 12 && myTimer <= 12)
             {
                 construction5.transform.position = position1;
                 construction5.transform.rotation = rotation1;
@@ -236,7 +235,7 @@ public class BuildinForestOut270 : MonoBehaviour {
                 construction4.transform.rotation = constRot;
             }
 
-            if (myTimer <= 1.02f && myTimer >= 1)
+            if (lastTimer > 1 && myTimer <= 1)
             {
                 // The ground tile uses rotation2, which is (0,0,0), while the building uses
                 // rotation1 at 270 degrees. The tile stays unrotated under the turned building.
