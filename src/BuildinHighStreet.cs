@@ -113,32 +113,33 @@ public class BuildinHighStreet : MonoBehaviour {
 	// The countdown starts from 60 and is never reset in the shown code, so a lot runs its
 	// construction timeline at most once; starting a second build after the timer has reached 1
 	// goes straight to the end checks.
+	float prevTimer = myTimer;
 	if(myTimer > 0)
       myTimer -= Time.deltaTime;
 	
 	//MOVE THE CONSTRUCTION THROUGH TIMELINE
-	if(myTimer <= 48.02f && myTimer >= 48) { //MOVE AFTER COUNT
+	if(prevTimer > 48 && myTimer <= 48) { //MOVE AFTER COUNT
 		construction2.transform.position = position1;
 		construction2.transform.rotation = rotation1;
 		construction1.transform.position = constPos;
 		construction1.transform.rotation = constRot;
 	}
 	
-	if(myTimer <= 36.02f && myTimer >= 36) { //MOVE AFTER COUNT
+	if(prevTimer > 36 && myTimer <= 36) { //MOVE AFTER COUNT
 		construction3.transform.position = position1;
 		construction3.transform.rotation = rotation1;
 		construction2.transform.position = constPos;
 		construction2.transform.rotation = constRot;
 	}
 	
-	if(myTimer <= 24.02f && myTimer >= 24) { //MOVE AFTER COUNT
+	if(prevTimer > 24 && myTimer <= 24) { //MOVE AFTER COUNT
 		construction4.transform.position = position1;
 		construction4.transform.rotation = rotation1;
 		construction3.transform.position = constPos;
 		construction3.transform.rotation = constRot;
 	}
 	
-	if(myTimer <= 12.02f && myTimer >= 12) { //MOVE AFTER COUNT
+	if(prevTimer > 12 && myTimer <= 12) { //MOVE AFTER COUNT
 		construction5.transform.position = position1;
 		construction5.transform.rotation = rotation1;
 		construction4.transform.position = constPos;
@@ -146,11 +147,11 @@ public class BuildinHighStreet : MonoBehaviour {
 	}
 	
 	//const building AND CALL YOUR NEW BUILDING
-	if(myTimer <= 1.02f && myTimer >= 1) { //MOVE AFTER COUNT
+	if(prevTimer > 1 && myTimer <= 1) { //MOVE AFTER COUNT
 		construction5.transform.position = constPos;
 		construction5.transform.rotation = constRot;
-		// This can run on more than one frame if several frames land between 1.02 and 1, and each
-		// run instantiates another copy. Only the last copy stays in buildNow.
+		// This runs only on the frame the timer crosses 1, so one copy is instantiated and
+		// stored in buildNow.
 		buildNow = Instantiate(building, position1, rotation1) as GameObject; //need to store it and call it later for plot aquisition. will call building
 		isBuilt = true;
 		nowBuilding = false;
@@ -178,33 +179,34 @@ public class BuildinHighStreet : MonoBehaviour {
 	
 	
 	if(buildThere == true) { //REF BUILD CONSTRUCTION
+	float prevTimer = myTimer;
 	
 	if(myTimer > 0)
       myTimer -= Time.deltaTime;
 	
 	//MOVE THE CONSTRUCTION THROUGH TIMELINE
-	if(myTimer <= 48.02f && myTimer >= 48) { //MOVE AFTER COUNT
+	if(prevTimer > 48 && myTimer <= 48) { //MOVE AFTER COUNT
 		construction2.transform.position = position1;
 		construction2.transform.rotation = rotation1;
 		construction1.transform.position = constPos;
 		construction1.transform.rotation = constRot;
 	}
 	
-	if(myTimer <= 36.02f && myTimer >= 36) { //MOVE AFTER COUNT
+	if(prevTimer > 36 && myTimer <= 36) { //MOVE AFTER COUNT
 		construction3.transform.position = position1;
 		construction3.transform.rotation = rotation1;
 		construction2.transform.position = constPos;
 		construction2.transform.rotation = constRot;
 	}
 	
-	if(myTimer <= 24.02f && myTimer >= 24) { //MOVE AFTER COUNT
+	if(prevTimer > 24 && myTimer <= 24) { //MOVE AFTER COUNT
 		construction4.transform.position = position1;
 		construction4.transform.rotation = rotation1;
 		construction3.transform.position = constPos;
 		construction3.transform.rotation = constRot;
 	}
 	
-	if(myTimer <= 12.02f && myTimer >= 12) { //MOVE AFTER COUNT
+	if(prevTimer > 12 && myTimer <= 12) { //MOVE AFTER COUNT
 		construction5.transform.position = position1;
 		construction5.transform.rotation = rotation1;
 		construction4.transform.position = constPos;
@@ -212,7 +214,7 @@ public class BuildinHighStreet : MonoBehaviour {
 	}
 	
 	//const building AND CALL YOUR NEW BUILDING
-	if(myTimer <= 1.02f && myTimer >= 1) { //MOVE AFTER COUNT
+	if(prevTimer > 1 && myTimer <= 1) { //MOVE AFTER COUNT
 		
 		// The terrain uses rotation2, which stays identity unless changed, while the building uses
 		// the plot's rotation1. The terrain piece therefore ignores the lot's facing.
