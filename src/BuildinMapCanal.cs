@@ -107,11 +107,11 @@ public class BuildinMapCanal : MonoBehaviour {
 			 // The timer counts down from 60 and is never reset in the shown code, so a second
 			 // construction on the same plot starts at or below 1 and finishes its flag at once
 			 // without passing through the stages.
+			 float lastTimer = myTimer;
 			 if (myTimer > 0) myTimer -= Time.deltaTime; 
-			// Each stage swap fires only while myTimer is inside a 0.02-second window, so it
-			// depends on one frame landing there; with Time.deltaTime above 0.02 (under about 50
-			// fps) a frame can step over the window and that stage never swaps in.
-			if (myTimer <= 48.02f && myTimer >= 48) {
+			// Each stage swap fires on the one frame in which myTimer first drops to or below its
+			// threshold, so a long frame cannot step over a stage and no stage fires twice.
+			if (lastTimer > 48 && myTimer <= 48) {
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				// Each swap parks the previous stage at constPos after placing the next, so only
@@ -119,27 +119,26 @@ public class BuildinMapCanal : MonoBehaviour {
 				// seconds left.
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
-			} if (myTimer <= 36.02f && myTimer >= 36) {
+			} if (lastTimer > 36 && myTimer <= 36) {
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
-			} if (myTimer <= 24.02f && myTimer >= 24) {
+			} if (lastTimer > 24 && myTimer <= 24) {
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
-			} if (myTimer <= 12.02f && myTimer >= 12) {
+			} if (lastTimer > 12 && myTimer <= 12) {
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;
-			} if (myTimer <= 1.02f && myTimer >= 1) {
+			} if (lastTimer > 1 && myTimer <= 1) {
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
-				// Because this branch is chosen by a 0.02-second window, two frames landing inside
-				// it would instantiate the building twice; the finished building appears only if a
-				// frame lands between 1.02 and 1.
+				// This branch runs only on the frame in which myTimer drops to or below 1, so the
+				// finished building is instantiated exactly once.
 				buildNow = (GameObject)Instantiate(building, position1, rotation1) ;
 				isBuilt = true;
 				nowBuilding = false;
@@ -161,28 +160,29 @@ public class BuildinMapCanal : MonoBehaviour {
 			notBuilding = false;
 		}
 		if (buildThere) {
+			float lastTimer = myTimer;
 			if (myTimer > 0) myTimer -= Time.deltaTime;
-			if (myTimer <= 48.02f && myTimer >= 48) {
+			if (lastTimer > 48 && myTimer <= 48) {
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
-			} if (myTimer <= 36.02f && myTimer >= 36) {
+			} if (lastTimer > 36 && myTimer <= 36) {
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
-			} if (myTimer <= 24.02f && myTimer >= 24) {
+			} if (lastTimer > 24 && myTimer <= 24) {
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
-			} if (myTimer <= 12.02f && myTimer >= 12) {
+			} if (lastTimer > 12 && myTimer <= 12) {
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;
-			} if (myTimer <= 1.02f && myTimer >= 1) {
+			} if (lastTimer > 1 && myTimer <= 1) {
 				// The ground piece uses rotation2 instead of rotation1, so it keeps its own
 				// orientation while the building is turned to rotation1.
 				terrainStill = (GameObject)Instantiate(bTerrain, position1, rotation2);
