@@ -119,6 +119,7 @@ public class BuildinMapFieldMars : MonoBehaviour {
         // Plain-building sequence. myTimer starts at 60 and falls by the frame time, so the stages
         // fire at about 12, 24, 36, 48 and 59 seconds after the start.
         if (buildHere) {
+            float prevTimer = myTimer;
             // If my timer is equal to or below 0, don't make it negative.
         	if (myTimer > 0)
             {
@@ -127,7 +128,7 @@ public class BuildinMapFieldMars : MonoBehaviour {
                 myTimer -= Time.deltaTime;
             }
             // Start Constructing.
-             if (myTimer <= 48.02f && myTimer >= 48)
+             if (prevTimer > 48 && myTimer <= 48)
             {
                 // Set construction 2 at the original position.
                 construction2.transform.position = position1;
@@ -138,7 +139,7 @@ public class BuildinMapFieldMars : MonoBehaviour {
                 construction1.transform.rotation = constRot;
                 
             } 
-            if (myTimer <= 36.02f && myTimer >= 36)
+            if (prevTimer > 36 && myTimer <= 36)
             {
                 // Set Construction 3 at the OG position, so it rests on the ground.
                 construction3.transform.position = position1;
@@ -149,7 +150,7 @@ public class BuildinMapFieldMars : MonoBehaviour {
                 construction2.transform.rotation = constRot;
                 
             }
-            if (myTimer <= 24.02f && myTimer >= 24)
+            if (prevTimer > 24 && myTimer <= 24)
             {
                 // Set Construction 4 at the OG location.
                 construction4.transform.position = position1;
@@ -161,7 +162,7 @@ public class BuildinMapFieldMars : MonoBehaviour {
             }
             // Same pattern as the stages above: piece 5 goes to the ground and piece 4 is moved to
             // constPos.
-            if (myTimer <= 12.02f && myTimer >= 12)
+            if (prevTimer > 12 && myTimer <= 12)
             {
                 construction5.transform.position = position1;
                 construction5.transform.rotation = rotation1;
@@ -169,9 +170,9 @@ public class BuildinMapFieldMars : MonoBehaviour {
                 construction4.transform.position = constPos;
                 construction4.transform.rotation = constRot;
             }
-            // Final window, 1 to 1.02 seconds left: the last piece moves to constPos and the
+            // Final stage, once 1 second or less is left: the last piece moves to constPos and the
             // finished building prefab is spawned at the plot.
-            if (myTimer <= 1.02f && myTimer >= 1)
+            if (myTimer <= 1)
             {
                 
                 // Setting the last Construction.
@@ -215,13 +216,14 @@ public class BuildinMapFieldMars : MonoBehaviour {
          // Same stage timings as buildHere, but the finish spawns both a ground piece and a
          // building instead of one building.
          if (buildThere) {
+            float prevTimer = myTimer;
                 // If my timer is equal to or below 0, don't make it negative.
         	if (myTimer > 0)
             {
                 myTimer -= Time.deltaTime;
             }
             // Start Constructing.
-             if (myTimer <= 48.02f && myTimer >= 48)
+             if (prevTimer > 48 && myTimer <= 48)
             {
                 // Set construction 2 at the original position.
                 construction2.transform.position = position1;
@@ -232,7 +234,7 @@ public class BuildinMapFieldMars : MonoBehaviour {
                 construction1.transform.rotation = constRot;
                 
             } 
-            if (myTimer <= 36.02f && myTimer >= 36)
+            if (prevTimer > 36 && myTimer <= 36)
             {
                 // Set Construction 3 at the OG position, so it rests on the ground.
                 construction3.transform.position = position1;
@@ -243,7 +245,7 @@ public class BuildinMapFieldMars : MonoBehaviour {
                 construction2.transform.rotation = constRot;
                 
             }
-            if (myTimer <= 24.02f && myTimer >= 24)
+            if (prevTimer > 24 && myTimer <= 24)
             {
                 // Set Construction 4 at the OG location.
                 construction4.transform.position = position1;
@@ -253,7 +255,7 @@ public class BuildinMapFieldMars : MonoBehaviour {
                 construction3.transform.position = constPos;
                 construction3.transform.rotation = constRot;
             }
-            if (myTimer <= 12.02f && myTimer >= 12)
+            if (prevTimer > 12 && myTimer <= 12)
             {
                 construction5.transform.position = position1;
                 construction5.transform.rotation = rotation1;
@@ -262,7 +264,7 @@ public class BuildinMapFieldMars : MonoBehaviour {
             }
             // The terrain and its building are both spawned at position1; the terrain uses
             // rotation2 and the building uses rotation1.
-            if (myTimer <= 1.02f && myTimer >= 1)
+            if (myTimer <= 1)
             {
                 // Setting the last Construction.
                 // On the last second, generate the terrain.
