@@ -115,40 +115,40 @@ public class BuildinMapFields : MonoBehaviour
 		// Plain building path. The countdown stops at 0 because of the > 0 guard, so it never goes
 		// negative.
 		if (buildHere == true){
+			float prevTimer = myTimer;
 			if (myTimer > 0){
 				myTimer -= Time.deltaTime;
 			}
-			// Each stage swap only fires on frames where the timer falls inside a 0.02 s window,
-			// for example between 48.02 and 48. The step brings the next scaffold onto the plot
-			// and parks the previous one. It can fire on more than one frame inside the window,
-			// and repeating it only reassigns the same transforms.
-			if (myTimer <= 48.02f && myTimer >= 48){
+			// Each stage swap fires once, on the frame whose timer step crosses its mark (for
+			// example 48). The step brings the next scaffold onto the plot and parks the previous
+			// one.
+			if (prevTimer > 48 && myTimer <= 48){
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if (myTimer <= 36.02f && myTimer >= 36){
+			if (prevTimer > 36 && myTimer <= 36){
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if (myTimer <= 24.02f && myTimer >= 24){
+			if (prevTimer > 24 && myTimer <= 24){
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if (myTimer <= 12.02f && myTimer >= 12){
+			if (prevTimer > 12 && myTimer <= 12){
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;	
 			}
-			// Final window: the last scaffold is parked and the finished prefab loaded by the menu
-			// is spawned on the plot with the plot's rotation.
-			if (myTimer <= 1.02f && myTimer >= 1){
+			// Final step, on the frame the countdown reaches 1: the last scaffold is parked and the
+			// finished prefab loaded by the menu is spawned on the plot with the plot's rotation.
+			if (myTimer <= 1){
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
 				//construction complete! Build the actual object
@@ -181,28 +181,29 @@ public class BuildinMapFields : MonoBehaviour
 		
 		// Same timing and stage swaps as the buildHere branch. Only the final step differs.
 		if (buildThere == true){
+			float prevTimer = myTimer;
 			if (myTimer > 0){
 				myTimer -= Time.deltaTime;
 			}
-			if (myTimer <= 48.02f && myTimer >= 48){
+			if (prevTimer > 48 && myTimer <= 48){
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if (myTimer <= 36.02f && myTimer >= 36){
+			if (prevTimer > 36 && myTimer <= 36){
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if (myTimer <= 24.02f && myTimer >= 24){
+			if (prevTimer > 24 && myTimer <= 24){
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if (myTimer <= 12.02f && myTimer >= 12){
+			if (prevTimer > 12 && myTimer <= 12){
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
@@ -210,7 +211,7 @@ public class BuildinMapFields : MonoBehaviour
 			}
 			// The ground piece uses rotation2 (identity) while the building uses rotation1, so
 			// only the building follows the plot's orientation.
-			if (myTimer <= 1.02f && myTimer >= 1){
+			if (myTimer <= 1){
 				//construction complete! Build the actual object
 				terrainStill = Instantiate (bTerrain, position1, rotation2) as GameObject;
 				terrainBuild = Instantiate (tBuilding, position1, rotation1) as GameObject;
