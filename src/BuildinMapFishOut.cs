@@ -89,33 +89,34 @@ public class BuildinMapFishOut : MonoBehaviour {
     }
     
 	if(buildHere){
+		float prevTimer = myTimer;
 		// Counts down but never goes below the frame where it crosses zero.
 		if (!(myTimer <= 0)){myTimer -= Time.deltaTime;}
-		// True only on frames where the timer is between 48 and 48.02. Each stage block is a
-		// narrow band, so it runs on the frames whose timer value lands inside it. Stage 2
+		// True only on the frame where the timer passes 48. Each stage block runs once, on the
+		// frame whose step crosses its mark. Stage 2
 		// replaces stage 1 at position1, and stage 1 goes back to constPos.
-		if (!( myTimer > 48.02f ) && !( myTimer < 48)) {
+		if (prevTimer > 48 && !( myTimer > 48)) {
 		construction2.transform.position = position1;
     	construction2.transform.rotation = rotation1;
     	construction1.transform.position = constPos;
     	construction1.transform.rotation = constRot;
 		}//48
 		
-		if (!( myTimer > 36.02f ) && !( myTimer < 36)) {
+		if (prevTimer > 36 && !( myTimer > 36)) {
 		construction3.transform.position = position1;
     	construction3.transform.rotation = rotation1;
     	construction2.transform.position = constPos;
     	construction2.transform.rotation = constRot;
 		}//36
 		
-		if (!( myTimer > 24.02f ) && !( myTimer < 24)) {
+		if (prevTimer > 24 && !( myTimer > 24)) {
 		construction4.transform.position = position1;
     	construction4.transform.rotation = rotation1;
     	construction3.transform.position = constPos;
     	construction3.transform.rotation = constRot;
 		}//24
 		
-		if (!( myTimer > 12.02f ) && !( myTimer < 12)) {
+		if (prevTimer > 12 && !( myTimer > 12)) {
 		construction5.transform.position = position1;
     	construction5.transform.rotation = rotation1;
     	construction4.transform.position = constPos;
@@ -123,8 +124,8 @@ public class BuildinMapFishOut : MonoBehaviour {
 		}//12
 		
 		// Final band: the last scaffold is parked and the chosen prefab is spawned at the plot's
-		// pose. Instantiate runs once for each frame that lands in the 1 to 1.02 band.
-		if (!( myTimer > 1.02f ) && !( myTimer < 1)) {
+		// pose. Instantiate runs once, on the frame where the timer passes 1.
+		if (prevTimer > 1 && !( myTimer > 1)) {
 		construction5.transform.position = constPos;
     	construction5.transform.rotation = constRot;
 		buildNow=(GameObject)Instantiate(building,position1, rotation1);
@@ -152,29 +153,30 @@ if(buildTer){
     }
     
     if(buildThere){
+    float prevTimer = myTimer;
     if (!(myTimer <= 0)){myTimer -= Time.deltaTime;}
-		if (!( myTimer > 48.02f ) && !( myTimer < 48)) {
+		if (prevTimer > 48 && !( myTimer > 48)) {
 		construction2.transform.position = position1;
     	construction2.transform.rotation = rotation1;
     	construction1.transform.position = constPos;
     	construction1.transform.rotation = constRot;
 		}//48
 		
-		if (!( myTimer > 36.02f ) && !( myTimer < 36)) {
+		if (prevTimer > 36 && !( myTimer > 36)) {
 		construction3.transform.position = position1;
     	construction3.transform.rotation = rotation1;
     	construction2.transform.position = constPos;
     	construction2.transform.rotation = constRot;
 		}//36
 		
-		if (!( myTimer > 24.02f ) && !( myTimer < 24)) {
+		if (prevTimer > 24 && !( myTimer > 24)) {
 		construction4.transform.position = position1;
     	construction4.transform.rotation = rotation1;
     	construction3.transform.position = constPos;
     	construction3.transform.rotation = constRot;
 		}//24
 		
-		if (!( myTimer > 12.02f ) && !( myTimer < 12)) {
+		if (prevTimer > 12 && !( myTimer > 12)) {
 		construction5.transform.position = position1;
     	construction5.transform.rotation = rotation1;
     	construction4.transform.position = constPos;
@@ -183,7 +185,7 @@ if(buildTer){
 		
 		// The ground uses rotation2 (identity), so it is always axis-aligned. The building on top
 		// keeps the plot's rotation1.
-		if (!( myTimer > 1.02f ) && !( myTimer < 1)) {
+		if (prevTimer > 1 && !( myTimer > 1)) {
 		terrainStill=(GameObject)Instantiate(bTerrain,position1, rotation2);
 		terrainBuild=(GameObject)Instantiate(tBuilding,position1,rotation1);
 		construction5.transform.position = constPos;
