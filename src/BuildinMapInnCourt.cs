@@ -132,44 +132,45 @@ public class BuildinMapInnCourt : MonoBehaviour {
             
             // The guard keeps the timer from being decremented once it reaches 0. Stage checks
             // below read the updated value.
+            float prevTimer = myTimer;
             if (myTimer > 0) {
                 myTimer -= Time.deltaTime;
             }
             
-            // Stage windows are 0.02 s wide, so a swap happens only on frames where the timer
-            // lands inside the window. At 48, 36, 24 and 12 seconds left, the next piece moves in
+            // A swap happens on the frame where the timer crosses its mark. At 48, 36, 24 and
+            // 12 seconds left, the next piece moves in
             // and the previous one is parked.
-            if (myTimer <= 48.02f && myTimer >= 48) {
+            if (prevTimer > 48 && myTimer <= 48) {
                 construction2.transform.position = position1;
                 construction2.transform.rotation = rotation1;
                 construction1.transform.position = constPos;
                 construction1.transform.rotation = constRot;
             }
             
-            if (myTimer <= 36.02f && myTimer >= 36) {
+            if (prevTimer > 36 && myTimer <= 36) {
                 construction3.transform.position = position1;
                 construction3.transform.rotation = rotation1;
                 construction2.transform.position = constPos;
                 construction2.transform.rotation = constRot;
             }
             
-                if (myTimer <= 24.02f && myTimer >= 24) {
+                if (prevTimer > 24 && myTimer <= 24) {
                 construction4.transform.position = position1;
                 construction4.transform.rotation = rotation1;
                 construction3.transform.position = constPos;
                 construction3.transform.rotation = constRot;
             }
             
-            if (myTimer <= 12.02f && myTimer >= 12) {
+            if (prevTimer > 12 && myTimer <= 12) {
                 construction5.transform.position = position1;
                 construction5.transform.rotation = rotation1;
                 construction4.transform.position = constPos;
                 construction4.transform.rotation = constRot;
             }
             
-            // Final window: park the last piece, spawn the finished building and report it built.
-            // The window is 0.02 s wide, and every frame that lands in it runs this block.
-            if (myTimer <= 1.02f && myTimer >= 1) {
+            // Final step: park the last piece, spawn the finished building and report it built.
+            // This runs once, on the frame the timer crosses 1 s.
+            if (prevTimer > 1 && myTimer <= 1) {
                 construction5.transform.position = constPos;
                 construction5.transform.rotation = constRot;
 
@@ -202,39 +203,40 @@ public class BuildinMapInnCourt : MonoBehaviour {
         // building instead of one building.
         if (buildThere) {
             
+            float prevTimer = myTimer;
             if (myTimer > 0) {
                 myTimer -= Time.deltaTime;
             }
             
-            if (myTimer <= 48.02f && myTimer >= 48) {
+            if (prevTimer > 48 && myTimer <= 48) {
                 construction2.transform.position = position1;
                 construction2.transform.rotation = rotation1;
                 construction1.transform.position = constPos;
                 construction1.transform.rotation = constRot;
             }
             
-            if (myTimer <= 36.02f && myTimer >= 36) {
+            if (prevTimer > 36 && myTimer <= 36) {
                 construction3.transform.position = position1;
                 construction3.transform.rotation = rotation1;
                 construction2.transform.position = constPos;
                 construction2.transform.rotation = constRot;
             }
             
-                if (myTimer <= 24.02f && myTimer >= 24) {
+                if (prevTimer > 24 && myTimer <= 24) {
                 construction4.transform.position = position1;
                 construction4.transform.rotation = rotation1;
                 construction3.transform.position = constPos;
                 construction3.transform.rotation = constRot;
             }
             
-            if (myTimer <= 12.02f && myTimer >= 12) {
+            if (prevTimer > 12 && myTimer <= 12) {
                 construction5.transform.position = position1;
                 construction5.transform.rotation = rotation1;
                 construction4.transform.position = constPos;
                 construction4.transform.rotation = constRot;
             }
             
-            if (myTimer <= 1.02f && myTimer >= 1) {
+            if (prevTimer > 1 && myTimer <= 1) {
                 // The terrain is placed with rotation2 and the building with rotation1, both at
                 // position1.
                 terrainStill = Object.Instantiate(bTerrain, position1, rotation2) as GameObject;
