@@ -118,16 +118,15 @@ public class BuildinMapMilPort : MonoBehaviour
             // The timer counts down from the 60 set in the field or Inspector. The stage windows
             // at 48, 36, 24, 12 and 1 assume that starting value. A shorter start skips the early
             // stages and a longer one delays them.
+            float prevTimer = myTimer;
             if (myTimer > 0.0f)
             {
                 myTimer -= Time.deltaTime;
             }
 
-            // Each stage swap fires only while myTimer is inside a 0.02 second window below a
-            // whole second (48 to 48.02 here). A frame whose deltaTime steps over the whole window
-            // never makes the swap, and a frame that lands inside it twice makes it twice.
-            // Widening or narrowing a window changes how reliably a stage appears.
-            if (myTimer <= 48.02f && myTimer >= 48)
+            // Each stage swap fires once, on the frame where myTimer crosses a whole second
+            // (48 here), however long that frame is.
+            if (prevTimer > 48 && myTimer <= 48)
             {
                 construction2.transform.position = position1;
                 construction2.transform.rotation = rotation1;
@@ -135,7 +134,7 @@ public class BuildinMapMilPort : MonoBehaviour
                 construction1.transform.rotation = constRot;
             }
 
-            if (myTimer <= 36.02f && myTimer >= 36)
+            if (prevTimer > 36 && myTimer <= 36)
             {
                 construction3.transform.position = position1;
                 construction3.transform.rotation = rotation1;
@@ -143,7 +142,7 @@ public class BuildinMapMilPort : MonoBehaviour
                 construction2.transform.rotation = constRot;
             }
 
-            if (myTimer <= 24.02f && myTimer >= 24)
+            if (prevTimer > 24 && myTimer <= 24)
             {
                 construction4.transform.position = position1;
                 construction4.transform.rotation = rotation1;
@@ -151,7 +150,7 @@ public class BuildinMapMilPort : MonoBehaviour
                 construction3.transform.rotation = constRot;
             }
 
-            if (myTimer <= 12.02f && myTimer >= 12)
+            if (prevTimer > 12 && myTimer <= 12)
             {
                 construction5.transform.position = position1;
                 construction5.transform.rotation = rotation1;
@@ -159,10 +158,9 @@ public class BuildinMapMilPort : MonoBehaviour
                 construction4.transform.rotation = constRot;
             }
 
-            // The final window is 1 to 1.02, not 0. If two frames both land in it, Instantiate
-            // runs twice and two buildings are placed. If no frame lands in it, the building is
-            // never placed, but buildHere is still cleared below because myTimer goes under 1.
-            if (myTimer <= 1.02f && myTimer >= 1)
+            // The final step fires once, on the frame where myTimer crosses 1, not 0. buildHere
+            // is then cleared below on that same frame.
+            if (prevTimer > 1 && myTimer <= 1)
             {
                 construction5.transform.position = constPos;
                 construction5.transform.rotation = constRot;
@@ -208,12 +206,13 @@ public class BuildinMapMilPort : MonoBehaviour
         if (buildThere == true)
         {
 
+            float prevTimer = myTimer;
             if (myTimer > 0.0f)
             {
                 myTimer -= Time.deltaTime;
             }
 
-            if (myTimer <= 48.02f && myTimer >= 48)
+            if (prevTimer > 48 && myTimer <= 48)
             {
                 construction2.transform.position = position1;
                 construction2.transform.rotation = rotation1;
@@ -221,7 +220,7 @@ public class BuildinMapMilPort : MonoBehaviour
                 construction1.transform.rotation = constRot;
             }
 
-            if (myTimer <= 36.02f && myTimer >= 36)
+            if (prevTimer > 36 && myTimer <= 36)
             {
                 construction3.transform.position = position1;
                 construction3.transform.rotation = rotation1;
@@ -229,7 +228,7 @@ public class BuildinMapMilPort : MonoBehaviour
                 construction2.transform.rotation = constRot;
             }
 
-            if (myTimer <= 24.02f && myTimer >= 24)
+            if (prevTimer > 24 && myTimer <= 24)
             {
                 construction4.transform.position = position1;
                 construction4.transform.rotation = rotation1;
@@ -237,7 +236,7 @@ public class BuildinMapMilPort : MonoBehaviour
                 construction3.transform.rotation = constRot;
             }
 
-            if (myTimer <= 12.02f && myTimer >= 12)
+            if (prevTimer > 12 && myTimer <= 12)
             {
                 construction5.transform.position = position1;
                 construction5.transform.rotation = rotation1;
@@ -248,7 +247,7 @@ public class BuildinMapMilPort : MonoBehaviour
             // The ground tile uses rotation2, so it is not turned by rotation1. Only the building
             // on top follows the lot's rotation. Both instances are kept in terrainStill and
             // terrainBuild, which replaces whatever those fields held before.
-            if (myTimer <= 1.02f && myTimer >= 1)
+            if (prevTimer > 1 && myTimer <= 1)
             {
                 terrainStill = (GameObject)Instantiate(bTerrain, position1, rotation2);
                 terrainBuild = (GameObject)Instantiate(tBuilding, position1, rotation1);
