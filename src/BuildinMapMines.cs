@@ -87,6 +87,7 @@ public class BuildinMapMines : MonoBehaviour {
 			notBuilding = false;
 		}
 		if ( buildHere == true ) {
+			float prevTimer = this.myTimer;
 			// The countdown stops at zero and never goes negative, so the progress bar width
 			// cannot turn negative.
 			if(this.myTimer>0){
@@ -94,11 +95,9 @@ public class BuildinMapMines : MonoBehaviour {
 			}else{
 				//do nothing
 			}
-			// Each stage fires only while the countdown sits in a 0.02 s window just above a whole
-			// second (48.02 down to 48 here). A frame of about 0.0167 s at 60 fps always lands at
-			// least once inside such a window. If two frames land inside, the same moves simply
-			// repeat.
-			if ( this.myTimer <= 48.02f && this.myTimer >= 48 ) {
+			// Each stage fires only on the frame where the countdown crosses a whole second (48
+			// here), so it runs exactly once whatever the frame length.
+			if ( prevTimer > 48 && this.myTimer <= 48 ) {
 				// Each stage puts the next scaffold piece on the plot and moves the previous one
 				// to constPos, so only one piece shows at a time: 1 at 60 s, 2 at 48, 3 at 36, 4
 				// at 24, 5 at 12.
@@ -109,7 +108,7 @@ public class BuildinMapMines : MonoBehaviour {
 			}else{
 				//do nothing
 			}
-			if ( this.myTimer <= 36.02f && this.myTimer >= 36 ) {
+			if ( prevTimer > 36 && this.myTimer <= 36 ) {
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
@@ -117,7 +116,7 @@ public class BuildinMapMines : MonoBehaviour {
 			}else{
 				//do nothing
 			}
-			if ( this.myTimer <= 24.02f && this.myTimer >= 24 ) {
+			if ( prevTimer > 24 && this.myTimer <= 24 ) {
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
@@ -125,7 +124,7 @@ public class BuildinMapMines : MonoBehaviour {
 			}else{
 				//do nothing
 			}
-			if ( this.myTimer <= 12.02f && this.myTimer >= 12 ) {
+			if ( prevTimer > 12 && this.myTimer <= 12 ) {
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
@@ -133,9 +132,9 @@ public class BuildinMapMines : MonoBehaviour {
 			}else{
 				//do nothing
 			}
-			// The last window is 1.02 to 1 rather than 0, so the building appears while myTimer is
-			// still positive. The check below then ends the build on the same or the next frame.
-			if ( this.myTimer <= 1.02f && this.myTimer >= 1 ) {
+			// The last step fires when the countdown crosses 1 rather than 0. The check below then
+			// ends the build on the same frame.
+			if ( prevTimer > 1 && this.myTimer <= 1 ) {
 				// Scaffold 5 is parked before the finished prefab is spawned, so both never stand
 				// on the plot together.
 				construction5.transform.position = constPos;
@@ -173,6 +172,7 @@ public class BuildinMapMines : MonoBehaviour {
 		}
 		// Both build paths count down the same myTimer, so they share one 60 second budget.
 		if ( buildThere == true ) {
+			float prevTimer = this.myTimer;
 			if(this.myTimer>0){
 				this.myTimer-=Time.deltaTime;
 			}else{
@@ -180,7 +180,7 @@ public class BuildinMapMines : MonoBehaviour {
 			}
 			// This is the same staged schedule as the buildHere branch. The only difference is the
 			// final step, which spawns a terrain piece and a building.
-			if ( this.myTimer <= 48.02f && this.myTimer >= 48 ) {
+			if ( prevTimer > 48 && this.myTimer <= 48 ) {
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
@@ -188,7 +188,7 @@ public class BuildinMapMines : MonoBehaviour {
 			}else{
 				//do nothing
 			}
-			if ( this.myTimer <= 36.02f && this.myTimer >= 36 ) {
+			if ( prevTimer > 36 && this.myTimer <= 36 ) {
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
@@ -196,7 +196,7 @@ public class BuildinMapMines : MonoBehaviour {
 			}else{
 				//do nothing
 			}
-			if ( this.myTimer <= 24.02f && this.myTimer >= 24 ) {
+			if ( prevTimer > 24 && this.myTimer <= 24 ) {
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
@@ -204,7 +204,7 @@ public class BuildinMapMines : MonoBehaviour {
 			}else{
 				//do nothing
 			}
-			if ( this.myTimer <= 12.02f && this.myTimer >= 12 ) {
+			if ( prevTimer > 12 && this.myTimer <= 12 ) {
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
@@ -212,7 +212,7 @@ public class BuildinMapMines : MonoBehaviour {
 			}else{
 				//do nothing
 			}
-			if ( this.myTimer <= 1.02f && this.myTimer >= 1 ) {
+			if ( prevTimer > 1 && this.myTimer <= 1 ) {
 				// The terrain uses rotation2, which is identity, so it always lies unrotated. The
 				// building on top takes the plot rotation rotation1.
 				terrainStill = Instantiate(bTerrain, position1, rotation2) as GameObject;
