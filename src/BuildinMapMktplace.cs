@@ -99,13 +99,14 @@ public class BuildinMapMktplace : MonoBehaviour
 		
 		if(buildHere == true)
 		{
+			float lastTimer = myTimer;
 			if(myTimer > 0)
 			myTimer -= Time.deltaTime;
 			
-			// Each stage swap fires only while myTimer sits inside a 0.02-second window; a frame
-			// whose deltaTime steps over the window skips that swap. Stages change at 48, 36, 24
+			// Each stage swap fires on the one frame where myTimer reaches or passes its mark, so
+			// no frame length can skip or repeat it. Stages change at 48, 36, 24
 			// and 12 seconds left, every 12 seconds from the 60 start.
-			if(myTimer <= 48.02f && myTimer >= 48)
+			if(lastTimer > 48 && myTimer <= 48)
 			{
 			construction2.transform.position = position1;
 			construction2.transform.rotation = rotation1;
@@ -115,7 +116,7 @@ public class BuildinMapMktplace : MonoBehaviour
 			construction1.transform.rotation = constRot;
 			}
 			
-			if(myTimer <= 36.02f && myTimer >= 36)
+			if(lastTimer > 36 && myTimer <= 36)
 			{
 			construction3.transform.position = position1;
 			construction3.transform.rotation = rotation1;
@@ -123,7 +124,7 @@ public class BuildinMapMktplace : MonoBehaviour
 			construction2.transform.rotation = constRot;
 			}
 			
-			if(myTimer <= 24.02f && myTimer >= 24)
+			if(lastTimer > 24 && myTimer <= 24)
 			{
 			construction4.transform.position = position1;
 			construction4.transform.rotation = rotation1;
@@ -131,7 +132,7 @@ public class BuildinMapMktplace : MonoBehaviour
 			construction3.transform.rotation = constRot;
 			}
 			
-			if(myTimer <= 12.02f && myTimer >= 12)
+			if(lastTimer > 12 && myTimer <= 12)
 			{
 			construction5.transform.position = position1;
 			construction5.transform.rotation = rotation1;
@@ -139,15 +140,13 @@ public class BuildinMapMktplace : MonoBehaviour
 			construction4.transform.rotation = constRot;
 			}
 			
-			// The finished building is spawned while myTimer is between 1.02 and 1, so the
-			// countdown ends about one second before zero. A frame that steps from above 1.02 to
-			// below 1 spawns nothing, and the next line still stops the build.
-			if(myTimer <= 1.02f && myTimer >= 1)
+			// The finished building is spawned on the frame myTimer reaches or passes 1, so the
+			// countdown ends about one second before zero. The next line then stops the build.
+			if(lastTimer > 1 && myTimer <= 1)
 			{
 			construction5.transform.position = constPos;
 			construction5.transform.rotation = constRot;
-			// Instantiate runs once for each frame that lands in the window; two short frames
-			// inside it would spawn two buildings.
+			// Instantiate runs only on that one frame, so a single building is spawned.
 			buildNow = Instantiate(building,position1,rotation1) as GameObject;
 			isBuilt = true;
 			
@@ -182,11 +181,12 @@ public class BuildinMapMktplace : MonoBehaviour
 		// buildThere is expected to be set at a time.
 		if(buildThere == true)
 		{
+			float lastTimer = myTimer;
 			// Guarding the decrement keeps myTimer from dropping below 0 after the end.
 			if(myTimer > 0)
 			myTimer -= Time.deltaTime;
 			
-			if(myTimer <= 48.02f && myTimer >= 48)
+			if(lastTimer > 48 && myTimer <= 48)
 			{
 			construction2.transform.position = position1;
 			construction2.transform.rotation = rotation1;
@@ -194,7 +194,7 @@ public class BuildinMapMktplace : MonoBehaviour
 			construction1.transform.rotation = constRot;
 			}
 			
-			if(myTimer <= 36.02f && myTimer >= 36)
+			if(lastTimer > 36 && myTimer <= 36)
 			{
 			construction3.transform.position = position1;
 			construction3.transform.rotation = rotation1;
@@ -202,7 +202,7 @@ public class BuildinMapMktplace : MonoBehaviour
 			construction2.transform.rotation = constRot;
 			}
 			
-			if(myTimer <= 24.02f && myTimer >= 24)
+			if(lastTimer > 24 && myTimer <= 24)
 			{
 			construction4.transform.position = position1;
 			construction4.transform.rotation = rotation1;
@@ -210,7 +210,7 @@ public class BuildinMapMktplace : MonoBehaviour
 			construction3.transform.rotation = constRot;
 			}
 			
-			if(myTimer <= 12.02f && myTimer >= 12)
+			if(lastTimer > 12 && myTimer <= 12)
 			{
 			construction5.transform.position = position1;
 			construction5.transform.rotation = rotation1;
@@ -218,7 +218,7 @@ public class BuildinMapMktplace : MonoBehaviour
 			construction4.transform.rotation = constRot;
 			}
 			
-			if(myTimer <= 1.02f && myTimer >= 1)
+			if(lastTimer > 1 && myTimer <= 1)
 			{
 			// The ground tile is placed with rotation2, which stays at identity, while the
 			// building on it uses the plot rotation.
