@@ -100,51 +100,48 @@ public class BuildinMapPlaza : MonoBehaviour
 		{
 			// The countdown runs only while myTimer is positive. With a large Time.deltaTime it
 			// can drop below zero on its last step.
+			float lastTimer = myTimer;
 			if (myTimer > 0)
 			{
 				myTimer -= Time.deltaTime;
 			}
-			// Each stage swap fires only while myTimer sits in a 0.02-second window below a
-			// multiple of 12. A frame longer than 0.02 s can step past the window, so that stage
-			// never swaps in and the previous stage piece stays on the lot.
-			if (myTimer <= 48.02f  && myTimer >= 48)
+			// Each stage swap fires once, on the frame myTimer crosses a multiple of 12, however
+			// long that frame is.
+			if (lastTimer > 48 && myTimer <= 48)
 			{
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if (myTimer <= 36.02f  && myTimer >= 36)
+			if (lastTimer > 36 && myTimer <= 36)
 			{
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if (myTimer <= 24.02f  && myTimer >= 24)
+			if (lastTimer > 24 && myTimer <= 24)
 			{
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if (myTimer <= 12.02f  && myTimer >= 12)
+			if (lastTimer > 12 && myTimer <= 12)
 			{
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;
 			}
-			// The finished building is created inside this window, not at zero. One frame landing
-			// here can instantiate it, and a second frame still inside the window instantiates it
-			// again. A frame that jumps from above 1.02 to below 1 places no building at all, yet
-			// buildHere is still cleared below.
-			if (myTimer <= 1.02f  && myTimer >= 1)
+			// The finished building is created on the frame myTimer crosses 1, not at zero, and
+			// only once per countdown.
+			if (lastTimer > 1 && myTimer <= 1)
 			{
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
-				// Only this instance is kept in buildNow. A second instantiate from the same
-				// window overwrites the reference and leaves the first copy in the scene.
+				// Only this instance is kept in buildNow.
 				buildNow = Instantiate(building,position1,rotation1) as GameObject;
 				isBuilt =true;
 				nowBuilding = false;
@@ -175,39 +172,40 @@ public class BuildinMapPlaza : MonoBehaviour
 		// changes must be made in both places or the two paths drift apart.
 		if(buildThere == true)
 		{
+			float lastTimer = myTimer;
 			if (myTimer > 0)
 			{
 				myTimer -= Time.deltaTime;
 			}
-			if (myTimer <= 48.02f  && myTimer >= 48)
+			if (lastTimer > 48 && myTimer <= 48)
 			{
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if (myTimer <= 36.02f  && myTimer >= 36)
+			if (lastTimer > 36 && myTimer <= 36)
 			{
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if (myTimer <= 24.02f  && myTimer >= 24)
+			if (lastTimer > 24 && myTimer <= 24)
 			{
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if (myTimer <= 12.02f  && myTimer >= 12)
+			if (lastTimer > 12 && myTimer <= 12)
 			{
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;
 			}
-			if (myTimer <= 1.02f  && myTimer >= 1)
+			if (lastTimer > 1 && myTimer <= 1)
 			{
 				// The ground piece uses rotation2, which starts as Quaternion.identity, while the
 				// building uses the lot's rotation1. This keeps the ground flat whatever way the
