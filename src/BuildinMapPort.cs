@@ -111,12 +111,13 @@ public class BuildinMapPort : MonoBehaviour {
 		{
 			// The timer counts down from its starting value of 60. The guard stops it going below
 			// zero within a frame.
+			float prevTimer = this.myTimer;
 			if (this.myTimer > 0)
 			{
 				this.myTimer -= Time.deltaTime;
 			}
 				// Building Stage 2
-				if(this.myTimer <= 48.02f && this.myTimer >= 48)
+				if(prevTimer > 48 && this.myTimer <= 48)
 				{
 					construction2.transform.position = position1;
 					construction2.transform.rotation = rotation1;
@@ -126,7 +127,7 @@ public class BuildinMapPort : MonoBehaviour {
 					construction1.transform.rotation = constRot;
 				}
 				// Building Stage 3
-				if(this.myTimer <= 36.02f && this.myTimer >= 36)
+				if(prevTimer > 36 && this.myTimer <= 36)
 				{
 					construction3.transform.position = position1;
 					construction3.transform.rotation = rotation1;
@@ -134,7 +135,7 @@ public class BuildinMapPort : MonoBehaviour {
 					construction2.transform.rotation = constRot;
 				}
 				// Building Stage 4
-				if(this.myTimer <= 24.02f && this.myTimer >= 24)
+				if(prevTimer > 24 && this.myTimer <= 24)
 				{
 					construction4.transform.position = position1;
 					construction4.transform.rotation = rotation1;
@@ -142,7 +143,7 @@ public class BuildinMapPort : MonoBehaviour {
 					construction3.transform.rotation = constRot;
 				}
 				// Building Stage 5
-				if(this.myTimer <= 12.02f && this.myTimer >= 12)
+				if(prevTimer > 12 && this.myTimer <= 12)
 				{
 					construction5.transform.position = position1;
 					construction5.transform.rotation = rotation1;
@@ -150,7 +151,7 @@ public class BuildinMapPort : MonoBehaviour {
 					construction4.transform.rotation = constRot;
 				}
 				// Building is now finished
-				if(this.myTimer <= 1.02f && this.myTimer >= 1)
+				if(prevTimer > 1 && this.myTimer <= 1)
 				{
 					construction5.transform.position = constPos;
 					construction5.transform.rotation = constRot;
@@ -184,12 +185,13 @@ public class BuildinMapPort : MonoBehaviour {
 		}
 		if(buildThere)
 		{
+			float prevTimer = this.myTimer;
 			if (this.myTimer > 0)
 			{
 				this.myTimer -= Time.deltaTime;
 			}
 				// Building Stage 2
-				if(this.myTimer <= 48.02f && this.myTimer >= 48)
+				if(prevTimer > 48 && this.myTimer <= 48)
 				{
 					construction2.transform.position = position1;
 					construction2.transform.rotation = rotation1;
@@ -197,7 +199,7 @@ public class BuildinMapPort : MonoBehaviour {
 					construction1.transform.rotation = constRot;
 				}
 				// Building Stage 3
-				if(this.myTimer <= 36.02f && this.myTimer >= 36)
+				if(prevTimer > 36 && this.myTimer <= 36)
 				{
 					construction3.transform.position = position1;
 					construction3.transform.rotation = rotation1;
@@ -205,7 +207,7 @@ public class BuildinMapPort : MonoBehaviour {
 					construction2.transform.rotation = constRot;
 				}
 				// Building Stage 4
-				if(this.myTimer <= 24.02f && this.myTimer >= 24)
+				if(prevTimer > 24 && this.myTimer <= 24)
 				{
 					construction4.transform.position = position1;
 					construction4.transform.rotation = rotation1;
@@ -213,7 +215,7 @@ public class BuildinMapPort : MonoBehaviour {
 					construction3.transform.rotation = constRot;
 				}
 				// Building Stage 5
-				if(this.myTimer <= 12.02f && this.myTimer >= 12)
+				if(prevTimer > 12 && this.myTimer <= 12)
 				{
 					construction5.transform.position = position1;
 					construction5.transform.rotation = rotation1;
@@ -221,7 +223,7 @@ public class BuildinMapPort : MonoBehaviour {
 					construction4.transform.rotation = constRot;
 				}
 				// Building is now finished
-				if(this.myTimer <= 1.02f && this.myTimer >= 1)
+				if(prevTimer > 1 && this.myTimer <= 1)
 				{
 					// The terrain uses rotation2, which is the identity unless changed, while the
 					// building on top uses the plot's rotation1. The terrain therefore keeps a
