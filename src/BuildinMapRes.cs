@@ -116,6 +116,7 @@ public class BuildinMapRes : MonoBehaviour
 		
 		if (buildHere == true)
 		{
+			float prevTimer = myTimer;
 			// The countdown stops at zero. myTimer starts at 60, so a full build takes about 59
 			// seconds before buildHere is cleared at 1.
 			if(myTimer <= 0) {
@@ -124,11 +125,10 @@ public class BuildinMapRes : MonoBehaviour
 				myTimer -= Time.deltaTime;
 				}
 	
-			// Each stage swap runs only on frames where myTimer falls inside a 0.02-second window
-			// just above the mark, so it can run on several consecutive frames; setting the same
-			// transforms again gives the same result. The marks at 48, 36, 24 and 12 split the
+			// Each stage swap runs on the single frame where myTimer first drops to or below its
+			// mark, whatever the frame time. The marks at 48, 36, 24 and 12 split the
 			// first 48 seconds into four 12-second stages.
-			if (myTimer <= 48.02f && myTimer >= 48)
+			if (prevTimer > 48 && myTimer <= 48)
 			{
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
@@ -137,7 +137,7 @@ public class BuildinMapRes : MonoBehaviour
 				construction1.transform.rotation = constRot;
 			}
 			
-			if (myTimer <= 36.02f && myTimer >= 36)
+			if (prevTimer > 36 && myTimer <= 36)
 			{
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
@@ -146,7 +146,7 @@ public class BuildinMapRes : MonoBehaviour
 				construction2.transform.rotation = constRot;
 			}
 			
-			if (myTimer <= 24.02f && myTimer >= 24)
+			if (prevTimer > 24 && myTimer <= 24)
 			{
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
@@ -155,7 +155,7 @@ public class BuildinMapRes : MonoBehaviour
 				construction3.transform.rotation = constRot;
 			}
 			
-			if (myTimer <= 12.02f && myTimer >= 12)
+			if (prevTimer > 12 && myTimer <= 12)
 			{
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
@@ -164,10 +164,9 @@ public class BuildinMapRes : MonoBehaviour
 				construction4.transform.rotation = constRot;			
 			}
 			
-			// Final window: the last scaffold is parked and the finished building is instantiated
-			// here, so a frame that lands in this window more than once instantiates the building
-			// again.
-			if (myTimer <= 1.02f && myTimer >= 1)
+			// Final mark: the last scaffold is parked and the finished building is instantiated
+			// on the single frame where myTimer first drops to or below 1.
+			if (prevTimer > 1 && myTimer <= 1)
 			{				
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;	
@@ -209,13 +208,14 @@ public class BuildinMapRes : MonoBehaviour
 		
 		if (buildThere == true)
 		{
+			float prevTimer = myTimer;
 			if(myTimer <= 0) {
 				}
 			else {
 				myTimer -= Time.deltaTime;
 				}
 	
-			if (myTimer <= 48.02f && myTimer >= 48)
+			if (prevTimer > 48 && myTimer <= 48)
 			{
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
@@ -224,7 +224,7 @@ public class BuildinMapRes : MonoBehaviour
 				construction1.transform.rotation = constRot;
 			}
 			
-			if (myTimer <= 36.02f && myTimer >= 36)
+			if (prevTimer > 36 && myTimer <= 36)
 			{
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
@@ -233,7 +233,7 @@ public class BuildinMapRes : MonoBehaviour
 				construction2.transform.rotation = constRot;
 			}
 			
-			if (myTimer <= 24.02f && myTimer >= 24)
+			if (prevTimer > 24 && myTimer <= 24)
 			{
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
@@ -242,7 +242,7 @@ public class BuildinMapRes : MonoBehaviour
 				construction3.transform.rotation = constRot;
 			}
 			
-			if (myTimer <= 12.02f && myTimer >= 12)
+			if (prevTimer > 12 && myTimer <= 12)
 			{
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
@@ -251,7 +251,7 @@ public class BuildinMapRes : MonoBehaviour
 				construction4.transform.rotation = constRot;			
 			}
 			
-			if (myTimer <= 1.02f && myTimer >= 1)
+			if (prevTimer > 1 && myTimer <= 1)
 			{				
 				// The terrain uses rotation2, which stays at identity, while the building uses the
 				// lot's rotation1. This keeps the terrain in its default orientation whatever way
