@@ -107,15 +107,16 @@ public class BuildinMapSpotting : MonoBehaviour {
 		
 		if (buildHere)
 		{
+			float prevTimer = myTimer;
 			if(myTimer > 0)
 			{
 				myTimer -=  Time.deltaTime;
 			}
 			
 			
-			// The stage thresholds only fire if the timer lands inside a 0.02 second window; a
-			// frame longer than that can skip the window, so that stage swap never happens.
-			if (myTimer <= 48.02f  &&  myTimer >= 48)
+			// Each stage threshold fires once, on the frame the timer first drops to or below it,
+			// so a long frame cannot skip a stage swap.
+			if (prevTimer > 48  &&  myTimer <= 48)
 			{
 				// Each stage brings the next scaffold to the plot and moves the previous one to
 				// constPos, so only one stage shows at a time. Stages change every 12 seconds, at
@@ -125,31 +126,30 @@ public class BuildinMapSpotting : MonoBehaviour {
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if (myTimer <= 36.02f  &&  myTimer >= 36)
+			if (prevTimer > 36  &&  myTimer <= 36)
 			{
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if (myTimer <= 24.02f  &&  myTimer >= 24)
+			if (prevTimer > 24  &&  myTimer <= 24)
 			{
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if (myTimer <= 12.02f  &&  myTimer >= 12)
+			if (prevTimer > 12  &&  myTimer <= 12)
 			{
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;
 			}
-			// This is the only place the finished building is spawned. If a long frame jumps the
-			// timer from above 1.02 to below 1, no building appears, yet the next check still ends
-			// construction.
-			if (myTimer <= 1.02f  &&  myTimer >= 1)
+			// This is the only place the finished building is spawned. It runs once, on the frame
+			// the timer first drops to or below 1, just before the next check ends construction.
+			if (prevTimer > 1  &&  myTimer <= 1)
 			{
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
@@ -185,43 +185,44 @@ public class BuildinMapSpotting : MonoBehaviour {
 		
 		if (buildThere)
 		{
+			float prevTimer = myTimer;
 			if(myTimer > 0)
 			{
 				myTimer -=  Time.deltaTime;
 			}
 			
 			
-			// These use the same 0.02 second windows as the buildHere branch, so the same
-			// frame-skip limits apply.
-			if (myTimer <= 48.02f  &&  myTimer >= 48)
+			// These use the same marks as the buildHere branch, so each stage swap also fires
+			// once, on the frame the timer first drops to or below it.
+			if (prevTimer > 48  &&  myTimer <= 48)
 			{
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if (myTimer <= 36.02f  &&  myTimer >= 36)
+			if (prevTimer > 36  &&  myTimer <= 36)
 			{
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if (myTimer <= 24.02f  &&  myTimer >= 24)
+			if (prevTimer > 24  &&  myTimer <= 24)
 			{
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if (myTimer <= 12.02f  &&  myTimer >= 12)
+			if (prevTimer > 12  &&  myTimer <= 12)
 			{
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;
 			}
-			if (myTimer <= 1.02f  &&  myTimer >= 1)
+			if (prevTimer > 1  &&  myTimer <= 1)
 			{
 				// The ground piece uses rotation2, while the building on top uses the plot
 				// rotation rotation1.
