@@ -121,29 +121,30 @@ public class BuildinMapStkYd : MonoBehaviour
 		if (buildHere) {
 			// Stage k appears when the timer is near 60 - 12k, so 60 seconds shows 48, 36, 24, 12.
 			// Each stage is placed before the previous one is moved away.
+			float prevTimer = myTimer;
 			if (myTimer > 0) //Makes sure timer doesn't go negative.
 				myTimer -= Time.deltaTime;
-			// The windows are 0.02 seconds wide and checked once per frame. A stage switch happens
-			// only in frames whose timer lands inside a window.
-			if (myTimer <= 48.02f && myTimer >= 48) { //Makes each construction graphic appear over 12 seconds time of the timer countdown.
+			// Each mark is checked once per frame. A stage switch happens in the frame whose step
+			// takes the timer from above a mark to at or below it.
+			if (prevTimer > 48 && myTimer <= 48) { //Makes each construction graphic appear over 12 seconds time of the timer countdown.
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos; //Deletes previous graphic.
 				construction1.transform.rotation = constRot;
 			}
-			if (myTimer <= 36.02f && myTimer >= 36) {
+			if (prevTimer > 36 && myTimer <= 36) {
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if (myTimer <= 24.02f && myTimer >= 24) {
+			if (prevTimer > 24 && myTimer <= 24) {
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if (myTimer <= 12.02f && myTimer >= 12) {
+			if (prevTimer > 12 && myTimer <= 12) {
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
@@ -151,7 +152,7 @@ public class BuildinMapStkYd : MonoBehaviour
 			}
 			// The finished prefab is spawned in the last window, around one second left, not at
 			// zero.
-			if (myTimer <= 1.02f && myTimer >= 1) {
+			if (prevTimer > 1 && myTimer <= 1) {
                 construction5.transform.position = constPos;
                 construction5.transform.rotation = constRot; //Deletes previous graphic.
 				buildNow = Instantiate (building, position1, rotation1) as GameObject; //Spawns in completed building.
@@ -180,37 +181,38 @@ public class BuildinMapStkYd : MonoBehaviour
         // Same timeline as the buildHere branch. Only the final spawn differs.
         if (buildThere)
         {
+            float prevTimer = myTimer;
             if (myTimer > 0) //Makes sure timer doesn't go negative.
                 myTimer -= Time.deltaTime;
-            if (myTimer <= 48.02f && myTimer >= 48)
+            if (prevTimer > 48 && myTimer <= 48)
             { //Makes each construction graphic appear over 12 seconds time of the timer countdown.
                 construction2.transform.position = position1;
                 construction2.transform.rotation = rotation1;
                 construction1.transform.position = constPos; //Deletes previous graphic.
                 construction1.transform.rotation = constRot;
             }
-            if (myTimer <= 36.02f && myTimer >= 36)
+            if (prevTimer > 36 && myTimer <= 36)
             {
                 construction3.transform.position = position1;
                 construction3.transform.rotation = rotation1;
                 construction2.transform.position = constPos;
                 construction2.transform.rotation = constRot;
             }
-            if (myTimer <= 24.02f && myTimer >= 24)
+            if (prevTimer > 24 && myTimer <= 24)
             {
                 construction4.transform.position = position1;
                 construction4.transform.rotation = rotation1;
                 construction3.transform.position = constPos;
                 construction3.transform.rotation = constRot;
             }
-            if (myTimer <= 12.02f && myTimer >= 12)
+            if (prevTimer > 12 && myTimer <= 12)
             {
                 construction5.transform.position = position1;
                 construction5.transform.rotation = rotation1;
                 construction4.transform.position = constPos;
                 construction4.transform.rotation = constRot;
             }
-            if (myTimer <= 1.02f && myTimer >= 1)
+            if (prevTimer > 1 && myTimer <= 1)
             {
                 // The ground piece uses rotation2, which defaults to identity. The building uses
                 // the plot's rotation1, so only the building follows the plot's facing.
