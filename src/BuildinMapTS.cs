@@ -112,39 +112,38 @@ public class BuildinMapTS : MonoBehaviour{
 	    }
 
 
-		// Stage swaps fire only when myTimer lands in a 0.02-second window (for example 48.02 down
-		// to 48). A frame longer than 0.02 s can step over a window, and that stage swap is
-		// skipped. The window is not a one-shot, so several short frames inside it repeat the same
-		// moves.
+		// Each stage swap fires once, on the frame whose step takes myTimer from above its mark
+		// (for example 48) to at or below it, whatever the frame length.
 		if(buildHere){
+			float prevTimer = myTimer;
 			if(myTimer > 0){
 			myTimer -= Time.deltaTime;
 			}
 	            // Each window hands off one stage: the next stage model moves to position1 and the
 	            // previous one goes back to constPos. The stages run at 48, 36, 24 and 12 seconds
 	            // left, twelve seconds apart, starting from 60.
-	            if(myTimer <= 48.02f && myTimer >= 48){
+	            if(prevTimer > 48 && myTimer <= 48){
 	                construction2.transform.position = position1;
 		 			construction2.transform.rotation = rotation1;
 
 		 			construction1.transform.position = constPos;
 	        		construction1.transform.rotation = constRot;
 				}	
-				if(myTimer <= 36.02f && myTimer >= 36){
+				if(prevTimer > 36 && myTimer <= 36){
 	                construction3.transform.position = position1;
 		 			construction3.transform.rotation = rotation1;
 
 		 			construction2.transform.position = constPos;
 	        		construction2.transform.rotation = constRot;
 				}		
-				if(myTimer <= 24.02f && myTimer >= 24){
+				if(prevTimer > 24 && myTimer <= 24){
 	                construction4.transform.position = position1;
 		 			construction4.transform.rotation = rotation1;
 
 		 			construction3.transform.position = constPos;
 	        		construction3.transform.rotation = constRot;
 				}			
-				if(myTimer <= 12.02f && myTimer >= 12){
+				if(prevTimer > 12 && myTimer <= 12){
 	                construction5.transform.position = position1;
 		 			construction5.transform.rotation = rotation1;
 
@@ -152,25 +151,22 @@ public class BuildinMapTS : MonoBehaviour{
 	        		construction4.transform.rotation = constRot;
 				}
 
-			// The finished building is created inside the window 1.02 down to 1, not at zero. The
-			// flag is cleared from 1 down, so the window is the last chance to place it. If a
-			// frame jumps from above 1.02 to below 1, no building is instantiated, yet buildHere
-			// is still cleared.
-			if(myTimer <= 1.02f && myTimer >= 1){
+			// The finished building is created on the frame myTimer crosses 1, not at zero, and
+			// only once per countdown.
+			if(prevTimer > 1 && myTimer <= 1){
 
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
 
-				// Instantiate runs once for each frame that falls in the window, so two short
-				// frames there create two copies.
+				// Instantiate runs only in the frame that ends the countdown, so one copy is made.
 				buildNow = (GameObject)Instantiate(building, position1, rotation1);
 
 				isBuilt = true;
 				nowBuilding = false;
 				notBuilding = true;
 			}
-			// Uses <= 1 instead of <= 0 so the countdown stops while the final window can still be
-			// hit. myTimer keeps its leftover value and is never reset to 60 here.
+			// Uses <= 1 instead of <= 0 so the countdown stops where the building is placed.
+			// myTimer keeps its leftover value and is never reset to 60 here.
 			if(myTimer <= 1){
 				buildHere = false;
 			}
@@ -195,33 +191,33 @@ public class BuildinMapTS : MonoBehaviour{
 		// buildThere shares myTimer with buildHere. Only one of them may run at a time, or the
 		// countdown drops twice as fast and the stages fire early.
 		if(buildThere){
+			float prevTimer = myTimer;
 			if(myTimer > 0){
 			myTimer -= Time.deltaTime;
 			}
-	            // Uses the same 0.02-second windows and stage order as the buildHere branch, so
-	            // the same skip and repeat behaviour applies here.
-	            if(myTimer <= 48.02f && myTimer >= 48){
+	            // Uses the same stage marks and stage order as the buildHere branch.
+	            if(prevTimer > 48 && myTimer <= 48){
 	                construction2.transform.position = position1;
 		 			construction2.transform.rotation = rotation1;
 					
 					construction1.transform.position = constPos;
 	        		construction1.transform.rotation = constRot;
 	            }
-				if(myTimer <= 36.02f && myTimer >= 36){
+				if(prevTimer > 36 && myTimer <= 36){
 	                construction3.transform.position = position1;
 		 			construction3.transform.rotation = rotation1;
 					
 					construction2.transform.position = constPos;
 	        		construction2.transform.rotation = constRot;
 				}	
-				if(myTimer <= 24.02f && myTimer >= 24){
+				if(prevTimer > 24 && myTimer <= 24){
 	                construction4.transform.position = position1;
 		 			construction4.transform.rotation = rotation1;
 					
 					construction3.transform.position = constPos;
 	        		construction3.transform.rotation = constRot;
 				}		
-				if(myTimer <= 12.02f && myTimer >= 12){
+				if(prevTimer > 12 && myTimer <= 12){
 	                construction5.transform.position = position1;
 		 			construction5.transform.rotation = rotation1;
 					
@@ -232,7 +228,7 @@ public class BuildinMapTS : MonoBehaviour{
 
 			// This path places two objects: bTerrain with rotation2 and tBuilding with rotation1.
 			// The ground keeps its own orientation while the building follows the plot.
-			if(myTimer <= 1.02f && myTimer >= 1){
+			if(prevTimer > 1 && myTimer <= 1){
 
 				terrainStill = (GameObject)Instantiate(bTerrain, position1, rotation2);
 				terrainBuild  = (GameObject)Instantiate(tBuilding, position1, rotation1);
