@@ -144,6 +144,7 @@ public class BuildinMapTemple : UnityEngine.MonoBehaviour
 
         if (buildHere)
         {
+            float prevTimer = myTimer;
             // The countdown stops at 0 so the progress bar never gets a negative width.
             if (myTimer > 0)
             {
@@ -151,10 +152,9 @@ public class BuildinMapTemple : UnityEngine.MonoBehaviour
             }
 
 
-            // Each stage check fires on every frame whose timer value falls inside its 0.02-second
-            // window, for example 48.00 to 48.02. Repeated hits inside a window reassign the same
-            // transforms.
-            if (myTimer <= 48.02f && myTimer >= 48)
+            // Each stage check fires once, on the frame whose countdown passes its threshold, for
+            // example 48.
+            if (prevTimer > 48 && myTimer <= 48)
             {
                 construction2.transform.position = position1;
                 construction2.transform.rotation = rotation1;
@@ -164,7 +164,7 @@ public class BuildinMapTemple : UnityEngine.MonoBehaviour
                 construction1.transform.rotation = constRot;
             }
 
-            if (myTimer <= 36.02f && myTimer >= 36)
+            if (prevTimer > 36 && myTimer <= 36)
             {
                 construction3.transform.position = position1;
                 construction3.transform.rotation = rotation1;
@@ -172,7 +172,7 @@ public class BuildinMapTemple : UnityEngine.MonoBehaviour
                 construction2.transform.rotation = constRot;
             }
 
-            if (myTimer <= 24.02f && myTimer >= 24)
+            if (prevTimer > 24 && myTimer <= 24)
             {
                 construction4.transform.position = position1;
                 construction4.transform.rotation = rotation1;
@@ -180,7 +180,7 @@ public class BuildinMapTemple : UnityEngine.MonoBehaviour
                 construction3.transform.rotation = constRot;
             }
 
-            if (myTimer <= 12.02f && myTimer >= 12)
+            if (prevTimer > 12 && myTimer <= 12)
             {
                 construction5.transform.position = position1;
                 construction5.transform.rotation = rotation1;
@@ -189,8 +189,8 @@ public class BuildinMapTemple : UnityEngine.MonoBehaviour
             }
 
             // Final window: the last scaffold is parked, the building is spawned, and the plot is
-            // marked built. This block runs on each frame that lands between 1.00 and 1.02.
-            if (myTimer <= 1.02f && myTimer >= 1)
+            // marked built. This block runs on the frame whose countdown passes 1.
+            if (prevTimer > 1 && myTimer <= 1)
             {
                 construction5.transform.position = constPos;
                 construction5.transform.rotation = constRot;
@@ -224,12 +224,13 @@ public class BuildinMapTemple : UnityEngine.MonoBehaviour
         // the ground piece and the building.
         if (buildThere)
         {
+            float prevTimer = myTimer;
             if (myTimer > 0)
             {
                 myTimer -= UnityEngine.Time.deltaTime;
             }
 
-            if (myTimer <= 48.02f && myTimer >= 48)
+            if (prevTimer > 48 && myTimer <= 48)
             {
                 construction2.transform.position = position1;
                 construction2.transform.rotation = rotation1;
@@ -237,7 +238,7 @@ public class BuildinMapTemple : UnityEngine.MonoBehaviour
                 construction1.transform.rotation = constRot;
             }
 
-            if (myTimer <= 36.02f && myTimer >= 36)
+            if (prevTimer > 36 && myTimer <= 36)
             {
                 construction3.transform.position = position1;
                 construction3.transform.rotation = rotation1;
@@ -245,7 +246,7 @@ public class BuildinMapTemple : UnityEngine.MonoBehaviour
                 construction2.transform.rotation = constRot;
             }
 
-            if (myTimer <= 24.02f && myTimer >= 24)
+            if (prevTimer > 24 && myTimer <= 24)
             {
                 construction4.transform.position = position1;
                 construction4.transform.rotation = rotation1;
@@ -253,7 +254,7 @@ public class BuildinMapTemple : UnityEngine.MonoBehaviour
                 construction3.transform.rotation = constRot;
             }
 
-            if (myTimer <= 12.02f && myTimer >= 12)
+            if (prevTimer > 12 && myTimer <= 12)
             {
                 construction5.transform.position = position1;
                 construction5.transform.rotation = rotation1;
@@ -261,7 +262,7 @@ public class BuildinMapTemple : UnityEngine.MonoBehaviour
                 construction4.transform.rotation = constRot;
             }
 
-            if (myTimer <= 1.02f && myTimer >= 1)
+            if (prevTimer > 1 && myTimer <= 1)
             {
                 // The ground is spawned with rotation2 and the structure with rotation1, so the
                 // ground keeps its own orientation under a rotated building.
