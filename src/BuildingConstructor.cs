@@ -127,36 +127,37 @@ public class BuildingConstructor : MonoBehaviour
 		
 		if (buildHere == true)
 		{
+			float prevTimer = myTimer;
 			if (myTimer > 0)
 			{
 				// Stops decreasing once at or below zero, so the timer never goes far past zero.
 				myTimer -= Time.deltaTime;
 			}
-			// Each stage swap runs on every frame whose timer lies within 0.02 s above its
-			// threshold. For example, at 60 fps (about 0.0167 s per frame) that is usually one or
-			// two frames. Repeating the swap only reassigns the same transforms.
-			if (myTimer <= 48.02f && myTimer >= 48)
+			// Each stage swap runs once, on the frame whose timer first reaches or passes its
+			// threshold. For example, at 60 fps (about 0.0167 s per frame) that is exactly one
+			// frame, and a slow frame that jumps over the threshold still triggers it.
+			if (prevTimer > 48 && myTimer <= 48)
 			{
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if (myTimer <= 36.02f && myTimer >= 36)
+			if (prevTimer > 36 && myTimer <= 36)
 			{
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if (myTimer <= 24.02f && myTimer >= 24)
+			if (prevTimer > 24 && myTimer <= 24)
 			{
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if (myTimer <= 12.02f && myTimer >= 12)
+			if (prevTimer > 12 && myTimer <= 12)
 			{
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
@@ -165,7 +166,7 @@ public class BuildingConstructor : MonoBehaviour
 			}
 			// The last window places the finished prefab, and the scaffold goes to constPos. This
 			// is done before the check below ends the build.
-			if (myTimer <= 1.02f && myTimer >= 1)
+			if (prevTimer > 1 && myTimer <= 1)
 			{
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
@@ -197,39 +198,40 @@ public class BuildingConstructor : MonoBehaviour
 		
 		if (buildThere == true)
 		{
+			float prevTimer = myTimer;
 			if (myTimer > 0)
 			{
 				myTimer -= Time.deltaTime;
 			}
-			if (myTimer <= 48.02f && myTimer >= 48)
+			if (prevTimer > 48 && myTimer <= 48)
 			{
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if (myTimer <= 36.02f && myTimer >= 36)
+			if (prevTimer > 36 && myTimer <= 36)
 			{
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if (myTimer <= 24.02f && myTimer >= 24)
+			if (prevTimer > 24 && myTimer <= 24)
 			{
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if (myTimer <= 12.02f && myTimer >= 12)
+			if (prevTimer > 12 && myTimer <= 12)
 			{
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;
 			}
-			if (myTimer <= 1.02f && myTimer >= 1)
+			if (prevTimer > 1 && myTimer <= 1)
 			{
 				// The terrain uses rotation2 while the building on it uses rotation1, so the two
 				// can be oriented independently.
