@@ -109,16 +109,16 @@ public class BuildingController : UnityEngine.MonoBehaviour
 			// Clamps the countdown so it stops at zero rather than going further negative. myTimer
 			// is never reset to 60 anywhere shown, so a second build on the same plot would start
 			// from the leftover value.
+			float previousTimer = this.myTimer;
 			if (!(this.myTimer <= 0))
 			{
 				this.myTimer -= UnityEngine.Time.deltaTime;
 			}
 
-			// Each stage fires only while myTimer is inside a 0.02-second window just below its
-			// mark (here 48.00 to 48.02). At 60 fps a frame is about 0.0167 s, so a frame usually
-			// lands inside; a frame longer than 0.02 s can step over the window and skip that
-			// stage swap entirely.
-			if (!(this.myTimer > 48.02f) && !(this.myTimer < 48))
+			// Each stage fires once, on the frame where myTimer drops from above its point (here
+			// 48.02) to at or below it. previousTimer holds the value from before this frame's
+			// decrement, so a long frame still triggers the stage swap.
+			if (!(this.myTimer > 48.02f) && previousTimer > 48.02f)
 			{
 				this.construction2.transform.position = this.position1;
 				this.construction2.transform.rotation = this.rotation1;
@@ -126,7 +126,7 @@ public class BuildingController : UnityEngine.MonoBehaviour
 				this.construction1.transform.rotation = this.constRot;
 				}
 
-			if (!(this.myTimer > 36.02f) && !(this.myTimer < 36))
+			if (!(this.myTimer > 36.02f) && previousTimer > 36.02f)
 			{
 				this.construction3.transform.position = this.position1;
 				this.construction3.transform.rotation = this.rotation1;
@@ -134,7 +134,7 @@ public class BuildingController : UnityEngine.MonoBehaviour
 				this.construction2.transform.rotation = this.constRot;
 				}
 
-			if (!(this.myTimer > 24.02f) && !(this.myTimer < 24))
+			if (!(this.myTimer > 24.02f) && previousTimer > 24.02f)
 			{
 				this.construction4.transform.position = this.position1;
 				this.construction4.transform.rotation = this.rotation1;
@@ -142,7 +142,7 @@ public class BuildingController : UnityEngine.MonoBehaviour
 				this.construction3.transform.rotation = this.constRot;
 				}
 
-			if (!(this.myTimer > 12.02f) && !(this.myTimer < 12))
+			if (!(this.myTimer > 12.02f) && previousTimer > 12.02f)
 			{
 				this.construction5.transform.position = this.position1;
 				this.construction5.transform.rotation = this.rotation1;
@@ -150,15 +150,14 @@ public class BuildingController : UnityEngine.MonoBehaviour
 				this.construction4.transform.rotation = this.constRot;
 				}
 
-			// This last window (1.00 to 1.02) is where the finished building is instantiated. If a
-			// slow frame skips it, buildHere is still cleared below once myTimer is at or below 1,
-			// so no building is placed and isBuilt stays false.
-			if (!(this.myTimer > 1.02f) && !(this.myTimer < 1))
+			// This last point (1.02) is where the finished building is instantiated. buildHere is
+			// cleared below once myTimer is at or below 1.
+			if (!(this.myTimer > 1.02f) && previousTimer > 1.02f)
 			{
 				this.construction5.transform.position = this.constPos;
 				this.construction5.transform.rotation = this.constRot;
-				// Instantiate runs once per frame spent inside the window, so two short frames in
-				// 1.00 to 1.02 would place two copies of building.
+				// Instantiate runs only on the frame that crosses 1.02, so one copy of building
+				// is placed.
 				this.buildNow = (UnityEngine.GameObject)UnityEngine.Object.Instantiate(this.building, this.position1, this.rotation1);
 				this.isBuilt = true;
 				this.nowBuilding = false;
@@ -190,12 +189,13 @@ public class BuildingController : UnityEngine.MonoBehaviour
 		// fast.
 		if (this.buildThere)
 		{
+			float previousTimer = this.myTimer;
 			if (!(this.myTimer <= 0))
 			{
 				this.myTimer -= UnityEngine.Time.deltaTime;
 			}
 
-			if (!(this.myTimer > 48.02f) && !(this.myTimer < 48))
+			if (!(this.myTimer > 48.02f) && previousTimer > 48.02f)
 			{
 				this.construction2.transform.position = this.position1;
 				this.construction2.transform.rotation = this.rotation1;
@@ -203,7 +203,7 @@ public class BuildingController : UnityEngine.MonoBehaviour
 				this.construction1.transform.rotation = this.constRot;
 				}
 
-			if (!(this.myTimer > 36.02f) && !(this.myTimer < 36))
+			if (!(this.myTimer > 36.02f) && previousTimer > 36.02f)
 			{
 				this.construction3.transform.position = this.position1;
 				this.construction3.transform.rotation = this.rotation1;
@@ -211,7 +211,7 @@ public class BuildingController : UnityEngine.MonoBehaviour
 				this.construction2.transform.rotation = this.constRot;
 				}
 
-			if (!(this.myTimer > 24.02f) && !(this.myTimer < 24))
+			if (!(this.myTimer > 24.02f) && previousTimer > 24.02f)
 			{
 				this.construction4.transform.position = this.position1;
 				this.construction4.transform.rotation = this.rotation1;
@@ -219,7 +219,7 @@ public class BuildingController : UnityEngine.MonoBehaviour
 				this.construction3.transform.rotation = this.constRot;
 				}
 
-			if (!(this.myTimer > 12.02f) && !(this.myTimer < 12))
+			if (!(this.myTimer > 12.02f) && previousTimer > 12.02f)
 			{
 				this.construction5.transform.position = this.position1;
 				this.construction5.transform.rotation = this.rotation1;
@@ -227,7 +227,7 @@ public class BuildingController : UnityEngine.MonoBehaviour
 				this.construction4.transform.rotation = this.constRot;
 				}
 
-			if (!(this.myTimer > 1.02f) && !(this.myTimer < 1))
+			if (!(this.myTimer > 1.02f) && previousTimer > 1.02f)
 			{
 				// The ground piece uses rotation2, which is identity unless changed in the
 				// inspector. So it stays level while the building itself takes rotation1.
