@@ -87,13 +87,13 @@ public class BuildingPlacer : MonoBehaviour
 		{
 			// The countdown stops decreasing at 0 so it never goes negative. The progress bar
 			// width below depends on it staying within 0 to 60.
+			float lastTimer = myTimer;
 			if(myTimer <= 0)
 				{}
 			else myTimer -= Time.deltaTime;
-			// Each stage swap runs on every frame whose timer lies within the 0.02-second window
-			// just below its mark, not only once. Repeat frames reassign the same transforms. A
-			// frame that steps over the window leaves that swap undone.
-			if(myTimer <= 48.02f && myTimer >= 48)
+			// Each stage swap runs once, on the frame whose step takes the timer from above its
+			// mark to at or below it, however long that frame is.
+			if(lastTimer > 48 && myTimer <= 48)
 			{	
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
@@ -102,31 +102,30 @@ public class BuildingPlacer : MonoBehaviour
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if(myTimer <= 36.02f && myTimer >= 36)
+			if(lastTimer > 36 && myTimer <= 36)
 			{	
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if(myTimer <= 24.02f && myTimer >= 24)
+			if(lastTimer > 24 && myTimer <= 24)
 			{	
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if(myTimer <= 12.02f && myTimer >= 12)
+			if(lastTimer > 12 && myTimer <= 12)
 			{	
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;
 			}
-			// The finished building is instantiated on every frame the timer spends between 1 and
-			// 1.02. Clearing buildHere at 1 below ends the countdown so this window is not
-			// re-entered.
-			if(myTimer <= 1.02f && myTimer >= 1)
+			// The finished building is instantiated once, on the frame the timer steps from above 1
+			// to at or below 1. Clearing buildHere at 1 below ends the countdown.
+			if(lastTimer > 1 && myTimer <= 1)
 			{
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
@@ -152,40 +151,41 @@ public class BuildingPlacer : MonoBehaviour
 		}
 		if(buildThere)
 		{			
+			float lastTimer = myTimer;
 			if(myTimer <= 0)
 				{}
 			else myTimer -= Time.deltaTime;
 			// These stages mirror the buildHere branch. Only the final step differs: it places
 			// terrain plus building instead of a single building.
-			if(myTimer <= 48.02f && myTimer >= 48)
+			if(lastTimer > 48 && myTimer <= 48)
 			{	
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if(myTimer <= 36.02f && myTimer >= 36)
+			if(lastTimer > 36 && myTimer <= 36)
 			{	
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if(myTimer <= 24.02f && myTimer >= 24)
+			if(lastTimer > 24 && myTimer <= 24)
 			{	
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if(myTimer <= 12.02f && myTimer >= 12)
+			if(lastTimer > 12 && myTimer <= 12)
 			{	
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;
 			}
-			if(myTimer <= 1.02f && myTimer >= 1)
+			if(lastTimer > 1 && myTimer <= 1)
 			{
 				// Terrain takes rotation2 while the building itself takes rotation1, so the two
 				// can face differently on the same lot.
