@@ -100,34 +100,35 @@ public class BuildingPlacer2 : MonoBehaviour {
 		}
 		
 		if(buildHere) {
+			float lastTimer = myTimer;
 			// The guard keeps the timer from being driven further below zero while a build flag
 			// stays set.
 			if(myTimer > 0)
 				myTimer -= Time.deltaTime;
 				
-			// Each stage swap runs only on frames whose timer lies inside a 0.02-second window,
-			// here 48.00 to 48.02. The next scaffold moves onto the plot and the previous one is
+			// Each stage swap runs once, on the frame whose tick takes the timer from above its
+			// mark to at or below it, here 48. The next scaffold moves onto the plot and the previous one is
 			// parked at constPos/constRot. The windows at 48, 36, 24, 12 and 1 split the sixty
 			// seconds into steps of about twelve seconds.
-			if(myTimer <= 48.02f && myTimer >= 48){
+			if(lastTimer > 48 && myTimer <= 48){
 					construction2.transform.position = position1;
 					construction2.transform.rotation = rotation1;
 					construction1.transform.position = constPos;
 					construction1.transform.rotation = constRot;
 				}
-			if(myTimer <= 36.02f && myTimer >= 36){
+			if(lastTimer > 36 && myTimer <= 36){
 					construction3.transform.position = position1;
 					construction3.transform.rotation = rotation1;
 					construction2.transform.position = constPos;
 					construction2.transform.rotation = constRot;
 				}
-			if(myTimer <= 24.02f && myTimer >= 24){
+			if(lastTimer > 24 && myTimer <= 24){
 					construction4.transform.position = position1;
 					construction4.transform.rotation = rotation1;
 					construction3.transform.position = constPos;
 					construction3.transform.rotation = constRot;
 				}
-			if(myTimer <= 12.02f && myTimer >= 12){
+			if(lastTimer > 12 && myTimer <= 12){
 					construction5.transform.position = position1;
 					construction5.transform.rotation = rotation1;
 					construction4.transform.position = constPos;
@@ -135,7 +136,7 @@ public class BuildingPlacer2 : MonoBehaviour {
 				}
 			// Final window: the last scaffold is parked and the chosen prefab is instantiated at
 			// the plot pose. The clone is kept in buildNow.
-			if(myTimer <= 1.02f && myTimer >= 1){					
+			if(lastTimer > 1 && myTimer <= 1){
 					construction5.transform.position = constPos;
 					construction5.transform.rotation = constRot;
 					buildNow = (GameObject)Instantiate(building, position1, rotation1);
@@ -168,28 +169,29 @@ public class BuildingPlacer2 : MonoBehaviour {
 		// Same stage schedule as the buildHere branch. The only difference is what is spawned at
 		// the end.
 		if(buildThere) {
+			float lastTimer = myTimer;
 			if(myTimer > 0)
 				myTimer -= Time.deltaTime;
 				
-			if(myTimer <= 48.02f && myTimer >= 48){
+			if(lastTimer > 48 && myTimer <= 48){
 					construction2.transform.position = position1;
 					construction2.transform.rotation = rotation1;
 					construction1.transform.position = constPos;
 					construction1.transform.rotation = constRot;
 				}
-			if(myTimer <= 36.02f && myTimer >= 36){
+			if(lastTimer > 36 && myTimer <= 36){
 					construction3.transform.position = position1;
 					construction3.transform.rotation = rotation1;
 					construction2.transform.position = constPos;
 					construction2.transform.rotation = constRot;
 				}
-			if(myTimer <= 24.02f && myTimer >= 24){
+			if(lastTimer > 24 && myTimer <= 24){
 					construction4.transform.position = position1;
 					construction4.transform.rotation = rotation1;
 					construction3.transform.position = constPos;
 					construction3.transform.rotation = constRot;
 				}
-			if(myTimer <= 12.02f && myTimer >= 12){
+			if(lastTimer > 12 && myTimer <= 12){
 					construction5.transform.position = position1;
 					construction5.transform.rotation = rotation1;
 					construction4.transform.position = constPos;
@@ -197,7 +199,7 @@ public class BuildingPlacer2 : MonoBehaviour {
 				}
 			// The ground piece uses rotation2 while the building uses rotation1, so the two can
 			// face different ways on the same plot.
-			if(myTimer <= 1.02f && myTimer >= 1){
+			if(lastTimer > 1 && myTimer <= 1){
 					terrainStill = (GameObject)Instantiate(bTerrain, position1, rotation2);
 					terrainBuild = (GameObject)Instantiate(tBuilding, position1, rotation1);
 					construction5.transform.position = constPos;
