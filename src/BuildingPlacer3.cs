@@ -95,14 +95,15 @@ public class BuildingPlacer3 : MonoBehaviour
 		// This is the construction run for a single prefab. It is armed by buildConst and counts
 		// myTimer down from 60 by the frame time, clamped only by the > 0 check.
 		if (buildHere == true) {
+			float prevTimer = myTimer;
 			if (myTimer > 0f) {
 				myTimer -= Time.deltaTime;
 			}
-			// Each stage swap fires only on a frame where the timer lands inside a 0.02 second
-			// window just above 48, 36, 24, 12 or 1. The next scaffold is moved onto the plot and
+			// Each stage swap fires once, on the frame where the timer crosses down through 48.02,
+			// 36.02, 24.02, 12.02 or 1.02. The next scaffold is moved onto the plot and
 			// the previous one is sent to constPos.
 			if (myTimer <= 48.02f) {
-				if(myTimer >= 48.00f) {
+				if(prevTimer > 48.02f) {
 					construction2.transform.position = position1;
 					construction2.transform.rotation = rotation1;
 					construction1.transform.position = constPos;
@@ -110,7 +111,7 @@ public class BuildingPlacer3 : MonoBehaviour
 				}
 			}
 			if (myTimer <= 36.02f) {
-				if(myTimer >= 36.00f) {
+				if(prevTimer > 36.02f) {
 					construction3.transform.position = position1;
 					construction3.transform.rotation = rotation1;
 					construction2.transform.position = constPos;
@@ -118,7 +119,7 @@ public class BuildingPlacer3 : MonoBehaviour
 				}
 			}
 			if (myTimer <= 24.02f) {
-				if(myTimer >= 24.00f) {
+				if(prevTimer > 24.02f) {
 					construction4.transform.position = position1;
 					construction4.transform.rotation = rotation1;
 					construction3.transform.position = constPos;
@@ -126,18 +127,18 @@ public class BuildingPlacer3 : MonoBehaviour
 				}
 			}
 			if (myTimer <= 12.02f) {
-				if(myTimer >= 12.00f) {
+				if(prevTimer > 12.02f) {
 					construction5.transform.position = position1;
 					construction5.transform.rotation = rotation1;
 					construction4.transform.position = constPos;
 					construction4.transform.rotation = constRot;
 				}
 			}
-			// The finished building is spawned in the last window, between 1.02 and 1.00 seconds
-			// left, so the timer never counts the final second. Instantiate runs once for each
-			// frame that lands in this window.
+			// The finished building is spawned on the frame the timer crosses 1.02 seconds
+			// left, so the timer never counts the final second. Instantiate runs once, on that
+			// frame.
 			if (myTimer <= 1.02f) {
-				if(myTimer >= 1.00f) {
+				if(prevTimer > 1.02f) {
 					construction5.transform.position = constPos;
 					construction5.transform.rotation = constRot;
 					buildNow = Instantiate (building, position1, rotation1) as GameObject;
@@ -166,11 +167,12 @@ public class BuildingPlacer3 : MonoBehaviour
 		// This mirrors the buildHere sequence with the same 48/36/24/12/1 thresholds. The terrain
 		// uses rotation2 while the building uses rotation1.
 		if (buildThere == true) {
+			float prevTimer = myTimer;
 			if (myTimer > 0f) {
 				myTimer -= Time.deltaTime;
 			}
 			if (myTimer <= 48.02f) {
-				if (myTimer >= 48.00f) {
+				if (prevTimer > 48.02f) {
 					construction2.transform.position = position1;
 					construction2.transform.rotation = rotation1;
 					construction1.transform.position = constPos;
@@ -178,7 +180,7 @@ public class BuildingPlacer3 : MonoBehaviour
 				}
 			}
 			if (myTimer <= 36.02f) {
-				if (myTimer >= 36.00f) {
+				if (prevTimer > 36.02f) {
 					construction3.transform.position = position1;
 					construction3.transform.rotation = rotation1;
 					construction2.transform.position = constPos;
@@ -186,7 +188,7 @@ public class BuildingPlacer3 : MonoBehaviour
 				}
 			}
 			if (myTimer <= 24.02f) {
-				if (myTimer >= 24.00f) {
+				if (prevTimer > 24.02f) {
 					construction4.transform.position = position1;
 					construction4.transform.rotation = rotation1;
 					construction3.transform.position = constPos;
@@ -194,7 +196,7 @@ public class BuildingPlacer3 : MonoBehaviour
 				}
 			}
 			if (myTimer <= 12.02f) {
-				if (myTimer >= 12.00f) {
+				if (prevTimer > 12.02f) {
 					construction5.transform.position = position1;
 					construction5.transform.rotation = rotation1;
 					construction4.transform.position = constPos;
@@ -202,7 +204,7 @@ public class BuildingPlacer3 : MonoBehaviour
 				}
 			}
 			if (myTimer <= 1.02f) {
-				if (myTimer >= 1.00f) {
+				if (prevTimer > 1.02f) {
 					// Terrain is spawned before the building, both at position1. Spawned objects
 					// are kept in terrainStill and terrainBuild, overwriting whatever those fields
 					// held before.
