@@ -87,13 +87,12 @@ public class BuildingPlacer4 : MonoBehaviour
 		{
 			// The timer counts down from BUILD_TIME (60 s). The stage marks sit at 80, 60, 40 and
 			// 20 percent of it, which is 48, 36, 24 and 12 s remaining.
+			float prevTimer = myTimer;
 			if (myTimer > 0)
 				myTimer -= Time.deltaTime;
-			// Each stage swap fires only while myTimer sits in a 0.02 s window just above the mark
-			// (here 48.00 to 48.02 s). With a frame time longer than 0.02 s the timer can step
-			// over the whole window, so that stage model is never moved into place and the
-			// previous one stays shown.
-			if ((myTimer <= BUILD_TIME*.8 + 0.02) && (myTimer >= BUILD_TIME*.8))
+			// Each stage swap fires on the frame in which myTimer steps from above the mark to at
+			// or below it (here 48 s), so a long frame cannot skip a stage.
+			if ((prevTimer > BUILD_TIME*.8) && (myTimer <= BUILD_TIME*.8))
 			{
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
@@ -103,31 +102,31 @@ public class BuildingPlacer4 : MonoBehaviour
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if ((myTimer <= BUILD_TIME*.6 + 0.02) && (myTimer >= BUILD_TIME*.6))
+			if ((prevTimer > BUILD_TIME*.6) && (myTimer <= BUILD_TIME*.6))
 			{
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-						if ((myTimer <= BUILD_TIME*.4 + 0.02) && (myTimer >= BUILD_TIME*.4))
+						if ((prevTimer > BUILD_TIME*.4) && (myTimer <= BUILD_TIME*.4))
 			{
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if ((myTimer <= BUILD_TIME*.2 + 0.02) && (myTimer >= BUILD_TIME*.2))
+			if ((prevTimer > BUILD_TIME*.2) && (myTimer <= BUILD_TIME*.2))
 			{
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;
 			}
-			// Completion is gated on a window of 1.00 to 1.02 s, not on reaching zero. If one
-			// frame steps myTimer from above 1.02 to below 1.00, the building is never
-			// instantiated, isBuilt stays false, and the next check below still ends the build.
-			if ((myTimer <= 1.02) && (myTimer >= 1))
+			// Completion fires on the frame in which myTimer steps from above 1 s to at or below
+			// it, not on reaching zero, so the building is instantiated exactly once before the
+			// next check below ends the build.
+			if ((prevTimer > 1) && (myTimer <= 1))
 			{
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
@@ -163,37 +162,38 @@ public class BuildingPlacer4 : MonoBehaviour
 		// instantiated at the end.
 		if (buildThere)
 		{
+			float prevTimer = myTimer;
 			if (myTimer > 0)
 				myTimer -= Time.deltaTime;
-			if ((myTimer <= BUILD_TIME*.8 + 0.02) && (myTimer >= BUILD_TIME*.8))
+			if ((prevTimer > BUILD_TIME*.8) && (myTimer <= BUILD_TIME*.8))
 			{
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if ((myTimer <= BUILD_TIME*.6 + 0.02) && (myTimer >= BUILD_TIME*.6))
+			if ((prevTimer > BUILD_TIME*.6) && (myTimer <= BUILD_TIME*.6))
 			{
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if ((myTimer <= BUILD_TIME*.4 + 0.02) && (myTimer >= BUILD_TIME*.4))
+			if ((prevTimer > BUILD_TIME*.4) && (myTimer <= BUILD_TIME*.4))
 			{
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if ((myTimer <= BUILD_TIME*.2 + 0.02) && (myTimer >= BUILD_TIME*.2))
+			if ((prevTimer > BUILD_TIME*.2) && (myTimer <= BUILD_TIME*.2))
 			{
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;
 			}
-			if ((myTimer <= 1.02) && (myTimer >= 1))
+			if ((prevTimer > 1) && (myTimer <= 1))
 			{		
 				// The terrain uses rotation2 while the building uses rotation1, so the two pieces
 				// can face differently. Both are placed at position1.
