@@ -148,9 +148,10 @@ public class BuildingPlacer5 : MonoBehaviour {
 
 		}
 
-		// Plain building progression. Stages fire when the remaining time falls in a narrow
-		// window: 48, 36, 24 and 12 seconds, which is every 12 seconds elapsed.
+		// Plain building progression. Stages fire when the remaining time passes 48, 36, 24
+		// and 12 seconds, which is every 12 seconds elapsed.
 		if (buildHere == true) {		// Build Here Progression
+			float prevTimer = myTimer;
 			
 
 			// The countdown stops at zero instead of going negative.
@@ -161,10 +162,9 @@ public class BuildingPlacer5 : MonoBehaviour {
 			}
 
 
-			// The window is 0.02 seconds wide, so a stage fires only if some frame's myTimer lands
-			// inside it. At 60 fps (delta about 0.0167) at most two frames fall in the window.
-			// Repeating the transform writes gives the same result.
-			if (myTimer <= 48.02f && myTimer >= 48) {	// First Constuction
+			// A stage fires once, on the frame where myTimer crosses its threshold, whatever the
+			// frame time.
+			if (prevTimer > 48 && myTimer <= 48) {	// First Constuction
 
 				// Each stage moves the next scaffold onto the plot and parks the previous one at
 				// constPos. Only one scaffold shows at position1 at a time.
@@ -176,7 +176,7 @@ public class BuildingPlacer5 : MonoBehaviour {
 
 			}
 
-			if (myTimer <= 36.02f && myTimer >= 36) {	// Second Constuction
+			if (prevTimer > 36 && myTimer <= 36) {	// Second Constuction
 
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
@@ -186,7 +186,7 @@ public class BuildingPlacer5 : MonoBehaviour {
 
 			}
 
-			if (myTimer <= 24.02f && myTimer >= 24) {	// Third Constuction
+			if (prevTimer > 24 && myTimer <= 24) {	// Third Constuction
 
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
@@ -196,7 +196,7 @@ public class BuildingPlacer5 : MonoBehaviour {
 
 			}
 
-			if (myTimer <= 12.02f && myTimer >= 12) {	// Fourth Constuction
+			if (prevTimer > 12 && myTimer <= 12) {	// Fourth Constuction
 
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
@@ -206,9 +206,9 @@ public class BuildingPlacer5 : MonoBehaviour {
 
 			}
 
-			// The final window is between 1.02 and 1 second remaining, not zero. The build
+			// The final stage fires when 1 second remains, not zero. The build
 			// finishes about 59 seconds after it starts.
-			if (myTimer <= 1.02f && myTimer >= 1) {	// Finished Constuction
+			if (prevTimer > 1 && myTimer <= 1) {	// Finished Constuction
 
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
@@ -256,6 +256,7 @@ public class BuildingPlacer5 : MonoBehaviour {
 		// The stages and timing are identical to the buildHere branch. Only the final placement
 		// differs.
 		if (buildThere == true) {		// Build There Progression
+			float prevTimer = myTimer;
 			
 			
 			if (myTimer > 0){		// Count Down Build Time
@@ -265,7 +266,7 @@ public class BuildingPlacer5 : MonoBehaviour {
 			}
 			
 			
-			if (myTimer <= 48.02f && myTimer >= 48) {	// First Constuction
+			if (prevTimer > 48 && myTimer <= 48) {	// First Constuction
 				
 				construction2.transform.position = position1;		// Placement of Constuction Boxes
 				construction2.transform.rotation = rotation1;
@@ -275,7 +276,7 @@ public class BuildingPlacer5 : MonoBehaviour {
 				
 			}
 			
-			if (myTimer <= 36.02f && myTimer >= 36) {	// Second Constuction
+			if (prevTimer > 36 && myTimer <= 36) {	// Second Constuction
 				
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
@@ -285,7 +286,7 @@ public class BuildingPlacer5 : MonoBehaviour {
 				
 			}
 			
-			if (myTimer <= 24.02f && myTimer >= 24) {	// Third Constuction
+			if (prevTimer > 24 && myTimer <= 24) {	// Third Constuction
 				
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
@@ -295,7 +296,7 @@ public class BuildingPlacer5 : MonoBehaviour {
 				
 			}
 			
-			if (myTimer <= 12.02f && myTimer >= 12) {	// Fourth Constuction
+			if (prevTimer > 12 && myTimer <= 12) {	// Fourth Constuction
 				
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
@@ -305,7 +306,7 @@ public class BuildingPlacer5 : MonoBehaviour {
 				
 			}
 			
-			if (myTimer <= 1.02f && myTimer >= 1) {	// Finished Constuction
+			if (prevTimer > 1 && myTimer <= 1) {	// Finished Constuction
 				
 				// The ground piece uses rotation2 and the building uses rotation1, so the two can
 				// face different ways on the same spot.
