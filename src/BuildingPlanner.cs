@@ -111,13 +111,14 @@ void Update()
 	{
 	   // The timer counts down by frame time and stops at zero; it is never reset here, so a
 	   // second build starts from whatever value the first one left.
+	   float prevTimer = myTimer;
 	   if (myTimer > 0){
 		myTimer = myTimer - UnityEngine.Time.deltaTime;
 	   }	
 	      
-		// Each stage swap fires only on a frame where myTimer lands inside a 0.02 second window,
+		// Each stage swap fires once, on the frame where myTimer first drops to or below its mark,
 		// so with 60 as the start the stages change at about 12, 24, 36 and 48 seconds elapsed.
-		if (myTimer <= 48.02f && myTimer >= 48.00f)
+		if (prevTimer > 48.02f && myTimer <= 48.02f)
 		{
 			// Stage 2 takes the lot and stage 1 moves to constPos. The same pattern repeats for
 			// stages 3, 4 and 5 below.
@@ -126,21 +127,21 @@ void Update()
 			construction1.transform.position = constPos;
 			construction1.transform.rotation = constRot;
 		}
-		if (myTimer <= 36.02f && myTimer >= 36.00f)
+		if (prevTimer > 36.02f && myTimer <= 36.02f)
 		{
 			construction3.transform.position = position1;
 			construction3.transform.rotation = rotation1;
 			construction2.transform.position = constPos;
 			construction2.transform.rotation = constRot;
 		}
-		if (myTimer <= 24.02f && myTimer >= 24.00f)
+		if (prevTimer > 24.02f && myTimer <= 24.02f)
 		{
 			construction4.transform.position = position1;
 			construction4.transform.rotation = rotation1;
 			construction3.transform.position = constPos;
 			construction3.transform.rotation = constRot;
 		}
-		if (myTimer <= 12.02f && myTimer >= 12.00f)
+		if (prevTimer > 12.02f && myTimer <= 12.02f)
 		{
 			construction5.transform.position = position1;
 			construction5.transform.rotation = rotation1;
@@ -149,7 +150,7 @@ void Update()
 		}
 		// In the last window the fifth stage is moved off the lot and the finished building is
 		// spawned where the stages stood.
-		if (myTimer <= 1.02f && myTimer >= 1.00f)
+		if (prevTimer > 1.02f && myTimer <= 1.02f)
 		{
 			construction5.transform.position = constPos;
 			construction5.transform.rotation = constRot;
@@ -189,39 +190,40 @@ void Update()
 	// active at a time or the clock runs twice as fast.
 	if (buildThere)
 	{
+	   float prevTimer = myTimer;
 	   if (myTimer > 0){
 		myTimer = myTimer - UnityEngine.Time.deltaTime;
 	   }	
 	      
-		if (myTimer <= 48.02f && myTimer >= 48.00f)
+		if (prevTimer > 48.02f && myTimer <= 48.02f)
 		{
 			construction2.transform.position = position1;
 			construction2.transform.rotation = rotation1;
 			construction1.transform.position = constPos;
 			construction1.transform.rotation = constRot;
 		}
-		if (myTimer <= 36.02f && myTimer >= 36.00f)
+		if (prevTimer > 36.02f && myTimer <= 36.02f)
 		{
 			construction3.transform.position = position1;
 			construction3.transform.rotation = rotation1;
 			construction2.transform.position = constPos;
 			construction2.transform.rotation = constRot;
 		}
-		if (myTimer <= 24.02f && myTimer >= 24.00f)
+		if (prevTimer > 24.02f && myTimer <= 24.02f)
 		{
 			construction4.transform.position = position1;
 			construction4.transform.rotation = rotation1;
 			construction3.transform.position = constPos;
 			construction3.transform.rotation = constRot;
 		}
-		if (myTimer <= 12.02f && myTimer >= 12.00f)
+		if (prevTimer > 12.02f && myTimer <= 12.02f)
 		{
 			construction5.transform.position = position1;
 			construction5.transform.rotation = rotation1;
 			construction4.transform.position = constPos;
 			construction4.transform.rotation = constRot;
 		}
-		if (myTimer <= 1.02f && myTimer >= 1.00f)
+		if (prevTimer > 1.02f && myTimer <= 1.02f)
 		{
 			// The ground piece uses rotation2 and the structure uses rotation1, so the two can
 			// face different ways on the same lot.
