@@ -11,6 +11,7 @@ public class CentCommDeskController : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedCentCommDesk;
 	
 	/// <summary>
 	/// Runs on a click on this object's collider. It opens the panel and takes the district number
@@ -28,6 +29,7 @@ public class CentCommDeskController : MonoBehaviour {
 	// GameObject.Find only returns active objects, so the desk must be looked up before it is
 	// deactivated below.
 	centCommDesk = GameObject.Find("CentComm Desk");
+	if (centCommDesk == null) centCommDesk = sharedCentCommDesk; else sharedCentCommDesk = centCommDesk;
 	centCommDesk.SetActive(false);
 	deskScript = centCommDesk.GetComponent<CentCommDeskCamSwitch>();
 	uniDesk = deskScript.centCommDeskCam1;
