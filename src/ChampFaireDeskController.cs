@@ -11,6 +11,7 @@ public class ChampFaireDeskController : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedChampFaireDesk;
 	
 	/// <summary>
 	/// Runs on a click on this object's collider. It opens the panel and builds the district
@@ -26,7 +27,10 @@ public class ChampFaireDeskController : MonoBehaviour {
 	public void Start () {
 	parentBuilding = transform.parent.transform.root.gameObject;
 	// GameObject.Find skips inactive objects, so this lookup has to come before SetActive(false).
-	champFaireDesk = GameObject.Find("ChampFaire Desk");
+	if (sharedChampFaireDesk == null) {
+		sharedChampFaireDesk = GameObject.Find("ChampFaire Desk");
+	}
+	champFaireDesk = sharedChampFaireDesk;
 	champFaireDesk.SetActive(false);
 	uniDesk = GameObject.Find("General DeskCam");
 	deskScript = champFaireDesk.GetComponent<ChampFaireDeskCamSwitch>();
