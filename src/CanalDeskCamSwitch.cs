@@ -49,7 +49,6 @@ public virtual void Start()
 	deskWebView.SetActive(false);
 	
 		moveCam = false;
-		clicked = false;
 		character = GameObject.Find("Wilderness Character");
 }
 

@@ -48,7 +48,6 @@ public virtual void Start()
 	deskWebView.SetActive(false);
 	
 		moveCam = false;
-		clicked = false;
 		character = GameObject.Find("Wilderness Character");
 }
 

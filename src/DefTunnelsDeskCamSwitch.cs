@@ -51,7 +51,6 @@ using System;
 		// returned by GameObject.Find, so this order matters.
 		deskWebView.SetActive(false);
 		moveCam = false;
-		clicked = false;
 		character = GameObject.Find("Wilderness Character");
 	}
 	

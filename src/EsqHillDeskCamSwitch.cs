@@ -48,7 +48,6 @@ using System;
 		bruneView = false;
 		deskWebView.SetActive(false);
 		moveCam = false;
-		clicked = false;
 		character = GameObject.Find("Wilderness Character");
 	}
 	

@@ -40,7 +40,6 @@ using UnityEngine;
 	lanteniaView = false;									//lantenia view (icons not shown) set to false
 	deskWebView.SetActive(false); 						//desk web view set to false
 	moveCam = false;									//camera is not moving
-	clicked = false;
 	character = GameObject.Find("Wilderness Character");
 	}//function Start
 	/// <summary>

@@ -38,7 +38,6 @@ public class MilPortDeskCamSwitch : UnityEngine.MonoBehaviour
 		// View" is pressed.
 		deskWebView.SetActive(false);
 		moveCam = false;
-		clicked = false;
 		character = UnityEngine.GameObject.Find("Wilderness Character");
 	}
 	

@@ -44,7 +44,6 @@ public class MilitiaCompDeskCamSwitch : UnityEngine.MonoBehaviour
 		// View" is pressed.
 		deskWebView.SetActive(false);
 		moveCam = false;
-		clicked = false;
 		character = UnityEngine.GameObject.Find("Wilderness Character");
 	}
 	

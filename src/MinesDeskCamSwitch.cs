@@ -44,7 +44,6 @@ public class MinesDeskCamSwitch : UnityEngine.MonoBehaviour
 		// pressed.
 		deskWebView.SetActive(false);
 		moveCam = false;
-		clicked = false;
 		character = UnityEngine.GameObject.Find("Wilderness Character");
 	}
 	

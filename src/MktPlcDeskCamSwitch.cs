@@ -44,7 +44,6 @@ public class MktPlcDeskCamSwitch : UnityEngine.MonoBehaviour
 		// DeskWebView is found while active, then hidden until "Web View" is chosen.
 		deskWebView.SetActive(false);
 		moveCam = false;
-		clicked = false;
 		character = UnityEngine.GameObject.Find("Wilderness Character");
 	}
 	

@@ -42,7 +42,6 @@ public class MonumentDeskCamSwitch : UnityEngine.MonoBehaviour
 		// View".
 		deskWebView.SetActive(false);
 		moveCam = false;
-		clicked = false;
 		character = UnityEngine.GameObject.Find("Wilderness Character");
 	}
 	

@@ -45,7 +45,6 @@ public class OutWallsDeskCamSwitch : UnityEngine.MonoBehaviour
 		// DeskWebView is found while active, then hidden until "Web View".
 		deskWebView.SetActive(false);
 		moveCam = false;
-		clicked = false;
 		character = UnityEngine.GameObject.Find("Wilderness Character");
 	}
 	

@@ -41,7 +41,6 @@ public class PalHillDeskCamSwitch : UnityEngine.MonoBehaviour
 		// DeskWebView must be active when looked up; it is hidden here until "Web View".
 		deskWebView.SetActive(false);
 		moveCam = false;
-		clicked = false;
 		character = UnityEngine.GameObject.Find("Wilderness Character");
 	}
 	

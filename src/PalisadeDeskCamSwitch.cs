@@ -38,7 +38,6 @@ public class PalisadeDeskCamSwitch : MonoBehaviour {
 		bruneView = false;
 		deskWebView.SetActive (false);
 		moveCam = false;
-		clicked = false;
 		character = GameObject.Find ("Wilderness Character");
 	}
 

@@ -39,7 +39,6 @@ public class PiazSigDeskCamSwitch : MonoBehaviour {
 		bruneView = false;
 		deskWebView.SetActive (false);
 		moveCam = false;
-		clicked = false;
 		character = GameObject.Find ("Wilderness Character");
 	}
 	

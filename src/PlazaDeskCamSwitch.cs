@@ -41,7 +41,6 @@ public class PlazaDeskCamSwitch : MonoBehaviour {
 		bruneView = false;
 		deskWebView.SetActive (false);
 		moveCam = false;
-		clicked = false;
 		character = GameObject.Find ("Wilderness Character");
 	}
 	

@@ -40,7 +40,6 @@ public class PoorQtDeskCamSwitch : MonoBehaviour {
 		bruneView = false;
 		deskWebView.SetActive (false);
 		moveCam = false;
-		clicked = false;
 		character = GameObject.Find ("Wilderness Character");
 	}
 	

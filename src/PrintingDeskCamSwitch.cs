@@ -54,7 +54,6 @@ public class PrintingDeskCamSwitch : MonoBehaviour
         // inactive.
         deskWebView.SetActive(false);
         moveCam = false;
-        clicked = false;
         character = GameObject.Find("Wilderness Character");
     }
 

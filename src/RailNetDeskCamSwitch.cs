@@ -53,7 +53,6 @@ public class RailNetDeskCamSwitch : MonoBehaviour
         // Hidden only after the lookup above, because Find cannot reach it once inactive.
         deskWebView.SetActive(false);
         moveCam = false;
-        clicked = false;
         character = GameObject.Find("Wilderness Character");
     }
 

@@ -54,7 +54,6 @@ public class RangeTowDeskCamSwitch : MonoBehaviour
         // Deactivated only after it has been found, because Find cannot see inactive objects.
         deskWebView.SetActive(false);
         moveCam = false;
-        clicked = false;
         character = GameObject.Find("Wilderness Character");
     }
 

@@ -54,7 +54,6 @@ public class ResDeskCamSwitch : MonoBehaviour
         // Hidden after lookup, because Find cannot return it once inactive.
         deskWebView.SetActive(false);
         moveCam = false;
-        clicked = false;
         character = GameObject.Find("Wilderness Character");
     }
 

@@ -54,7 +54,6 @@ public class ServSectDeskCamSwitch : MonoBehaviour
         // Hidden only after the lookup, because Find cannot reach inactive objects.
         deskWebView.SetActive(false);
         moveCam = false;
-        clicked = false;
         character = GameObject.Find("Wilderness Character");
     }
 

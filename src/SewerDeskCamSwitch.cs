@@ -52,7 +52,6 @@ public class SewerDeskCamSwitch : MonoBehaviour
         // Deactivated after lookup, because Find cannot see inactive objects.
         deskWebView.SetActive(false);
         moveCam = false;
-        clicked = false;
         character = GameObject.Find("Wilderness Character");
     }
 

@@ -53,7 +53,6 @@ public class ShipyardDeskCamSwitch : MonoBehaviour
         // Hidden after the lookup, because Find cannot locate it once inactive.
         deskWebView.SetActive(false);
         moveCam = false;
-        clicked = false;
         character = GameObject.Find("Wilderness Character");
     }
 

@@ -50,7 +50,6 @@ public class SiegeWorksDeskCamSwitch : MonoBehaviour {
 		// it is inactive.
 		deskWebView.SetActive(false);
 		moveCam = false;
-		clicked = false;
 		character = GameObject.Find("Wilderness Character");
 	}
 

@@ -49,7 +49,6 @@ public class SpottingDeskCamSwitch : MonoBehaviour {
 		// it is inactive.
 		deskWebView.SetActive(false);
 		moveCam = false;
-		clicked = false;
 		character = GameObject.Find("Wilderness Character");
 	}
 

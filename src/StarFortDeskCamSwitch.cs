@@ -49,7 +49,6 @@ public class StarFortDeskCamSwitch : MonoBehaviour {
 		// The web view is hidden only after lookup, because Find skips inactive objects.
 		deskWebView.SetActive(false);
 		moveCam = false;
-		clicked = false;
 		character = GameObject.Find("Wilderness Character");
 	}
 

@@ -46,7 +46,6 @@ public class SteamDeskCamSwitch : MonoBehaviour {
 		// The web view is hidden after its reference is kept; a later Find could not reach it.
 		deskWebView.SetActive(false);
 		moveCam = false;
-		clicked = false;
 		character = GameObject.Find("Wilderness Character");
 	}
 	

@@ -52,7 +52,6 @@ public class StockYdDeskCamSwitch : MonoBehaviour {
 		// objects.
 		deskWebView.SetActive(false);
 		moveCam = false;
-		clicked = false;
 		character = GameObject.Find("Wilderness Character");
 	}
 

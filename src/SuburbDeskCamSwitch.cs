@@ -48,7 +48,6 @@ public class SuburbDeskCamSwitch : MonoBehaviour {
 		
 		deskWebView.SetActive(false);
 		moveCam = false;
-		clicked = false;
 		character = GameObject.Find("Wilderness Character");
 	}
 	// Update is called once per frame

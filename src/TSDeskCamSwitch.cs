@@ -51,7 +51,6 @@ public class TSDeskCamSwitch : MonoBehaviour {
 		// The web view is hidden only after it is found, since Find skips inactive objects.
 		deskWebView.SetActive(false);
 		moveCam = false;
-		clicked = false;
 		character = GameObject.Find("Wilderness Character");
 	}
 

@@ -50,7 +50,6 @@ public class TempleDeskCamSwitch : MonoBehaviour {
 		// null.
 		deskWebView.SetActive (false);
 		moveCam = false;
-		clicked = false;
 		
 		character = GameObject.Find ("Wilderness Character");
 	}

@@ -46,7 +46,6 @@ public class UniversityDeskCamSwitch : MonoBehaviour {
 		// inactive.
 		deskWebView.SetActive (false);
 		moveCam = false;
-		clicked = false;
 		
 		character = GameObject.Find ("Wilderness Character");
 	}

@@ -43,7 +43,6 @@ public class VatHillDeskCamSwitch : MonoBehaviour {
 		// Hidden after it has been found, since Find would miss it once it is inactive.
 		deskWebView.SetActive (false);
 		moveCam = false;
-		clicked = false;
 		
 		character = GameObject.Find ("Wilderness Character");
 	}

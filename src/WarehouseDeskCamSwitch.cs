@@ -43,7 +43,6 @@ public class WarehouseDeskCamSwitch : MonoBehaviour {
 		// The web view is hidden after lookup, because Find cannot locate inactive objects.
 		deskWebView.SetActive (false);
 		moveCam = false;
-		clicked = false;
 		
 		character = GameObject.Find ("Wilderness Character");
 	}

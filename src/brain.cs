@@ -453,7 +453,6 @@ public class AcropolisDeskCamSwitch : UnityEngine.MonoBehaviour
         bruneView = false;
         deskWebView.SetActive(false);
         moveCam = false;
-        clicked = false;
         character = UnityEngine.GameObject.Find("Wilderness Character");
     }
     
@@ -606,7 +605,6 @@ public class ArtTowDeskCamSwitch : UnityEngine.MonoBehaviour
         bruneView = false;
         deskWebView.SetActive(false);
         moveCam = false;
-        clicked = false;
         character = UnityEngine.GameObject.Find("Wilderness Character");
     }
     
@@ -748,7 +746,6 @@ public class AveHillDeskCamSwitch : UnityEngine.MonoBehaviour
         bruneView = false;
         deskWebView.SetActive(false);
         moveCam = false;
-        clicked = false;
         character = UnityEngine.GameObject.Find("Wilderness Character");
     }
     
@@ -891,7 +888,6 @@ public class BankingDeskCamSwitch : UnityEngine.MonoBehaviour
         bruneView = false;
         deskWebView.SetActive(false);
         moveCam = false;
-        clicked = false;
         character = UnityEngine.GameObject.Find("Wilderness Character");
     }
     
@@ -1040,7 +1036,6 @@ public class BlvdDeskCamSwitch : UnityEngine.MonoBehaviour
         bruneView = false;
         deskWebView.SetActive(false);
         moveCam = false;
-        clicked = false;
         character = UnityEngine.GameObject.Find("Wilderness Character");
     }
     
