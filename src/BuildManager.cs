@@ -101,11 +101,12 @@ public class BuildManager : MonoBehaviour {
 			// The timer counts down from its starting value of 60 and stops at zero. Each stage
 			// check below looks at the remaining seconds, so the stages run in descending order:
 			// 48, 36, 24, 12, then 1.
+			float prevTimer = myTimer;
 			if (myTimer <= 0) {} else {myTimer -= Time.deltaTime;}
-			// This fires on any frame where the remaining time is inside the 0.02-second band just
-			// above 48. Here the second construction asset moves onto the site and the first one
-			// goes back to constPos/constRot.
-			if (myTimer <= 48.02f && myTimer >= 48)
+			// This fires once, on the frame the remaining time crosses 48. Here the second
+			// construction asset moves onto the site and the first one goes back to
+			// constPos/constRot.
+			if (prevTimer > 48 && myTimer <= 48)
 			{
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
@@ -113,10 +114,10 @@ public class BuildManager : MonoBehaviour {
 				construction1.transform.rotation = constRot;
 			}
 			
-			// This uses the same band pattern 12 seconds later. The incoming asset takes
+			// This uses the same pattern 12 seconds later. The incoming asset takes
 			// position1/rotation1 and the outgoing one is parked at constPos/constRot, so only one
 			// stage is on the site at a time.
-			if (myTimer <= 36.02f && myTimer >= 36)
+			if (prevTimer > 36 && myTimer <= 36)
 			{
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
@@ -124,7 +125,7 @@ public class BuildManager : MonoBehaviour {
 				construction2.transform.rotation = constRot;
 			}
 			
-			if (myTimer <= 24.02f && myTimer >= 24)
+			if (prevTimer > 24 && myTimer <= 24)
 			{
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
@@ -132,7 +133,7 @@ public class BuildManager : MonoBehaviour {
 				construction3.transform.rotation = constRot;
 			}
 			
-			if (myTimer <= 12.02f && myTimer >= 12)
+			if (prevTimer > 12 && myTimer <= 12)
 			{
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
@@ -140,10 +141,10 @@ public class BuildManager : MonoBehaviour {
 				construction4.transform.rotation = constRot;
 			}
 			
-			// This is the final band. It parks the last construction asset and spawns the finished
+			// This is the final stage. It parks the last construction asset and spawns the finished
 			// building at the site using rotation1. It also flips nowBuilding/notBuilding back to
 			// their idle values.
-			if (myTimer <= 1.02f && myTimer >= 1)
+			if (prevTimer > 1 && myTimer <= 1)
 			{
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
@@ -184,8 +185,9 @@ public class BuildManager : MonoBehaviour {
 		//Construction Animation Queue
 		if (buildThere)
 		{
+			float prevTimer = myTimer;
 			if (myTimer <= 0) {} else {myTimer -= Time.deltaTime;}
-			if (myTimer <= 48.02f && myTimer >= 48)
+			if (prevTimer > 48 && myTimer <= 48)
 			{
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
@@ -193,7 +195,7 @@ public class BuildManager : MonoBehaviour {
 				construction1.transform.rotation = constRot;
 			}
 			
-			if (myTimer <= 36.02f && myTimer >= 36)
+			if (prevTimer > 36 && myTimer <= 36)
 			{
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
@@ -201,7 +203,7 @@ public class BuildManager : MonoBehaviour {
 				construction2.transform.rotation = constRot;
 			}
 			
-			if (myTimer <= 24.02f && myTimer >= 24)
+			if (prevTimer > 24 && myTimer <= 24)
 			{
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
@@ -209,7 +211,7 @@ public class BuildManager : MonoBehaviour {
 				construction3.transform.rotation = constRot;
 			}
 			
-			if (myTimer <= 12.02f && myTimer >= 12)
+			if (prevTimer > 12 && myTimer <= 12)
 			{
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
@@ -219,7 +221,7 @@ public class BuildManager : MonoBehaviour {
 			
 			// The ground piece uses rotation2 and the building uses rotation1, so the two can face
 			// different ways on the same spot, position1.
-			if (myTimer <= 1.02f && myTimer >= 1)
+			if (prevTimer > 1 && myTimer <= 1)
 			{
 				terrainStill = (GameObject)Instantiate (bTerrain, position1, rotation2) as GameObject;
 				terrainBuild = (GameObject)Instantiate (tBuilding, position1, rotation1) as GameObject;
