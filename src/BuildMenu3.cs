@@ -94,37 +94,36 @@ public class BuildMenu3 : MonoBehaviour
 		{
 			// myTimer counts down from 60 seconds and stops at 0. The same field drives both the
 			// plain build path and the terrain path.
+			float prevTimer = myTimer;
 			if (!(myTimer <= 0))
 			{
 				myTimer -= Time.deltaTime;
 			}
-			// Each stage swap fires while the timer sits inside a 0.02-second window just above a
-			// whole second. With a 60 s start, stage 2 appears at 48 s, stage 3 at 36 s, stage 4
-			// at 24 s, stage 5 at 12 s, and the finished building at 1 s. The swap runs on every
-			// frame that lands inside the window, so repeated frames only set the same transforms
-			// again.
-			if (!(myTimer > 48.02f) && !(myTimer < 48))
+			// Each stage swap fires once, on the frame the timer crosses its mark. With a 60 s
+			// start, stage 2 appears at 48 s, stage 3 at 36 s, stage 4 at 24 s, stage 5 at 12 s,
+			// and the finished building at 1 s.
+			if (prevTimer > 48 && myTimer <= 48)
 			{
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if (!(myTimer > 36.02f) && !(myTimer < 36))
+			if (prevTimer > 36 && myTimer <= 36)
 			{
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if (!(myTimer > 24.02f) && !(myTimer < 24))
+			if (prevTimer > 24 && myTimer <= 24)
 			{
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if (!(myTimer > 12.02f) && !(myTimer < 12))
+			if (prevTimer > 12 && myTimer <= 12)
 			{
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
@@ -133,7 +132,7 @@ public class BuildMenu3 : MonoBehaviour
 			}
 			// This is the last stage. Stage 5 is moved away and the chosen prefab in building is
 			// instantiated where the stages stood.
-			if (!(myTimer > 1.02f) && !(myTimer < 1))
+			if (prevTimer > 1 && myTimer <= 1)
 			{
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
@@ -142,9 +141,8 @@ public class BuildMenu3 : MonoBehaviour
 				nowBuilding = false;
 				notBuilding = true;
 			}
-			// This check comes after the 1-second window on purpose. It stops the sequence only
-			// once the timer has passed that window, so the window still gets its chance to fire
-			// first in the same frame.
+			// This check comes after the 1-second check on purpose, so the spawn still fires
+			// first in the frame the timer crosses 1.
 			if (!(myTimer > 1))
 			{
 				buildHere = false;
@@ -168,39 +166,40 @@ public class BuildMenu3 : MonoBehaviour
 		{
 			return;
 		}
+		float prevTerrainTimer = myTimer;
 		if (!(myTimer <= 0))
 		{
 			myTimer -= Time.deltaTime;
 		}
-		if (!(myTimer > 48.02f) && !(myTimer < 48))
+		if (prevTerrainTimer > 48 && myTimer <= 48)
 		{
 			construction2.transform.position = position1;
 			construction2.transform.rotation = rotation1;
 			construction1.transform.position = constPos;
 			construction1.transform.rotation = constRot;
 		}
-		if (!(myTimer > 36.02f) && !(myTimer < 36))
+		if (prevTerrainTimer > 36 && myTimer <= 36)
 		{
 			construction3.transform.position = position1;
 			construction3.transform.rotation = rotation1;
 			construction2.transform.position = constPos;
 			construction2.transform.rotation = constRot;
 		}
-		if (!(myTimer > 24.02f) && !(myTimer < 24))
+		if (prevTerrainTimer > 24 && myTimer <= 24)
 		{
 			construction4.transform.position = position1;
 			construction4.transform.rotation = rotation1;
 			construction3.transform.position = constPos;
 			construction3.transform.rotation = constRot;
 		}
-		if (!(myTimer > 12.02f) && !(myTimer < 12))
+		if (prevTerrainTimer > 12 && myTimer <= 12)
 		{
 			construction5.transform.position = position1;
 			construction5.transform.rotation = rotation1;
 			construction4.transform.position = constPos;
 			construction4.transform.rotation = constRot;
 		}
-		if (!(myTimer > 1.02f) && !(myTimer < 1))
+		if (prevTerrainTimer > 1 && myTimer <= 1)
 		{
 			// The ground uses rotation2 while the structure uses rotation1. Awake sets these to 0
 			// and 90 degrees about Y respectively.
