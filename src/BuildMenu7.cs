@@ -109,12 +109,12 @@ public class BuildMenu7 : MonoBehaviour {
 			
 			// The timer only counts down while it is positive. Time.deltaTime makes the whole
 			// build take about 60 seconds of game time, whatever the frame rate.
+			float prevTimer = myTimer;
 			if(myTimer > 0) myTimer -= Time.deltaTime;
 			
-			// Each stage swap fires on any frame where the timer sits between 48 and 48.02
-			// seconds. Frames that land there more than once just repeat the same moves. The
-			// stages are 12 seconds apart: 60 at the start, then 48, 36, 24 and 12.
-			if(!(myTimer > 48.02f) && !(myTimer < 48)) {
+			// Each stage swap fires once, on the frame the timer crosses its mark (here 48).
+			// The stages are 12 seconds apart: 60 at the start, then 48, 36, 24 and 12.
+			if(prevTimer > 48 && myTimer <= 48) {
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				// The previous scaffold piece is parked at constPos/constRot instead of being
@@ -123,21 +123,21 @@ public class BuildMenu7 : MonoBehaviour {
 				construction1.transform.rotation = constRot;
 			}
 			
-			if(!(myTimer > 36.02f) && !(myTimer < 36)) {
+			if(prevTimer > 36 && myTimer <= 36) {
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
 			
-			if(!(myTimer > 24.02f) && !(myTimer < 24)) {
+			if(prevTimer > 24 && myTimer <= 24) {
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
 			
-			if(!(myTimer > 12.02f) && !(myTimer < 12)) {
+			if(prevTimer > 12 && myTimer <= 12) {
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
@@ -145,7 +145,7 @@ public class BuildMenu7 : MonoBehaviour {
 			}
 			
 			//this near 1?  build the lot
-			if(!(myTimer > 1.02f) && !(myTimer < 1)) {
+			if(prevTimer > 1 && myTimer <= 1) {
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
 				//Build the structure now!  Whoo!
@@ -185,30 +185,31 @@ public class BuildMenu7 : MonoBehaviour {
 		// building on top of it.
 		if(buildThere){
 			
+			float prevTimer = myTimer;
 			if(myTimer > 0) myTimer -= Time.deltaTime;
 			
-			if(!(myTimer > 48.02f) && !(myTimer < 48)) {
+			if(prevTimer > 48 && myTimer <= 48) {
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
 			
-			if(!(myTimer > 36.02f) && !(myTimer < 36)) {
+			if(prevTimer > 36 && myTimer <= 36) {
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
 			
-			if(!(myTimer > 24.02f) && !(myTimer < 24)) {
+			if(prevTimer > 24 && myTimer <= 24) {
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
 			
-			if(!(myTimer > 12.02f) && !(myTimer < 12)) {
+			if(prevTimer > 12 && myTimer <= 12) {
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
@@ -216,7 +217,7 @@ public class BuildMenu7 : MonoBehaviour {
 			}
 			
 			//this near 1?  build the lot
-			if(!(myTimer > 1.02f) && !(myTimer < 1)) {
+			if(prevTimer > 1 && myTimer <= 1) {
 				//set terrain down
 				terrainStill = (GameObject)Instantiate(bTerrain, position1, rotation2);
 				//Build the structure now!  Whoo!
