@@ -91,38 +91,38 @@ public class BuildinMapPalisade : MonoBehaviour {
 			notBuilding = false;
 		}
 		if (buildHere) {
+			float prevTimer = myTimer;
 			if (myTimer > 0)
 				myTimer -= Time.deltaTime;
-			// Each stage swap runs only on frames whose timer value falls inside this 0.02 second
-			// window just above the threshold. The four swaps sit 12 seconds apart, at 48, 36, 24
-			// and 12.
-			if ((myTimer <= 48.02) && (myTimer >= 48)){
+			// Each stage swap runs once, on the frame the timer crosses the threshold. The four
+			// swaps sit 12 seconds apart, at 48, 36, 24 and 12.
+			if ((prevTimer > 48) && (myTimer <= 48)){
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if ((myTimer <= 36.02) && (myTimer >= 36)) {
+			if ((prevTimer > 36) && (myTimer <= 36)) {
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if ((myTimer <= 24.02) && (myTimer >= 24)) {
+			if ((prevTimer > 24) && (myTimer <= 24)) {
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if ((myTimer <= 12.02) && (myTimer >= 12)) {
+			if ((prevTimer > 12) && (myTimer <= 12)) {
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;
 			}
-			// The last window, between 1 and 1.02, parks stage five and spawns the finished prefab
-			// at the plot's spot and facing.
-			if ((myTimer <= 1.02) && (myTimer >= 1)) {
+			// The last stage, on the frame the timer crosses 1, parks stage five and spawns the
+			// finished prefab at the plot's spot and facing.
+			if ((prevTimer > 1) && (myTimer <= 1)) {
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
 				buildNow = (GameObject)Instantiate (building, position1, rotation1);
@@ -150,33 +150,34 @@ public class BuildinMapPalisade : MonoBehaviour {
 		}
 		// Follows the same stage schedule as the buildHere block, since both share myTimer.
 		if (buildThere) {
+			float prevTimer = myTimer;
 			if (myTimer > 0)
 				myTimer -= Time.deltaTime;
-			if ((myTimer <= 48.02) && (myTimer >= 48)){
+			if ((prevTimer > 48) && (myTimer <= 48)){
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if ((myTimer <= 36.02) && (myTimer >= 36)) {
+			if ((prevTimer > 36) && (myTimer <= 36)) {
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if ((myTimer <= 24.02) && (myTimer >= 24)) {
+			if ((prevTimer > 24) && (myTimer <= 24)) {
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if ((myTimer <= 12.02) && (myTimer >= 12)) {
+			if ((prevTimer > 12) && (myTimer <= 12)) {
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;
 			}
-			if ((myTimer <= 1.02) && (myTimer >= 1)) {
+			if ((prevTimer > 1) && (myTimer <= 1)) {
 				// The ground piece uses rotation2 and the building uses rotation1, so only the
 				// building takes the plot's facing.
 				terrainStill = (GameObject)Instantiate (bTerrain, position1, rotation2);
