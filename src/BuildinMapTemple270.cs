@@ -96,15 +96,15 @@ public class BuildinMapTemple270 : MonoBehaviour
 		if (buildHere){
 			// The timer is never reset, so a second build on the same component would start at the
 			// end value and not count down.
+			float prevTimer = myTimer;
 			if ( myTimer <= 0){
 			}else{
 				myTimer -= Time.deltaTime;
 			}
 
-			// Each stage fires only while myTimer sits inside a 0.02-second window. At 60 fps a
-			// frame is about 0.0167 s, so the window is normally hit. A frame longer than 0.02 s
-			// can step over it, and that stage swap is then skipped.
-			if (myTimer <= 48.02f && myTimer >= 48){
+			// Each stage fires once, on the frame whose decrement takes myTimer across its mark,
+			// whatever the frame length.
+			if (prevTimer > 48 && myTimer <= 48){
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				// The previous stage is parked at constPos/constRot rather than destroyed, so the
@@ -112,28 +112,26 @@ public class BuildinMapTemple270 : MonoBehaviour
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if (myTimer <= 36.02f && myTimer >= 36){
+			if (prevTimer > 36 && myTimer <= 36){
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if (myTimer <= 24.02f && myTimer >= 24){
+			if (prevTimer > 24 && myTimer <= 24){
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if (myTimer <= 12.02f && myTimer >= 12){
+			if (prevTimer > 12 && myTimer <= 12){
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;
 			}
-			// This window spans 1.02 down to 1, so the spawn can run on more than one frame if
-			// frames are shorter than 0.02 s. Each such frame instantiates another copy of the
-			// building.
-			if (myTimer <= 1.02f && myTimer >= 1){
+			// The spawn runs once, on the frame the timer crosses 1.
+			if (prevTimer > 1 && myTimer <= 1){
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
 				buildNow = (GameObject)Instantiate(building, position1, rotation1);
@@ -162,36 +160,37 @@ public class BuildinMapTemple270 : MonoBehaviour
 		}
 
 		if (buildThere){
+			float prevTimer = myTimer;
 			if ( myTimer <= 0){
 			}else{
 				myTimer -= Time.deltaTime;
 			}
 
-			if (myTimer <= 48.02f && myTimer >= 48){
+			if (prevTimer > 48 && myTimer <= 48){
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if (myTimer <= 36.02f && myTimer >= 36){
+			if (prevTimer > 36 && myTimer <= 36){
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if (myTimer <= 24.02f && myTimer >= 24){
+			if (prevTimer > 24 && myTimer <= 24){
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if (myTimer <= 12.02f && myTimer >= 12){
+			if (prevTimer > 12 && myTimer <= 12){
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;
 			}
-			if (myTimer <= 1.02f && myTimer >= 1){
+			if (prevTimer > 1 && myTimer <= 1){
 				// The ground piece uses rotation2, which Awake sets to no rotation, while the
 				// building uses the plot's 270-degree rotation1.
 				terrainStill = (GameObject)Instantiate(bTerrain, position1, rotation2); 
