@@ -109,15 +109,14 @@ public class BuildingPlacer6 : MonoBehaviour
 		{
 			// The timer stops counting at 0. It is only decremented while a sequence flag is set,
 			// and nothing shown here resets it to 60.
+			float prevTimer = myTimer;
 			if(myTimer > 0)
 			{
 				myTimer -= Time.deltaTime;
 			}
-			// Each stage swap fires only while the timer sits in a window 0.02 s wide just above
-			// 48, 36, 24, 12 and 1. Starting from 60, that gives five stages of about 12 s each.
-			// The swap may run on more than one frame inside a window, so each block only sets
-			// transforms and never instantiates anything.
-			if(myTimer <= 48.02f && myTimer >= 48)
+			// Each stage swap fires once, on the frame the timer crosses 48, 36, 24, 12 or 1.
+			// Starting from 60, that gives five stages of about 12 s each.
+			if(prevTimer > 48 && myTimer <= 48)
 			{
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
@@ -128,7 +127,7 @@ public class BuildingPlacer6 : MonoBehaviour
 				construction1.transform.rotation = constRot;
 			}
 			
-			if(myTimer <= 36.02f && myTimer >= 36)
+			if(prevTimer > 36 && myTimer <= 36)
 			{
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
@@ -136,7 +135,7 @@ public class BuildingPlacer6 : MonoBehaviour
 				construction2.transform.rotation = constRot;
 			}
 			
-			if(myTimer <= 24.02f && myTimer >= 24)
+			if(prevTimer > 24 && myTimer <= 24)
 			{
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
@@ -144,7 +143,7 @@ public class BuildingPlacer6 : MonoBehaviour
 				construction3.transform.rotation = constRot;
 			}
 			
-			if(myTimer <= 12.02f && myTimer >= 12)
+			if(prevTimer > 12 && myTimer <= 12)
 			{
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
@@ -153,9 +152,9 @@ public class BuildingPlacer6 : MonoBehaviour
 			}
 			
 			// This is the only place in the plain path that instantiates the finished building. It
-			// runs in the window just above 1 s, and both buildHere and the timer decrement stop
-			// once the timer reaches 1.
-			if(myTimer <= 1.02f && myTimer >= 1)
+			// runs once, on the frame the timer crosses 1 s, and both buildHere and the timer
+			// decrement stop once the timer reaches 1.
+			if(prevTimer > 1 && myTimer <= 1)
 			{
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
@@ -164,7 +163,7 @@ public class BuildingPlacer6 : MonoBehaviour
 				nowBuilding = false;
 				notBuilding = true;
 			}
-			// This ends the sequence. From here on the timer stays at or below 1 and no window can
+			// This ends the sequence. From here on the timer stays at or below 1 and no stage can
 			// fire again.
 			if(myTimer <= 1)
 			{
@@ -188,11 +187,12 @@ public class BuildingPlacer6 : MonoBehaviour
 		
 		if(buildThere == true)
 		{
+			float prevTimer = myTimer;
 			if(myTimer > 0)
 			{
 				myTimer -= Time.deltaTime;
 			}
-			if(myTimer <= 48.02f && myTimer >= 48)
+			if(prevTimer > 48 && myTimer <= 48)
 			{
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
@@ -200,7 +200,7 @@ public class BuildingPlacer6 : MonoBehaviour
 				construction1.transform.rotation = constRot;
 			}
 			
-			if(myTimer <= 36.02f && myTimer >= 36)
+			if(prevTimer > 36 && myTimer <= 36)
 			{
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
@@ -208,7 +208,7 @@ public class BuildingPlacer6 : MonoBehaviour
 				construction2.transform.rotation = constRot;
 			}
 			
-			if(myTimer <= 24.02f && myTimer >= 24)
+			if(prevTimer > 24 && myTimer <= 24)
 			{
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
@@ -216,7 +216,7 @@ public class BuildingPlacer6 : MonoBehaviour
 				construction3.transform.rotation = constRot;
 			}
 			
-			if(myTimer <= 12.02f && myTimer >= 12)
+			if(prevTimer > 12 && myTimer <= 12)
 			{
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
@@ -224,10 +224,10 @@ public class BuildingPlacer6 : MonoBehaviour
 				construction4.transform.rotation = constRot;
 			}
 			
-			// The terrain path instantiates two objects in the final window: bTerrain with
+			// The terrain path instantiates two objects in the final stage: bTerrain with
 			// rotation2 and tBuilding with rotation1. The ground piece keeps its own orientation
 			// apart from the building's.
-			if(myTimer <= 1.02f && myTimer >= 1)
+			if(prevTimer > 1 && myTimer <= 1)
 			{
 				terrainStill = (GameObject)Instantiate(bTerrain, position1, rotation2);
 				terrainBuild = (GameObject)Instantiate(tBuilding, position1, rotation1);
