@@ -126,16 +126,15 @@ public class ConstructionBuilder : MonoBehaviour
         {            
             // Clamping at zero keeps the timer from going negative. The progress bar width below
             // stays non-negative as long as the timer does.
+            float prevTimer = myTimer;
             if(myTimer > 0)
             {
                 myTimer -= Time.deltaTime;
             }
             
-            // Each stage window is 0.02 seconds wide, so the swap runs on the frames whose timer
-            // falls inside it. Repeating the same position assignment on several frames gives the
-            // same result. The new stage takes position1 first, then the previous one is parked at
-            // constPos.
-            if(myTimer <= 48.02f && myTimer >= 48)
+            // Each stage swap runs once, on the frame the timer crosses its mark. The new stage
+            // takes position1 first, then the previous one is parked at constPos.
+            if(prevTimer > 48 && myTimer <= 48)
             {                
                 construction2.transform.position = position1;
                 construction2.transform.rotation = rotation1;
@@ -143,7 +142,7 @@ public class ConstructionBuilder : MonoBehaviour
                 construction1.transform.rotation = constRot;
             }
             // The third stage replaces the second at 36 seconds left.
-            if(myTimer <= 36.02f && myTimer >= 36)
+            if(prevTimer > 36 && myTimer <= 36)
             {               
                 construction3.transform.position = position1;
                 construction3.transform.rotation = rotation1;
@@ -152,7 +151,7 @@ public class ConstructionBuilder : MonoBehaviour
             }
             
             // The fourth stage replaces the third at 24 seconds left.
-            if(myTimer <= 24.02f && myTimer >= 24)
+            if(prevTimer > 24 && myTimer <= 24)
             {
                 construction4.transform.position = position1;
                 construction4.transform.rotation = rotation1;
@@ -161,7 +160,7 @@ public class ConstructionBuilder : MonoBehaviour
             }
             
             // The fifth stage replaces the fourth at 12 seconds left.
-            if(myTimer <= 12.02f && myTimer >= 12)
+            if(prevTimer > 12 && myTimer <= 12)
             {
                 construction5.transform.position = position1;
                 construction5.transform.rotation = rotation1;
@@ -171,7 +170,7 @@ public class ConstructionBuilder : MonoBehaviour
             
             // The last model is parked and the finished prefab from building is spawned at the
             // lot's position and rotation.
-            if(myTimer <= 1.02f && myTimer >= 1)
+            if(prevTimer > 1 && myTimer <= 1)
             {
                 construction5.transform.position = constPos;
                 construction5.transform.rotation = constRot;
@@ -211,19 +210,20 @@ public class ConstructionBuilder : MonoBehaviour
         // The timings and stage swaps match the buildHere path. Only the final spawn differs.
         if(buildThere == true)
         { 
+            float prevTimer = myTimer;
             if(myTimer > 0)
             {
                 myTimer -= Time.deltaTime;
             }
             
-            if(myTimer <= 48.02f && myTimer >= 48)
+            if(prevTimer > 48 && myTimer <= 48)
             {
                 construction2.transform.position = position1;
                 construction2.transform.rotation = rotation1;
                 construction1.transform.position = constPos;
                 construction1.transform.rotation = constRot;
             }
-            if(myTimer <= 36.02f && myTimer >= 36)
+            if(prevTimer > 36 && myTimer <= 36)
             {
                 construction3.transform.position = position1;
                 construction3.transform.rotation = rotation1;
@@ -231,7 +231,7 @@ public class ConstructionBuilder : MonoBehaviour
                 construction2.transform.rotation = constRot;
             }
             
-            if(myTimer <= 24.02f && myTimer >= 24)
+            if(prevTimer > 24 && myTimer <= 24)
             {
                 construction4.transform.position = position1;
                 construction4.transform.rotation = rotation1;
@@ -239,7 +239,7 @@ public class ConstructionBuilder : MonoBehaviour
                 construction3.transform.rotation = constRot;
             }
             
-            if(myTimer <= 12.02f && myTimer >= 12)
+            if(prevTimer > 12 && myTimer <= 12)
             {
                 construction5.transform.position = position1;
                 construction5.transform.rotation = rotation1;
@@ -249,7 +249,7 @@ public class ConstructionBuilder : MonoBehaviour
             
             // Spawns the ground cover with rotation2 and the building with rotation1, both at
             // position1. The ground cover and the building can therefore face different ways.
-            if(myTimer <= 1.02f && myTimer >= 1)
+            if(prevTimer > 1 && myTimer <= 1)
             {
                 terrainStill = Instantiate(bTerrain, position1, rotation2) as GameObject;
                 terrainBuild = Instantiate(tBuilding, position1, rotation1) as GameObject;
