@@ -85,33 +85,33 @@ public class ConstructionManager : MonoBehaviour{
 			notBuilding = false;
 		}
 		// Stages are keyed to the remaining time: 48, 36, 24 and 12 seconds swap scaffolds, and 1
-		// second finishes. Each check is a 0.02 second window, so a step fires only on a frame
-		// whose timer value lands inside it.
+		// second finishes. Each step fires once, on the frame the timer crosses its mark.
 		if (buildHere == true){
 			// The guard stops the countdown at zero instead of letting it go further negative.
+			float prevTimer = this.myTimer;
 			if(this.myTimer >0)
 				this.myTimer -= Time.deltaTime;
 			// Each stage moves the next scaffold onto the plot and parks the previous one at
 			// constPos. The scaffolds are moved, not created or destroyed.
-			if(this.myTimer<=48.02f && this.myTimer>=48){
+			if(prevTimer>48 && this.myTimer<=48){
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if(this.myTimer<=36.02f && this.myTimer>=36){
+			if(prevTimer>36 && this.myTimer<=36){
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if(this.myTimer<=24.02f && this.myTimer>=24){
+			if(prevTimer>24 && this.myTimer<=24){
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if(this.myTimer<=12.02f && this.myTimer>=12){
+			if(prevTimer>12 && this.myTimer<=12){
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
@@ -120,7 +120,7 @@ public class ConstructionManager : MonoBehaviour{
 			// The building prefab is instantiated here at the plot's position and rotation. If
 			// Resources.Load found no GameObject at the chosen path, building is null and
 			// Instantiate throws.
-			if(this.myTimer<=1.02f && this.myTimer>=1){
+			if(prevTimer>1 && this.myTimer<=1){
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
 				buildNow = (GameObject)Instantiate(building, position1, rotation1);
@@ -128,8 +128,7 @@ public class ConstructionManager : MonoBehaviour{
 				nowBuilding = false;
 				notBuilding = true;
 			}
-			// Once the timer is at or below 1 second, the build mode switches off. This keeps the
-			// completion window from spawning the building again on later frames.
+			// Once the timer is at or below 1 second, the build mode switches off.
 			if(this.myTimer<=1){
 				buildHere = false;
 			}
@@ -147,33 +146,34 @@ public class ConstructionManager : MonoBehaviour{
 			notBuilding = false;
 		}
 		if (buildThere == true){
+			float prevTimer = this.myTimer;
 			if(this.myTimer >0)
 				this.myTimer -= Time.deltaTime;
-			if(this.myTimer<=48.02f && this.myTimer>=48){
+			if(prevTimer>48 && this.myTimer<=48){
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if(this.myTimer<=36.02f && this.myTimer>=36){
+			if(prevTimer>36 && this.myTimer<=36){
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if(this.myTimer<=24.02f && this.myTimer>=24){
+			if(prevTimer>24 && this.myTimer<=24){
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if(this.myTimer<=12.02f && this.myTimer>=12){
+			if(prevTimer>12 && this.myTimer<=12){
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;
 			}
-			if(this.myTimer<=1.02f && this.myTimer>=1){
+			if(prevTimer>1 && this.myTimer<=1){
 				// The ground piece uses rotation2 and the building uses rotation1. This lets the
 				// terrain keep its own orientation while the structure is turned.
 				terrainStill = (GameObject)Instantiate(bTerrain, position1, rotation2);
