@@ -45,7 +45,7 @@ public class ConstructionMenu : UnityEngine.MonoBehaviour
     public object dConst1;
     public UnityEngine.GameObject baseLot;
     /// <summary>
-    /// This is the total construction time in seconds. The stage windows in Update (48, 36, 24, 12,
+    /// This is the total construction time in seconds. The stage marks in Update (48, 36, 24, 12,
     /// 1) and the progress bar's divisor of 60 both assume this starting value.
     /// </summary>
     public float myTimer = 60f;
@@ -95,17 +95,17 @@ public class ConstructionMenu : UnityEngine.MonoBehaviour
         }
         if (buildHere)
         {
+            float prevTimer = this.myTimer;
             if (this.myTimer > 0)
             {
-                // The countdown is frame-time based. Stage timing follows real seconds, but which
-                // frames land in each window depends on the frame rate.
+                // The countdown is frame-time based, so stage timing follows real seconds
+                // whatever the frame rate.
                 this.myTimer -= UnityEngine.Time.deltaTime;
             }
-            // A stage switch happens only on a frame whose myTimer falls inside this 0.02 s
-            // window. It runs on every such frame, so the swap may repeat. For example, 60 minus
-            // 12 s of frames reaches the 48.02 to 48 band, and stage 2 then replaces stage 1 at
-            // position1.
-            if (this.myTimer <= 48.02f && this.myTimer >= 48)
+            // A stage switch happens once, on the frame whose decrement takes myTimer across its
+            // mark. For example, after 12 s of frames myTimer crosses 48, and stage 2 then replaces
+            // stage 1 at position1.
+            if (prevTimer > 48 && this.myTimer <= 48)
             {
                 construction2.transform.position = position1;
                 construction2.transform.rotation = rotation1;
@@ -114,31 +114,31 @@ public class ConstructionMenu : UnityEngine.MonoBehaviour
                 construction1.transform.position = constPos;
                 construction1.transform.rotation = constRot;
             }
-            if (this.myTimer <= 36.02f && this.myTimer >= 36)
+            if (prevTimer > 36 && this.myTimer <= 36)
             {
                 construction3.transform.position = position1;
                 construction3.transform.rotation = rotation1;
                 construction2.transform.position = constPos;
                 construction2.transform.rotation = constRot;
             }
-            if (this.myTimer <= 24.02f && this.myTimer >= 24)
+            if (prevTimer > 24 && this.myTimer <= 24)
             {
                 construction4.transform.position = position1;
                 construction4.transform.rotation = rotation1;
                 construction3.transform.position = constPos;
                 construction3.transform.rotation = constRot;
             }
-            if (this.myTimer <= 12.02f && this.myTimer >= 12)
+            if (prevTimer > 12 && this.myTimer <= 12)
             {
                 construction5.transform.position = position1;
                 construction5.transform.rotation = rotation1;
                 construction4.transform.position = constPos;
                 construction4.transform.rotation = constRot;
             }
-            // The final window places the finished prefab. Instantiate runs on each frame whose
-            // timer lands between 1.02 and 1. isBuilt and notBuilding are set here, before
+            // The final stage places the finished prefab. Instantiate runs once, on the frame
+            // the timer crosses 1. isBuilt and notBuilding are set here, before
             // buildHere is cleared below.
-            if (this.myTimer <= 1.02f && this.myTimer >= 1)
+            if (prevTimer > 1 && this.myTimer <= 1)
             {
                 construction5.transform.position = constPos;
                 construction5.transform.rotation = constRot;
@@ -168,39 +168,40 @@ public class ConstructionMenu : UnityEngine.MonoBehaviour
         }
         if (buildThere)
         {
+            float prevTimer = this.myTimer;
             if (this.myTimer > 0)
             {
                 this.myTimer -= UnityEngine.Time.deltaTime;
             }
-            if (this.myTimer <= 48.02f && this.myTimer >= 48)
+            if (prevTimer > 48 && this.myTimer <= 48)
             {
                 construction2.transform.position = position1;
                 construction2.transform.rotation = rotation1;
                 construction1.transform.position = constPos;
                 construction1.transform.rotation = constRot;
             }
-            if (this.myTimer <= 36.02f && this.myTimer >= 36)
+            if (prevTimer > 36 && this.myTimer <= 36)
             {
                 construction3.transform.position = position1;
                 construction3.transform.rotation = rotation1;
                 construction2.transform.position = constPos;
                 construction2.transform.rotation = constRot;
             }
-            if (this.myTimer <= 24.02f && this.myTimer >= 24)
+            if (prevTimer > 24 && this.myTimer <= 24)
             {
                 construction4.transform.position = position1;
                 construction4.transform.rotation = rotation1;
                 construction3.transform.position = constPos;
                 construction3.transform.rotation = constRot;
             }
-            if (this.myTimer <= 12.02f && this.myTimer >= 12)
+            if (prevTimer > 12 && this.myTimer <= 12)
             {
                 construction5.transform.position = position1;
                 construction5.transform.rotation = rotation1;
                 construction4.transform.position = constPos;
                 construction4.transform.rotation = constRot;
             }
-            if (this.myTimer <= 1.02f && this.myTimer >= 1)
+            if (prevTimer > 1 && this.myTimer <= 1)
             {
                 // The ground piece uses rotation2 while the structure on it uses rotation1. With
                 // the values set in Awake, the ground keeps zero yaw and the structure is turned
