@@ -89,10 +89,11 @@ public class ConstructionMenu2 : MonoBehaviour {
    }
    
   if (buildHere==true){
+  float prevTimer=myTimer;
   if (myTimer>0){myTimer-=Time.deltaTime;}
   // Stages swap every 12 seconds of the 60-second countdown: 48, 36, 24, 12, then completion at 1.
-  // A swap runs only on frames whose timer falls in its 0.02-second window.
-  if (myTimer<=48.02f&&myTimer>=48){
+  // A swap runs once, on the frame the timer crosses its mark.
+  if (prevTimer>48&&myTimer<=48){
    construction2.transform.position = position1;
    construction2.transform.rotation = rotation1;
    // The finished scaffold is moved to constPos rather than destroyed, so each stage object is
@@ -100,27 +101,27 @@ public class ConstructionMenu2 : MonoBehaviour {
    construction1.transform.position = constPos;
    construction1.transform.rotation = constRot;
   }
-  if (myTimer<=36.02f&&myTimer>=36){
+  if (prevTimer>36&&myTimer<=36){
    construction3.transform.position = position1;
    construction3.transform.rotation = rotation1;
    construction2.transform.position = constPos;
    construction2.transform.rotation = constRot;
   }
-  if (myTimer<=24.02f&&myTimer>=24){
+  if (prevTimer>24&&myTimer<=24){
    construction4.transform.position = position1;
    construction4.transform.rotation = rotation1;
    construction3.transform.position = constPos;
    construction3.transform.rotation = constRot;
   }
-  if (myTimer<=12.02f&&myTimer>=12){
+  if (prevTimer>12&&myTimer<=12){
    construction5.transform.position = position1;
    construction5.transform.rotation = rotation1;
    construction4.transform.position = constPos;
    construction4.transform.rotation = constRot;
   }
-  // Completion runs on every frame whose timer is between 1 and 1.02 seconds, so the building can
-  // be instantiated more than once if several frames land in that window.
-  if (myTimer<=1.02f&&myTimer>=1){
+  // Completion runs once, on the frame the timer crosses 1 second, so the building is
+  // instantiated once.
+  if (prevTimer>1&&myTimer<=1){
    construction5.transform.position = constPos;
    construction5.transform.rotation = constRot;
    buildNow=Instantiate(building, position1, rotation1) as GameObject;
@@ -144,26 +145,27 @@ public class ConstructionMenu2 : MonoBehaviour {
    
   if (buildThere==true){
   // buildHere and buildThere both count down the one shared myTimer.
+  float prevTimer=myTimer;
   if (myTimer>0){myTimer-=Time.deltaTime;}
-  if (myTimer<=48.02f&&myTimer>=48){
+  if (prevTimer>48&&myTimer<=48){
    construction2.transform.position = position1;
    construction2.transform.rotation = rotation1;
    construction1.transform.position = constPos;
    construction1.transform.rotation = constRot;
   }
-  if (myTimer<=36.02f&&myTimer>=36){
+  if (prevTimer>36&&myTimer<=36){
    construction3.transform.position = position1;
    construction3.transform.rotation = rotation1;
    construction2.transform.position = constPos;
    construction2.transform.rotation = constRot;
   }
-  if (myTimer<=24.02f&&myTimer>=24){
+  if (prevTimer>24&&myTimer<=24){
    construction4.transform.position = position1;
    construction4.transform.rotation = rotation1;
    construction3.transform.position = constPos;
    construction3.transform.rotation = constRot;
   }
-  if (myTimer<=12.02f&&myTimer>=12){
+  if (prevTimer>12&&myTimer<=12){
    construction5.transform.position = position1;
    construction5.transform.rotation = rotation1;
    construction4.transform.position = constPos;
@@ -171,7 +173,7 @@ public class ConstructionMenu2 : MonoBehaviour {
   }
   // Terrain mode finishes like the plain build but spawns two objects: the ground piece with
   // rotation2 and the building with rotation1.
-  if (myTimer<=1.02f&&myTimer>=1){
+  if (prevTimer>1&&myTimer<=1){
    // The ground piece and the building share position1, so the building sits on top of its own
    // ground piece.
    terrainStill=Instantiate(bTerrain, position1,rotation2) as GameObject;
