@@ -90,6 +90,7 @@ public class ConstructionPlacer : MonoBehaviour {
 		
 		if(buildHere){
 			// The timer stops decreasing at 0, so it never goes negative.
+			float prevTimer = myTimer;
 			if(myTimer <= 0){
 			
 			} else {
@@ -99,9 +100,9 @@ public class ConstructionPlacer : MonoBehaviour {
 			
 			
 			
-			// A stage fires on every frame whose timer lands in the 0.02-second window just above
-			// a threshold. Outside that window the models stay where they were last put.
-			if(myTimer <= 48.02f && myTimer >= 48){
+			// A stage fires once, on the frame the timer crosses its threshold. Between stages the
+			// models stay where they were last put.
+			if(prevTimer > 48 && myTimer <= 48){
 			
 			construction2.transform.position = position1;
 			construction2.transform.rotation = rotation1;
@@ -111,7 +112,7 @@ public class ConstructionPlacer : MonoBehaviour {
 			
 			}
 			
-			if(myTimer <= 36.02f && myTimer >= 36){
+			if(prevTimer > 36 && myTimer <= 36){
 			construction3.transform.position = position1;
 			construction3.transform.rotation = rotation1;
 			
@@ -120,7 +121,7 @@ public class ConstructionPlacer : MonoBehaviour {
 			
 			}
 			
-			if(myTimer <= 24.02f && myTimer >= 24){
+			if(prevTimer > 24 && myTimer <= 24){
 			construction4.transform.position = position1;
 			construction4.transform.rotation = rotation1;
 			
@@ -129,7 +130,7 @@ public class ConstructionPlacer : MonoBehaviour {
 			
 			}
 			
-			if(myTimer <= 12.02f && myTimer >= 12){
+			if(prevTimer > 12 && myTimer <= 12){
 			construction5.transform.position = position1;
 			construction5.transform.rotation = rotation1;
 			
@@ -139,7 +140,7 @@ public class ConstructionPlacer : MonoBehaviour {
 			
 			// Final step. The last scaffold leaves the lot, and the finished prefab is spawned
 			// with rotation1 at position1.
-			if(myTimer <= 1.02f && myTimer >= 1){
+			if(prevTimer > 1 && myTimer <= 1){
 			construction5.transform.position = constPos;
 			construction5.transform.rotation = constRot;
 			
@@ -172,12 +173,13 @@ public class ConstructionPlacer : MonoBehaviour {
 		
 		if(buildThere){
 		
+			float prevTimer = myTimer;
 			if(myTimer <= 0){
 			} else {
 			myTimer -= Time.deltaTime;
 			}
 			
-			if(myTimer <= 48.02f && myTimer >= 48){
+			if(prevTimer > 48 && myTimer <= 48){
 			
 			construction2.transform.position = position1;
 			construction2.transform.rotation = rotation1;
@@ -187,7 +189,7 @@ public class ConstructionPlacer : MonoBehaviour {
 			
 			}
 			
-			if(myTimer <= 36.02f && myTimer >= 36){
+			if(prevTimer > 36 && myTimer <= 36){
 			construction3.transform.position = position1;
 			construction3.transform.rotation = rotation1;
 			
@@ -196,7 +198,7 @@ public class ConstructionPlacer : MonoBehaviour {
 			
 			}
 			
-			if(myTimer <= 24.02f && myTimer >= 24){
+			if(prevTimer > 24 && myTimer <= 24){
 			construction4.transform.position = position1;
 			construction4.transform.rotation = rotation1;
 			
@@ -205,7 +207,7 @@ public class ConstructionPlacer : MonoBehaviour {
 			
 			}
 			
-			if(myTimer <= 12.02f && myTimer >= 12){
+			if(prevTimer > 12 && myTimer <= 12){
 			construction5.transform.position = position1;
 			construction5.transform.rotation = rotation1;
 			
@@ -213,7 +215,7 @@ public class ConstructionPlacer : MonoBehaviour {
 			construction4.transform.rotation = constRot;
 			}
 			
-			if(myTimer <= 1.02f && myTimer >= 1){
+			if(prevTimer > 1 && myTimer <= 1){
 			// The ground piece uses rotation2 while the structure on it uses rotation1, so the two
 			// can be oriented independently.
 			terrainStill = Instantiate(bTerrain, position1, rotation2) as GameObject;
