@@ -99,13 +99,11 @@ public class ConstructionPlacer2 : UnityEngine.MonoBehaviour
         {
             // The guard stops the countdown at or just below zero, so the progress bar width never
             // goes negative by more than one frame's deltaTime.
+            float prevTimer = this.myTimer;
             if (this.myTimer > 0)
                 this.myTimer = this.myTimer - UnityEngine.Time.deltaTime;
-            // Each stage swap runs on every frame whose timer value falls inside a 0.02 second
-            // window, for example between 48 and 48.02. It only fires if a frame's timer value
-            // lands in that window. It may fire on several frames in a row, which is harmless here
-            // because the body only sets fixed positions and rotations.
-            if (this.myTimer <= 48.02f && this.myTimer >= 48)
+            // Each stage swap runs once, on the frame the timer crosses its mark, for example 48.
+            if (prevTimer > 48 && this.myTimer <= 48)
             {
                 this.construction2.transform.position = this.position1;
                 this.construction2.transform.rotation = this.rotation1;
@@ -115,7 +113,7 @@ public class ConstructionPlacer2 : UnityEngine.MonoBehaviour
                 this.construction1.transform.rotation = this.constRot;
             }
 
-            if (this.myTimer <= 36.02f && this.myTimer >= 36)
+            if (prevTimer > 36 && this.myTimer <= 36)
             {
                 this.construction3.transform.position = this.position1;
                 this.construction3.transform.rotation = this.rotation1;
@@ -123,7 +121,7 @@ public class ConstructionPlacer2 : UnityEngine.MonoBehaviour
                 this.construction2.transform.rotation = this.constRot;
             }
 
-            if (this.myTimer <= 24.02f && this.myTimer >= 24)
+            if (prevTimer > 24 && this.myTimer <= 24)
             {
                 this.construction4.transform.position = this.position1;
                 this.construction4.transform.rotation = this.rotation1;
@@ -131,7 +129,7 @@ public class ConstructionPlacer2 : UnityEngine.MonoBehaviour
                 this.construction3.transform.rotation = this.constRot;
             }
 
-            if (this.myTimer <= 12.02f && this.myTimer >= 12)
+            if (prevTimer > 12 && this.myTimer <= 12)
             {
                 this.construction5.transform.position = this.position1;
                 this.construction5.transform.rotation = this.rotation1;
@@ -139,9 +137,9 @@ public class ConstructionPlacer2 : UnityEngine.MonoBehaviour
                 this.construction4.transform.rotation = this.constRot;
             }
 
-            // The final window swaps out the last scaffold and instantiates the chosen prefab at
+            // The final stage swaps out the last scaffold and instantiates the chosen prefab at
             // position1 with rotation1. The flags then mark the build as finished.
-            if (this.myTimer <= 1.02f && this.myTimer >= 1)
+            if (prevTimer > 1 && this.myTimer <= 1)
             {
                 this.construction5.transform.position = this.constPos;
                 this.construction5.transform.rotation = this.constRot;
@@ -154,7 +152,7 @@ public class ConstructionPlacer2 : UnityEngine.MonoBehaviour
             }
 
             // Ending the sequence at 1 second, not 0, keeps the timer from reaching the stop
-            // condition before the completion window above has had a chance to run.
+            // condition before the completion check above has had a chance to run.
             if (this.myTimer <= 1)
                 this.buildHere = false;
         }
@@ -172,13 +170,14 @@ public class ConstructionPlacer2 : UnityEngine.MonoBehaviour
             this.notBuilding = false;
         }
 
-        // This mirrors the buildHere sequence step for step, with the same stage windows and
+        // This mirrors the buildHere sequence step for step, with the same stage marks and
         // timer. Any timing change has to be made in both blocks to keep them in step.
         if (this.buildThere)
         {
+            float prevTimer = this.myTimer;
             if (this.myTimer > 0)
                 this.myTimer = this.myTimer - UnityEngine.Time.deltaTime;
-            if (this.myTimer <= 48.02f && this.myTimer >= 48)
+            if (prevTimer > 48 && this.myTimer <= 48)
             {
                 this.construction2.transform.position = this.position1;
                 this.construction2.transform.rotation = this.rotation1;
@@ -186,7 +185,7 @@ public class ConstructionPlacer2 : UnityEngine.MonoBehaviour
                 this.construction1.transform.rotation = this.constRot;
             }
 
-            if (this.myTimer <= 36.02f && this.myTimer >= 36)
+            if (prevTimer > 36 && this.myTimer <= 36)
             {
                 this.construction3.transform.position = this.position1;
                 this.construction3.transform.rotation = this.rotation1;
@@ -194,7 +193,7 @@ public class ConstructionPlacer2 : UnityEngine.MonoBehaviour
                 this.construction2.transform.rotation = this.constRot;
             }
 
-            if (this.myTimer <= 24.02f && this.myTimer >= 24)
+            if (prevTimer > 24 && this.myTimer <= 24)
             {
                 this.construction4.transform.position = this.position1;
                 this.construction4.transform.rotation = this.rotation1;
@@ -202,7 +201,7 @@ public class ConstructionPlacer2 : UnityEngine.MonoBehaviour
                 this.construction3.transform.rotation = this.constRot;
             }
 
-            if (this.myTimer <= 12.02f && this.myTimer >= 12)
+            if (prevTimer > 12 && this.myTimer <= 12)
             {
                 this.construction5.transform.position = this.position1;
                 this.construction5.transform.rotation = this.rotation1;
@@ -210,7 +209,7 @@ public class ConstructionPlacer2 : UnityEngine.MonoBehaviour
                 this.construction4.transform.rotation = this.constRot;
             }
 
-            if (this.myTimer <= 1.02f && this.myTimer >= 1)
+            if (prevTimer > 1 && this.myTimer <= 1)
             {
                 // The terrain piece uses rotation2 while the building on it uses rotation1, so the
                 // two can face different ways on the same spot.
