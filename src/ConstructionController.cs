@@ -129,15 +129,15 @@ public class ConstructionController : MonoBehaviour
 		if (buildHere == true)
 		{
 			// Construction/Remove Timer
+			float prevTimer = myTimer;
 			if (myTimer > 0)
 			{
 				myTimer -= Time.deltaTime;
 			}
-			// Each stage swap fires only on frames where myTimer lands inside a 0.02 s window.
-			// When it fires, construction2 takes position1 and construction1 goes to the parking
-			// spot. A frame can fall inside the window more than once, so the body must be safe to
-			// repeat.
-			if (myTimer <= 48.02f && myTimer >= 48)
+			// Each stage swap fires once, on the frame whose decrement takes myTimer from above
+			// its mark to at or below it. When it fires, construction2 takes position1 and
+			// construction1 goes to the parking spot.
+			if (prevTimer > 48 && myTimer <= 48)
 			{
 				// Remove Object 1
 				construction2.transform.position = position1;
@@ -147,7 +147,7 @@ public class ConstructionController : MonoBehaviour
 			}
 			// Stages are 12 s apart: 48, 36, 24, 12. Each window hands the plot from one scaffold
 			// to the next.
-			if (myTimer <= 36.02f && myTimer >= 36)
+			if (prevTimer > 36 && myTimer <= 36)
 			{
 				// Remove Object 2
 				construction3.transform.position = position1;
@@ -155,7 +155,7 @@ public class ConstructionController : MonoBehaviour
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if (myTimer <= 24.02f && myTimer >= 24)
+			if (prevTimer > 24 && myTimer <= 24)
 			{
 				// Remove Object 3
 				construction4.transform.position = position1;
@@ -163,7 +163,7 @@ public class ConstructionController : MonoBehaviour
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if (myTimer <= 12.02f && myTimer >= 12)
+			if (prevTimer > 12 && myTimer <= 12)
 			{
 				// Remove Object 4
 				construction5.transform.position = position1;
@@ -173,7 +173,7 @@ public class ConstructionController : MonoBehaviour
 			}
 			
 			// Construction Removal 
-			if (myTimer <= 1.02f && myTimer >= 1)
+			if (prevTimer > 1 && myTimer <= 1)
 			{
 				// Remove construction5 and complete building
 				construction5.transform.position = constPos;
@@ -211,11 +211,12 @@ public class ConstructionController : MonoBehaviour
 		if (buildThere == true)
 		{
 			// Construction/Remove Timer
+			float prevTimer = myTimer;
 			if (myTimer > 0)
 			{
 				myTimer -= Time.deltaTime;
 			}
-			if (myTimer <= 48.02f && myTimer >= 48)
+			if (prevTimer > 48 && myTimer <= 48)
 			{
 				// Remove Object 1
 				construction2.transform.position = position1;
@@ -223,7 +224,7 @@ public class ConstructionController : MonoBehaviour
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if (myTimer <= 36.02f && myTimer >= 36)
+			if (prevTimer > 36 && myTimer <= 36)
 			{
 				// Remove Object 2
 				construction3.transform.position = position1;
@@ -231,7 +232,7 @@ public class ConstructionController : MonoBehaviour
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if (myTimer <= 24.02f && myTimer >= 24)
+			if (prevTimer > 24 && myTimer <= 24)
 			{
 				// Remove Object 3
 				construction4.transform.position = position1;
@@ -239,7 +240,7 @@ public class ConstructionController : MonoBehaviour
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if (myTimer <= 12.02f && myTimer >= 12)
+			if (prevTimer > 12 && myTimer <= 12)
 			{
 				// Remove Object 4
 				construction5.transform.position = position1;
@@ -249,7 +250,7 @@ public class ConstructionController : MonoBehaviour
 			}
 			
 			// Construction Removal 
-			if (myTimer <= 1.02f && myTimer >= 1)
+			if (prevTimer > 1 && myTimer <= 1)
 			{
 				// Instantiate two parts, terrain and build
 				terrainStill = (GameObject)Instantiate(bTerrain, position1, rotation2); // instantiate 1st part of building
