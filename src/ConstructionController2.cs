@@ -104,14 +104,14 @@ public class ConstructionController2 : MonoBehaviour
     		
 			// The timer only counts down while positive, so it never goes below zero in this
 			// branch.
+			float prevTimer = myTimer;
 			if(myTimer > 0) {
 			myTimer = myTimer - Time.deltaTime;
 			}
 
-			// Each stage fires only while myTimer is inside a 0.02-second window just above a
-			// 12-second mark (48, 36, 24, 12, then 1). Moving a threshold means keeping the window
-			// on the same side of the mark.
-			if(myTimer <= 48.02f && myTimer >= 48) {
+			// Each stage fires once, on the frame myTimer crosses its mark (48, 36, 24, 12, then
+			// 1), going from above the mark to at or below it.
+			if(prevTimer > 48 && myTimer <= 48) {
 			construction2.transform.position = position1;
 			construction2.transform.rotation = rotation1;
 		
@@ -122,7 +122,7 @@ public class ConstructionController2 : MonoBehaviour
 				
 			}
 
-			if(myTimer <= 36.02f && myTimer >= 36) {
+			if(prevTimer > 36 && myTimer <= 36) {
 			construction3.transform.position = position1;
 			construction3.transform.rotation = rotation1;
 
@@ -131,7 +131,7 @@ public class ConstructionController2 : MonoBehaviour
 		
 			}
 
-			if(myTimer <= 24.02f && myTimer >= 24) {
+			if(prevTimer > 24 && myTimer <= 24) {
 			construction4.transform.position = position1;
 			construction4.transform.rotation = rotation1;
 
@@ -140,7 +140,7 @@ public class ConstructionController2 : MonoBehaviour
 		
 			}
 			
-			if(myTimer <= 12.02f && myTimer >= 12) {
+			if(prevTimer > 12 && myTimer <= 12) {
 			construction5.transform.position = position1;
 			construction5.transform.rotation = rotation1;
 			
@@ -151,7 +151,7 @@ public class ConstructionController2 : MonoBehaviour
 			// The final window puts the last scaffold away and instantiates the finished prefab at
 			// position1 with rotation1. isBuilt and the two building flags change together here,
 			// so nowBuilding and notBuilding stay opposite.
-			if(myTimer <= 1.02f && myTimer >= 1) {
+			if(prevTimer > 1 && myTimer <= 1) {
 			
 			construction5.transform.position = constPos;
 			construction5.transform.rotation = constRot;
@@ -193,11 +193,12 @@ public class ConstructionController2 : MonoBehaviour
     		
     		if (buildThere) {
 			
+			float prevTimer = myTimer;
 			if(myTimer > 0) {
 			myTimer = myTimer - Time.deltaTime;
 			}
 
-			if(myTimer <= 48.02f && myTimer >= 48) {
+			if(prevTimer > 48 && myTimer <= 48) {
 			construction2.transform.position = position1;
 			construction2.transform.rotation = rotation1;
 		
@@ -206,7 +207,7 @@ public class ConstructionController2 : MonoBehaviour
 				
 			}
 
-			if(myTimer <= 36.02f && myTimer >= 36) {
+			if(prevTimer > 36 && myTimer <= 36) {
 			construction3.transform.position = position1;
 			construction3.transform.rotation = rotation1;
 
@@ -215,7 +216,7 @@ public class ConstructionController2 : MonoBehaviour
 		
 			}
 
-			if(myTimer <= 24.02f && myTimer >= 24) {
+			if(prevTimer > 24 && myTimer <= 24) {
 			construction4.transform.position = position1;
 			construction4.transform.rotation = rotation1;
 
@@ -224,7 +225,7 @@ public class ConstructionController2 : MonoBehaviour
 		
 			}
 			
-			if(myTimer <= 12.02f && myTimer >= 12) {
+			if(prevTimer > 12 && myTimer <= 12) {
 			construction5.transform.position = position1;
 			construction5.transform.rotation = rotation1;
 			
@@ -232,7 +233,7 @@ public class ConstructionController2 : MonoBehaviour
 			construction4.transform.rotation = constRot;
 
 			}
-			if(myTimer <= 1.02f && myTimer >= 1) {
+			if(prevTimer > 1 && myTimer <= 1) {
 			
 			// Terrain uses rotation2 while the building uses rotation1, so the two can face
 			// differently on the same plot. Awake gives them a 90 degree yaw and a 0 degree yaw.
