@@ -117,13 +117,12 @@ public class ConstructionController3 : MonoBehaviour
 					// Decrement only while the timer is positive. Nothing here resets myTimer to
 					// 60, so a later build on this component starts from wherever the last one
 					// stopped.
+					float prevTimer = myTimer;
 					if (myTimer <= 0){} else
     				myTimer -= Time.deltaTime;
-    				// Each stage swap fires only while myTimer sits inside a 0.02-second window
-    				// (48.02 down to 48, and likewise at 36, 24, 12). If a single frame's
-    				// Time.deltaTime exceeds 0.02, as it does below 50 fps, the timer can step
-    				// over the window and that stage's models never swap.
-    				if(myTimer <= 48.02f && myTimer >= 48)
+    				// Each stage swap fires once, on the frame myTimer crosses its mark (48, 36,
+    				// 24, 12), whatever the frame step.
+    				if(prevTimer > 48 && myTimer <= 48)
     				{
     					construction2.transform.position = position1;
 					construction2.transform.rotation = rotation1;
@@ -132,31 +131,29 @@ public class ConstructionController3 : MonoBehaviour
 					construction1.transform.position = constPos;
 					construction1.transform.rotation = constRot;
     				}
-    				if(myTimer <= 36.02f && myTimer >= 36)
+    				if(prevTimer > 36 && myTimer <= 36)
     				{
     					construction3.transform.position = position1;
 					construction3.transform.rotation = rotation1;
 					construction2.transform.position = constPos;
 					construction2.transform.rotation = constRot;
     				}
-   					if(myTimer <= 24.02f && myTimer >= 24)
+   					if(prevTimer > 24 && myTimer <= 24)
    					{
    						construction4.transform.position = position1;
 					construction4.transform.rotation = rotation1;
 				    construction3.transform.position = constPos;
 					construction3.transform.rotation = constRot;
    					}
-    				if(myTimer <= 12.02f && myTimer >= 12)
+    				if(prevTimer > 12 && myTimer <= 12)
     				{
     					construction5.transform.position = position1;
 					construction5.transform.rotation = rotation1;
 				    construction4.transform.position = constPos;
 					construction4.transform.rotation = constRot;
     				}
-    				// The finished building is instantiated inside this window, and the block runs
-    				// on every frame the timer stays within 1.02..1. Several frames can land here,
-    				// and each one creates another copy.
-    				if(myTimer <= 1.02f && myTimer >= 1)
+    				// The finished building is instantiated once, on the frame the timer crosses 1.
+    				if(prevTimer > 1 && myTimer <= 1)
     				{
     					construction5.transform.position = constPos;
 					construction5.transform.rotation = constRot;
@@ -189,41 +186,42 @@ public class ConstructionController3 : MonoBehaviour
 						
 						}
 						
-					// Same stage schedule and same frame-window limits as the buildHere block. A
+					// Same stage schedule and same crossing checks as the buildHere block. A
 					// change to one schedule must be copied to the other.
 					if(buildThere)
 				{
+					float prevTimer = myTimer;
 					if (myTimer <= 0){} else
     				myTimer -= Time.deltaTime;
-    				if(myTimer <= 48.02f && myTimer >= 48)
+    				if(prevTimer > 48 && myTimer <= 48)
     				{
     					construction2.transform.position = position1;
 					construction2.transform.rotation = rotation1;
 					construction1.transform.position = constPos;
 					construction1.transform.rotation = constRot;
     				}
-    				if(myTimer <= 36.02f && myTimer >= 36)
+    				if(prevTimer > 36 && myTimer <= 36)
     				{
     					construction3.transform.position = position1;
 					construction3.transform.rotation = rotation1;
 					construction2.transform.position = constPos;
 					construction2.transform.rotation = constRot;
     				}
-   					if(myTimer <= 24.02f && myTimer >= 24)
+   					if(prevTimer > 24 && myTimer <= 24)
    					{
    						construction4.transform.position = position1;
 					construction4.transform.rotation = rotation1;
 				    construction3.transform.position = constPos;
 					construction3.transform.rotation = constRot;
    					}
-    				if(myTimer <= 12.02f && myTimer >= 12)
+    				if(prevTimer > 12 && myTimer <= 12)
     				{
     					construction5.transform.position = position1;
 					construction5.transform.rotation = rotation1;
 				    construction4.transform.position = constPos;
 					construction4.transform.rotation = constRot;
     				}
-    				if(myTimer <= 1.02f && myTimer >= 1)
+    				if(prevTimer > 1 && myTimer <= 1)
     				{
 						// The ground uses rotation2 and the building uses rotation1, so the two
 						// prefabs can face different ways on the same spot.
