@@ -107,14 +107,15 @@ public class ConstructionController4 : MonoBehaviour
 		
 			// The guard keeps the timer from being decremented below the frame that first takes it
 			// to 0 or less.
+			var prevTimer = myTimer;
 			if(myTimer > 0){
 				myTimer -= Time.deltaTime;
 				}
 		
-			// Each stage swap fires on frames where the timer lies in a 0.02-second window just
-			// above a 12-second mark (48, 36, 24, 12). In each swap the next scaffold takes
-			// position1 and the previous one goes back to constPos.
-			if((myTimer <= 48.02f) && (myTimer >= 48)) {
+			// Each stage swap fires once, on the frame the timer crosses a 12-second mark (48, 36,
+			// 24, 12). In each swap the next scaffold takes position1 and the previous one goes
+			// back to constPos.
+			if((prevTimer > 48) && (myTimer <= 48)) {
 			
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
@@ -123,7 +124,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			}
 			
-			if((myTimer <= 36.02f) && (myTimer >= 36)) {
+			if((prevTimer > 36) && (myTimer <= 36)) {
 				
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
@@ -132,7 +133,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			}
 			
-			if((myTimer <= 24.02f) && (myTimer >= 24)) {
+			if((prevTimer > 24) && (myTimer <= 24)) {
 				
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
@@ -141,7 +142,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			}
 			
-			if((myTimer <= 12.02f) && (myTimer >= 12)) {
+			if((prevTimer > 12) && (myTimer <= 12)) {
 				
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
@@ -153,7 +154,7 @@ public class ConstructionController4 : MonoBehaviour
 			// In the final window the last scaffold is parked and the chosen prefab is spawned at
 			// the plot. isBuilt and the notBuilding and nowBuilding pair flip to report the
 			// finished state.
-			if((myTimer <= 1.02f) && (myTimer >= 1)) {
+			if((prevTimer > 1) && (myTimer <= 1)) {
 				
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
@@ -189,11 +190,12 @@ public class ConstructionController4 : MonoBehaviour
 		
 		if (buildThere) {
 		
+			var prevTimer = myTimer;
 			if(myTimer > 0){
 				myTimer -= Time.deltaTime;
 				}
 		
-			if((myTimer <= 48.02f) && (myTimer >= 48)) {
+			if((prevTimer > 48) && (myTimer <= 48)) {
 			
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
@@ -202,7 +204,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			}
 			
-			if((myTimer <= 36.02f) && (myTimer >= 36)) {
+			if((prevTimer > 36) && (myTimer <= 36)) {
 				
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
@@ -211,7 +213,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			}
 			
-			if((myTimer <= 24.02f) && (myTimer >= 24)) {
+			if((prevTimer > 24) && (myTimer <= 24)) {
 				
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
@@ -220,7 +222,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			}
 			
-			if((myTimer <= 12.02f) && (myTimer >= 12)) {
+			if((prevTimer > 12) && (myTimer <= 12)) {
 				
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
@@ -231,7 +233,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			// The ground piece uses rotation2 while the building uses rotation1, so the two can be
 			// oriented independently on the same spot.
-			if((myTimer <= 1.02f) && (myTimer >= 1)) {
+			if((prevTimer > 1) && (myTimer <= 1)) {
 				
 				terrainStill = (GameObject)Instantiate(bTerrain, position1, rotation2);
 				terrainBuild = (GameObject)Instantiate(tBuilding, position1, rotation1);
