@@ -102,6 +102,7 @@ public class ConstructionController5 : MonoBehaviour {
 		}
 		if (buildHere) {
 			
+			float prevTimer = myTimer;
 			if (myTimer > 0) {
 				
 				myTimer -= Time.deltaTime;
@@ -109,9 +110,8 @@ public class ConstructionController5 : MonoBehaviour {
 				}
 			
 			// Stage 2 replaces stage 1 at 48 seconds left, so each stage lasts 12 seconds (60, 48,
-			// 36, 24, 12). The swap runs only on a frame whose timer value falls inside this
-			// 0.02-second window, both ends included.
-			if (myTimer <= 48.02f && myTimer >= 48) {
+			// 36, 24, 12). The swap runs once, on the frame the timer crosses the mark.
+			if (prevTimer > 48 && myTimer <= 48) {
 			
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
@@ -122,7 +122,7 @@ public class ConstructionController5 : MonoBehaviour {
 				
 				}
 			
-			if (myTimer <= 36.02f && myTimer >= 36) {
+			if (prevTimer > 36 && myTimer <= 36) {
 			
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
@@ -131,7 +131,7 @@ public class ConstructionController5 : MonoBehaviour {
 				
 				}
 
-			if (myTimer <= 24.02f && myTimer >= 24) {
+			if (prevTimer > 24 && myTimer <= 24) {
 			
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
@@ -140,7 +140,7 @@ public class ConstructionController5 : MonoBehaviour {
 				
 				}
 				
-			if (myTimer <= 12.02f && myTimer >= 12) {
+			if (prevTimer > 12 && myTimer <= 12) {
 			
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
@@ -151,7 +151,7 @@ public class ConstructionController5 : MonoBehaviour {
 					
 			// The finished building is placed at 1 second left, not 0, because the countdown stops
 			// once the timer reaches 0.
-			if (myTimer <= 1.02f && myTimer >= 1) {
+			if (prevTimer > 1 && myTimer <= 1) {
 			
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
@@ -164,8 +164,8 @@ public class ConstructionController5 : MonoBehaviour {
 				
 				}
 				
-			// Ends the build once the timer is at or below 1. The window above includes 1, so the
-			// spawn frame and this check can fire on the same frame.
+			// Ends the build once the timer is at or below 1. The spawn above fires on the frame
+			// that crosses 1, so both run on that same frame.
 			if (myTimer <= 1) {
 			
 				buildHere = false;
@@ -189,13 +189,14 @@ public class ConstructionController5 : MonoBehaviour {
 		}
 		if (buildThere) {
 			
+			float prevTimer = myTimer;
 			if (myTimer > 0) {
 				
 				myTimer -= Time.deltaTime;
 				
 				}
 			
-			if (myTimer <= 48.02f && myTimer >= 48) {
+			if (prevTimer > 48 && myTimer <= 48) {
 			
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
@@ -204,7 +205,7 @@ public class ConstructionController5 : MonoBehaviour {
 				
 				}
 			
-			if (myTimer <= 36.02f && myTimer >= 36) {
+			if (prevTimer > 36 && myTimer <= 36) {
 			
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
@@ -213,7 +214,7 @@ public class ConstructionController5 : MonoBehaviour {
 				
 				}
 
-			if (myTimer <= 24.02f && myTimer >= 24) {
+			if (prevTimer > 24 && myTimer <= 24) {
 			
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
@@ -222,7 +223,7 @@ public class ConstructionController5 : MonoBehaviour {
 				
 				}
 				
-			if (myTimer <= 12.02f && myTimer >= 12) {
+			if (prevTimer > 12 && myTimer <= 12) {
 			
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
@@ -233,7 +234,7 @@ public class ConstructionController5 : MonoBehaviour {
 					
 			// The ground uses rotation2 and the building uses rotation1, so the terrain piece can
 			// be turned differently from the structure on it.
-			if (myTimer <= 1.02f && myTimer >= 1) {
+			if (prevTimer > 1 && myTimer <= 1) {
 				// Two instances are created here, the ground piece and the building on top of it.
 				// Both are kept in the fields that once held the prefab references.
 				terrainStill = Instantiate(bTerrain, position1, rotation2) as GameObject;
