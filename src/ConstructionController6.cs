@@ -130,12 +130,12 @@ public class ConstructionController6 : MonoBehaviour {
 		
 		
 		if(buildHere){
+			var prevTimer = myTimer;
 			if (myTimer > 0) myTimer -= Time.deltaTime;
 			
 			// The countdown starts at 60, so the stage swaps fall at 48, 36, 24 and 12 seconds
-			// left, 12 seconds apart. Each check is a 0.02-second window, and any frame whose
-			// timer lands in it runs the swap.
-			if(myTimer <= 48.02f && myTimer >= 48){
+			// left, 12 seconds apart. Each swap runs once, on the frame the timer crosses its mark.
+			if(prevTimer > 48 && myTimer <= 48){
 				// Each swap moves the next stage model onto the plot at position1/rotation1 and
 				// sends the previous one back to constPos/constRot.
 				construction2.transform.position = position1;
@@ -144,21 +144,21 @@ public class ConstructionController6 : MonoBehaviour {
 				construction1.transform.rotation = constRot;
 			}
 			
-			if(myTimer <= 36.02f && myTimer >= 36){
+			if(prevTimer > 36 && myTimer <= 36){
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
 			
-			if(myTimer <= 24.02f && myTimer >= 24){
+			if(prevTimer > 24 && myTimer <= 24){
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
 			
-			if(myTimer <= 12.02f && myTimer >= 12){
+			if(prevTimer > 12 && myTimer <= 12){
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
@@ -167,7 +167,7 @@ public class ConstructionController6 : MonoBehaviour {
 			
 			// The last window, at 1 second left, parks stage five and spawns the finished prefab
 			// loaded from the menu into buildNow.
-			if(myTimer <= 1.02f && myTimer >= 1){
+			if(prevTimer > 1 && myTimer <= 1){
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
 				
@@ -206,39 +206,40 @@ public class ConstructionController6 : MonoBehaviour {
 		
 		
 		if(buildThere){
+			var prevTimer = myTimer;
 			if (myTimer > 0) myTimer -= Time.deltaTime;
 			
 			// This is the same staged timing as the building sequence. The difference is the
 			// finish, which spawns two prefabs.
-			if(myTimer <= 48.02f && myTimer >= 48){
+			if(prevTimer > 48 && myTimer <= 48){
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
 			
-			if(myTimer <= 36.02f && myTimer >= 36){
+			if(prevTimer > 36 && myTimer <= 36){
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
 			
-			if(myTimer <= 24.02f && myTimer >= 24){
+			if(prevTimer > 24 && myTimer <= 24){
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
 			
-			if(myTimer <= 12.02f && myTimer >= 12){
+			if(prevTimer > 12 && myTimer <= 12){
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;
 			}
 			
-			if(myTimer <= 1.02f && myTimer >= 1){
+			if(prevTimer > 1 && myTimer <= 1){
 				// The terrain uses rotation2 (identity after Awake) while the building on top uses
 				// rotation1, so the two can face different ways.
 				terrainStill = Instantiate(bTerrain, position1, rotation2) as GameObject;
