@@ -106,14 +106,13 @@ public class PlotBuilder : MonoBehaviour {
 		if(buildHere){
 			// Guards against counting below zero, but buildHere ends at 1, so in practice the
 			// timer halts around 1 before this guard matters.
+			float prevTimer = myTimer;
 			if(myTimer > 0){
 				myTimer = myTimer - Time.deltaTime;
 			}
 		
-			// Each stage fires only while myTimer sits in a 0.02 s window, so it depends on a
-			// frame landing there; at 30 fps a frame step is about 0.033 s and a window can be
-			// jumped. The body repeats on every frame that falls inside the window.
-			if(myTimer <= 48.02f && myTimer >=48){
+			// Each stage fires once, on the frame myTimer crosses its mark, at any frame rate.
+			if(prevTimer > 48 && myTimer <= 48){
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				// The finished stage is parked at constPos/constRot rather than destroyed, so the
@@ -121,29 +120,27 @@ public class PlotBuilder : MonoBehaviour {
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if(myTimer <= 36.02f && myTimer >=36){
+			if(prevTimer > 36 && myTimer <= 36){
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if(myTimer <= 24.02f && myTimer >=24){
+			if(prevTimer > 24 && myTimer <= 24){
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if(myTimer <= 12.02f && myTimer >=12){
+			if(prevTimer > 12 && myTimer <= 12){
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;
 			}
-			// Placement also fires on every frame inside this window, so at high frame rates
-			// Instantiate can run more than once and place duplicate buildings. Lowering this
-			// window changes when the finished building appears, since the bar reaches zero a
-			// second later.
-			if(myTimer <= 1.02f && myTimer >=1){
+			// Placement fires once, on the frame myTimer crosses 1. Lowering this mark changes
+			// when the finished building appears, since the bar reaches zero a second later.
+			if(prevTimer > 1 && myTimer <= 1){
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;	
 				buildNow = Instantiate(building, position1, rotation1) as GameObject;
@@ -174,35 +171,36 @@ public class PlotBuilder : MonoBehaviour {
 		}
 		
 		if(buildThere){
+			float prevTimer = myTimer;
 			if(myTimer > 0){
 				myTimer = myTimer - Time.deltaTime;
 			}
 		
-			if(myTimer <= 48.02f && myTimer >=48){
+			if(prevTimer > 48 && myTimer <= 48){
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if(myTimer <= 36.02f && myTimer >=36){
+			if(prevTimer > 36 && myTimer <= 36){
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;
 			}
-			if(myTimer <= 24.02f && myTimer >=24){
+			if(prevTimer > 24 && myTimer <= 24){
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if(myTimer <= 12.02f && myTimer >=12){
+			if(prevTimer > 12 && myTimer <= 12){
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;
 			}
-			if(myTimer <= 1.02f && myTimer >=1){
+			if(prevTimer > 1 && myTimer <= 1){
 				// The ground uses rotation2 and the building rotation1, so ground and building can
 				// face differently. Both prefabs must have been loaded into bTerrain and tBuilding
 				// first.
