@@ -123,17 +123,17 @@ public class PlotBuilder2: MonoBehaviour{
 		// chosen prefab appears.
 		if(buildHere){	//if the own should build something!
 			// The timer counts down only while it is positive. Nothing here sets it back to 60.
+			float prevTimer = myTimer;
 			if(myTimer > 0){myTimer -= Time.deltaTime;}
-			// Each check is a window 0.02 s wide, not an exact time. The block runs on every frame
-			// whose timer value falls inside the window. At 60 frames per second, deltaTime is
-			// about 0.0167, which is under the window width.
-			if(myTimer <= 48.02f && myTimer >= 48) 			{construction2.transform.position = position1; construction2.transform.rotation = rotation1; construction1.transform.position = constPos; construction1.transform.rotation = constRot;}	//This appears as the building growing from the ground up
-			if(myTimer <= 36.02f && myTimer >= 36)			{construction3.transform.position = position1; construction3.transform.rotation = rotation1; construction2.transform.position = constPos; construction2.transform.rotation = constRot;}
-			if(myTimer <= 24.02f && myTimer >= 24)			{construction4.transform.position = position1; construction4.transform.rotation = rotation1; construction3.transform.position = constPos; construction3.transform.rotation = constRot;}
-			if(myTimer <= 12.02f && myTimer >= 12)			{construction5.transform.position = position1; construction5.transform.rotation = rotation1; construction4.transform.position = constPos; construction4.transform.rotation = constRot;}
+			// Each block runs once, on the frame whose decrement takes myTimer from above its mark
+			// to at or below it.
+			if(prevTimer > 48 && myTimer <= 48) 			{construction2.transform.position = position1; construction2.transform.rotation = rotation1; construction1.transform.position = constPos; construction1.transform.rotation = constRot;}	//This appears as the building growing from the ground up
+			if(prevTimer > 36 && myTimer <= 36)			{construction3.transform.position = position1; construction3.transform.rotation = rotation1; construction2.transform.position = constPos; construction2.transform.rotation = constRot;}
+			if(prevTimer > 24 && myTimer <= 24)			{construction4.transform.position = position1; construction4.transform.rotation = rotation1; construction3.transform.position = constPos; construction3.transform.rotation = constRot;}
+			if(prevTimer > 12 && myTimer <= 12)			{construction5.transform.position = position1; construction5.transform.rotation = rotation1; construction4.transform.position = constPos; construction4.transform.rotation = constRot;}
 			// Final window. The finished building is instantiated at the plot's position and
 			// rotation, and the state flags flip back to not building.
-			if(myTimer <= 1.02f && myTimer >= 1)			{construction5.transform.position = constPos; construction5.transform.rotation = constRot; buildNow = (GameObject)Instantiate(building, position1, rotation1); isBuilt = true; nowBuilding = false;notBuilding = true;}
+			if(prevTimer > 1 && myTimer <= 1)			{construction5.transform.position = constPos; construction5.transform.rotation = constRot; buildNow = (GameObject)Instantiate(building, position1, rotation1); isBuilt = true; nowBuilding = false;notBuilding = true;}
 			// Ends this branch once the final window has passed, which also hides the construction
 			// bar.
 			if(myTimer <= 1){buildHere = false;}
@@ -153,14 +153,15 @@ public class PlotBuilder2: MonoBehaviour{
 			if (buildThere){
 			// Same countdown and stage windows as the buildHere branch. Only the final spawn
 			// differs.
+			float prevTimer = myTimer;
 			if(myTimer > 0){myTimer -= Time.deltaTime;}
-			if(myTimer <= 48.02f && myTimer >= 48) 			{construction2.transform.position = position1; construction2.transform.rotation = rotation1; construction1.transform.position = constPos; construction1.transform.rotation = constRot;}	//This appears as the building growing from the ground up
-			if(myTimer <= 36.02f && myTimer >= 36)			{construction3.transform.position = position1; construction3.transform.rotation = rotation1; construction2.transform.position = constPos; construction2.transform.rotation = constRot;}
-			if(myTimer <= 24.02f && myTimer >= 24)			{construction4.transform.position = position1; construction4.transform.rotation = rotation1; construction3.transform.position = constPos; construction3.transform.rotation = constRot;}
-			if(myTimer <= 12.02f && myTimer >= 12)			{construction5.transform.position = position1; construction5.transform.rotation = rotation1; construction4.transform.position = constPos; construction4.transform.rotation = constRot;}
+			if(prevTimer > 48 && myTimer <= 48) 			{construction2.transform.position = position1; construction2.transform.rotation = rotation1; construction1.transform.position = constPos; construction1.transform.rotation = constRot;}	//This appears as the building growing from the ground up
+			if(prevTimer > 36 && myTimer <= 36)			{construction3.transform.position = position1; construction3.transform.rotation = rotation1; construction2.transform.position = constPos; construction2.transform.rotation = constRot;}
+			if(prevTimer > 24 && myTimer <= 24)			{construction4.transform.position = position1; construction4.transform.rotation = rotation1; construction3.transform.position = constPos; construction3.transform.rotation = constRot;}
+			if(prevTimer > 12 && myTimer <= 12)			{construction5.transform.position = position1; construction5.transform.rotation = rotation1; construction4.transform.position = constPos; construction4.transform.rotation = constRot;}
 			// The ground prefab uses rotation2 and the building uses rotation1, so the terrain can
 			// stay unrotated while the building is turned.
-			if(myTimer <= 1.02f && myTimer >= 1)			{terrainStill = (GameObject)Instantiate(bTerrain, position1, rotation2); terrainBuild = (GameObject)Instantiate(tBuilding, position1, rotation1); construction5.transform.position = constPos; construction5.transform.rotation = constRot; isBuilt = true; nowBuilding = false; notBuilding = true;}
+			if(prevTimer > 1 && myTimer <= 1)			{terrainStill = (GameObject)Instantiate(bTerrain, position1, rotation2); terrainBuild = (GameObject)Instantiate(tBuilding, position1, rotation1); construction5.transform.position = constPos; construction5.transform.rotation = constRot; isBuilt = true; nowBuilding = false; notBuilding = true;}
 			if(myTimer <= 1){buildThere = false;}
 		}
 	}
