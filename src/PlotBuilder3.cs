@@ -101,11 +101,11 @@ MonoBehaviour
 
         if (buildHere)
         {
+            float prevTimer = myTimer;
             AdvanceConstruction();
-            // A 0.02 second window stands in for an exact match because the timer drops by a
-            // frame's delta; a frame longer than 0.02 s can step over the window, and then the
-            // building is never placed.
-            if (myTimer <= 1.02f && myTimer >= 1)
+            // The building is placed once, on the frame whose tick takes the timer from above 1
+            // to at or below it.
+            if (prevTimer > 1 && myTimer <= 1)
             {
                 StowStage(construction5);
                 buildNow = (GameObject)Instantiate(building, position1, rotation1);
@@ -131,8 +131,9 @@ MonoBehaviour
 
         if (buildThere)
         {
+            float prevTimer = myTimer;
             AdvanceConstruction();
-            if (myTimer <= 1.02f && myTimer >= 1)
+            if (prevTimer > 1 && myTimer <= 1)
             {
                 // The ground piece takes rotation2 while the building takes rotation1, so the two
                 // can face different ways.
@@ -161,27 +162,27 @@ MonoBehaviour
     {
         // The guard keeps the timer from going further below 0, though one frame can still take it
         // slightly negative.
+        float prevTimer = myTimer;
         if (myTimer > 0)
             myTimer -= Time.deltaTime;
 
-        // Each check uses the same 0.02 s window, so a frame longer than that can skip a stage and
-        // leave the old scaffold in place.
-        if (myTimer <= 48.02f && myTimer >= 48)
+        // Each check fires once, on the frame the timer crosses its mark, whatever the frame step.
+        if (prevTimer > 48 && myTimer <= 48)
         {
             ShowStage(construction2);
             StowStage(construction1);
         }
-        if (myTimer <= 36.02f && myTimer >= 36)
+        if (prevTimer > 36 && myTimer <= 36)
         {
             ShowStage(construction3);
             StowStage(construction2);
         }
-        if (myTimer <= 24.02f && myTimer >= 24)
+        if (prevTimer > 24 && myTimer <= 24)
         {
             ShowStage(construction4);
             StowStage(construction3);
         }
-        if (myTimer <= 12.02f && myTimer >= 12)
+        if (prevTimer > 12 && myTimer <= 12)
         {
             ShowStage(construction5);
             StowStage(construction4);
