@@ -99,12 +99,13 @@ public class PlotBuilder4 : MonoBehaviour {
 		if (buildHere == true) {
 			// The timer is decreased only while it is above zero, so it stops at the first value
 			// at or below 0.
+			float prevTimer = myTimer;
 			if (myTimer > 0)
 				myTimer = myTimer - Time.deltaTime;
-			// The scaffolding stages advance only on frames whose timer value falls inside a
-			// 0.02-second window just below each mark (48, 36, 24, 12, 1). Each window swaps the
-			// next stage onto the plot and moves the previous one to constPos.
-			if (myTimer <= 48.02f && myTimer >= 48) {
+			// The scaffolding stages advance once each, on the frame the timer crosses each mark
+			// (48, 36, 24, 12, 1). Each swap puts the next stage onto the plot and moves the
+			// previous one to constPos.
+			if (prevTimer > 48 && myTimer <= 48) {
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				// constPos and constRot are where a finished stage is parked once the next one
@@ -112,19 +113,19 @@ public class PlotBuilder4 : MonoBehaviour {
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if (myTimer <= 36.02f && myTimer >= 36) {
+			if (prevTimer > 36 && myTimer <= 36) {
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;				
 			}
-			if (myTimer <= 24.02f && myTimer >= 24) {
+			if (prevTimer > 24 && myTimer <= 24) {
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if (myTimer <= 12.02f && myTimer >= 12) {
+			if (prevTimer > 12 && myTimer <= 12) {
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
@@ -132,7 +133,7 @@ public class PlotBuilder4 : MonoBehaviour {
 			}
 			// This is the last window. The final stage is parked and the finished building is
 			// spawned at the plot position with rotation1.
-			if (myTimer <= 1.02f && myTimer >= 1) {
+			if (prevTimer > 1 && myTimer <= 1) {
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
 				buildNow = Instantiate(building, position1, rotation1) as GameObject;
@@ -160,33 +161,34 @@ public class PlotBuilder4 : MonoBehaviour {
 		}
 		// The timing is the same as the single-building loop above. Only the final step differs.
 		if (buildThere == true) {
+			float prevTimer = myTimer;
 			if (myTimer > 0)
 				myTimer = myTimer - Time.deltaTime;
-			if (myTimer <= 48.02f && myTimer >= 48) {
+			if (prevTimer > 48 && myTimer <= 48) {
 				construction2.transform.position = position1;
 				construction2.transform.rotation = rotation1;
 				construction1.transform.position = constPos;
 				construction1.transform.rotation = constRot;
 			}
-			if (myTimer <= 36.02f && myTimer >= 36) {
+			if (prevTimer > 36 && myTimer <= 36) {
 				construction3.transform.position = position1;
 				construction3.transform.rotation = rotation1;
 				construction2.transform.position = constPos;
 				construction2.transform.rotation = constRot;				
 			}
-			if (myTimer <= 24.02f && myTimer >= 24) {
+			if (prevTimer > 24 && myTimer <= 24) {
 				construction4.transform.position = position1;
 				construction4.transform.rotation = rotation1;
 				construction3.transform.position = constPos;
 				construction3.transform.rotation = constRot;
 			}
-			if (myTimer <= 12.02f && myTimer >= 12) {
+			if (prevTimer > 12 && myTimer <= 12) {
 				construction5.transform.position = position1;
 				construction5.transform.rotation = rotation1;
 				construction4.transform.position = constPos;
 				construction4.transform.rotation = constRot;
 			}
-			if (myTimer <= 1.02f && myTimer >= 1) {
+			if (prevTimer > 1 && myTimer <= 1) {
 				// Two objects are spawned. The ground uses rotation2 and the building uses
 				// rotation1, so the two can face different ways.
 				terrainStill = Instantiate(bTerrain, position1, rotation2) as GameObject;
