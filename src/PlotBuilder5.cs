@@ -124,6 +124,7 @@ public class PlotBuilder5 : MonoBehaviour {
         {
             // The countdown stops at zero so the timer never goes negative. The progress bar width
             // therefore bottoms out at zero.
+            float prevTimer = myTimer;
             if(myTimer <= 0)
             {
             }
@@ -131,11 +132,9 @@ public class PlotBuilder5 : MonoBehaviour {
             {
                 myTimer -= Time.deltaTime;
             }
-            // A stage swap fires only on frames whose timer value falls inside a 0.02-second
-            // window below each mark: 48, 36, 24, 12, and finally 1. At 60 frames per second each
-            // frame takes about 0.0167 s, so usually one frame lands in each window. The swap runs
-            // again on every frame that lands there, and repeating a move is harmless.
-            if(myTimer <= 48.02f && myTimer >= 48)
+            // A stage swap fires once, on the frame the timer crosses each mark: 48, 36, 24, 12,
+            // and finally 1.
+            if(prevTimer > 48 && myTimer <= 48)
             {
                 // The next stage takes the plot spot, and the previous stage is moved to the
                 // holding spot.
@@ -144,30 +143,29 @@ public class PlotBuilder5 : MonoBehaviour {
                 construction1.transform.position = constPos;
                 construction1.transform.rotation = constRot;
             }
-            if(myTimer <= 36.02f && myTimer >= 36)
+            if(prevTimer > 36 && myTimer <= 36)
             {
                 construction3.transform.position = position1;
                 construction3.transform.rotation = rotation1;
                 construction2.transform.position = constPos;
                 construction2.transform.rotation = constRot;
             }
-            if(myTimer <= 24.02f && myTimer >= 24)
+            if(prevTimer > 24 && myTimer <= 24)
             {
                 construction4.transform.position = position1;
                 construction4.transform.rotation = rotation1;
                 construction3.transform.position = constPos;
                 construction3.transform.rotation = constRot;
             }
-            if(myTimer <= 12.02f && myTimer >= 12)
+            if(prevTimer > 12 && myTimer <= 12)
             {
                 construction5.transform.position = position1;
                 construction5.transform.rotation = rotation1;
                 construction4.transform.position = constPos;
                 construction4.transform.rotation = constRot;
             }
-            // The finished building is instantiated inside this window. Any further frame that
-            // also lands between 1 and 1.02 runs this block again.
-            if (myTimer <= 1.02f && myTimer >= 1)
+            // The finished building is instantiated once, on the frame the timer crosses 1.
+            if (prevTimer > 1 && myTimer <= 1)
             {
                 construction5.transform.position = constPos;
                 construction5.transform.rotation = constRot;
@@ -202,6 +200,7 @@ public class PlotBuilder5 : MonoBehaviour {
         // ground piece and a building instead of one prefab.
         if(buildThere)
         {
+            float prevTimer = myTimer;
             if(myTimer <= 0)
             {
             }
@@ -209,35 +208,35 @@ public class PlotBuilder5 : MonoBehaviour {
             {
                 myTimer -= Time.deltaTime;
             }
-            if(myTimer <= 48.02f && myTimer >= 48)
+            if(prevTimer > 48 && myTimer <= 48)
             {
                 construction2.transform.position = position1;
                 construction2.transform.rotation = rotation1;
                 construction1.transform.position = constPos;
                 construction1.transform.rotation = constRot;
             }
-            if(myTimer <= 36.02f && myTimer >= 36)
+            if(prevTimer > 36 && myTimer <= 36)
             {
                 construction3.transform.position = position1;
                 construction3.transform.rotation = rotation1;
                 construction2.transform.position = constPos;
                 construction2.transform.rotation = constRot;
             }
-            if(myTimer <= 24.02f && myTimer >= 24)
+            if(prevTimer > 24 && myTimer <= 24)
             {
                 construction4.transform.position = position1;
                 construction4.transform.rotation = rotation1;
                 construction3.transform.position = constPos;
                 construction3.transform.rotation = constRot;
             }
-            if(myTimer <= 12.02f && myTimer >= 12)
+            if(prevTimer > 12 && myTimer <= 12)
             {
                 construction5.transform.position = position1;
                 construction5.transform.rotation = rotation1;
                 construction4.transform.position = constPos;
                 construction4.transform.rotation = constRot;
             }
-            if (myTimer <= 1.02f && myTimer >= 1)
+            if (prevTimer > 1 && myTimer <= 1)
             {
                 // The ground uses rotation2 and the building uses rotation1. The two can be turned
                 // independently while sharing position1.
