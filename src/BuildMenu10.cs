@@ -72,10 +72,9 @@ public class BuildMenu10 : UnityEngine.MonoBehaviour {
 				UnityEngine.Object.Destroy(constDef);
 				buildNow = (UnityEngine.Object.Instantiate(building, position1, rotation1)as UnityEngine.GameObject);
 			}
-			// The last decrement normally takes the timer below zero. In that case the finish step
-			// above and this reset of buildHere both run in the same frame, and the countdown
-			// stops.
-			if ((myTimer >= 0) == false) {
+			// The last decrement takes the timer to zero or below. The finish step above and this
+			// reset of buildHere then both run in the same frame, and the countdown stops.
+			if ((myTimer <= 0) == true) {
 				buildHere = false;
 			}
 		}
