@@ -81,8 +81,8 @@ public class BuildPlacer2 : MonoBehaviour {
 				buildNow = Instantiate (building, position1, rotation1) as GameObject;
 				 
 			}
-			// buildHere is cleared only once the timer is strictly below zero.
-			if(myTimer < 0){
+			// buildHere is cleared on the same frame, so the building is spawned only once.
+			if(myTimer <= 0){
 				buildHere = false;
 			}
 			
