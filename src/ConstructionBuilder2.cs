@@ -55,33 +55,33 @@ public class ConstructionBuilder2 : MonoBehaviour
 		//build sequencer
 		if( buildHere  )
 		{
+			float prevTimer = myTimer ;
 			// myTimer starts at 5 and is only ever decreased, so a later request does not restart
 			// the countdown.
 			if( myTimer > 0 ) 
 			{
 				myTimer -= Time.deltaTime ;
 			}
-			// A swap fires only on frames where the timer falls in the 0.02 s window under a whole
-			// second, e.g. 4 down to 3.98.
-			if( myTimer <= 4 && myTimer >= 3.98f )
+			// A swap fires once, on the frame the timer crosses a whole second, e.g. 4.
+			if( prevTimer > 4 && myTimer <= 4 )
 			{
 				Destroy(constDef1);
 				construction2 = Resources.Load("Prefabs/Construction Frame 2") as GameObject;
 				constDef2 =  Instantiate(construction2,position1,rotation1) as GameObject;
 			}
-			if( myTimer <= 3 && myTimer >= 2.98f )
+			if( prevTimer > 3 && myTimer <= 3 )
 			{
 				Destroy(constDef2);
 				construction3 = Resources.Load("Prefabs/Construction Frame 3") as GameObject;
 				constDef3 =  Instantiate(construction3,position1,rotation1) as GameObject;
 			}
-			if( myTimer <= 2	 && myTimer >= 1.98f )
+			if( prevTimer > 2	 && myTimer <= 2 )
 			{
 				Destroy(constDef3);
 				construction4 = Resources.Load("Prefabs/Construction Frame 4") as GameObject;
 				constDef4 =  Instantiate(construction4,position1,rotation1) as GameObject;
 			}
-			if( myTimer <= 1  && myTimer >= 0.98f )
+			if( prevTimer > 1  && myTimer <= 1 )
 			{
 				Destroy(constDef4);
 				construction5 = Resources.Load("Prefabs/Construction Frame 5") as GameObject;
@@ -92,8 +92,8 @@ public class ConstructionBuilder2 : MonoBehaviour
 				Destroy(constDef5);
 				buildNow =  (GameObject)Instantiate(building,position1,rotation1) ;
 			}
-			// The final decrement usually takes the timer below zero, which ends the sequence.
-			if( myTimer < 0 )
+			// The final decrement takes the timer to zero or below, which ends the sequence.
+			if( myTimer <= 0 )
 			{
 				buildHere = false ;
 			}
