@@ -120,44 +120,43 @@ void Update () {
 	
 	if (buildHere)
 		{
+		float prevTimer = myTimer;
 		if (myTimer > 0)
 	    {
 			myTimer -=Time.deltaTime;
 	    }
 
-    // Each stage fires only on a frame where the timer lands inside a 0.02-second window. A frame
-    // whose deltaTime exceeds 0.02 can step over a window and leave the previous frame object in
-    // place.
-    if (myTimer <= 48 && myTimer >= 47.98f)
+    // Each stage fires once, on the frame the timer crosses its mark.
+    if (prevTimer > 48 && myTimer <= 48)
     	{
     	Destroy(constDef1);
 		construction2 = Resources.Load<GameObject>("Prefabs/Construction Frame 2") as GameObject; 
 		constDef2 = Instantiate(construction2, position1, rotation1) as GameObject;
    		}
 
-    if (myTimer <= 36 && myTimer >= 35.98f)
+    if (prevTimer > 36 && myTimer <= 36)
     	{
     	Destroy(constDef2);
 		construction3 = Resources.Load<GameObject>("Prefabs/Construction Frame 3") as GameObject;
 		constDef3 = Instantiate(construction3, position1, rotation1) as GameObject;
   		}
 
-    if (myTimer <= 24 && myTimer >= 23.98f)
+    if (prevTimer > 24 && myTimer <= 24)
     	{
 		Destroy(constDef3);
 		construction4 = Resources.Load<GameObject>("Prefabs/Construction Frame 4") as GameObject;
 		constDef4 = Instantiate(construction4, position1, rotation1) as GameObject;
     	}
 
-    if (myTimer <= 12 && myTimer >= 11.98f)
+    if (prevTimer > 12 && myTimer <= 12)
     	{
 		Destroy(constDef4);
 		construction5 = Resources.Load<GameObject>("Prefabs/Construction Frame 5") as GameObject;
 		constDef5 = Instantiate(construction5, position1, rotation1) as GameObject;	
     	}
 
-		// The timer stops decrementing once it is no longer positive. It usually lands below zero,
-		// so both this block and the next run on the same frame and the building is placed once.
+		// The timer stops decrementing once it is no longer positive. Whether it lands on or below
+		// zero, this block and the next run on the same frame and the building is placed once.
 		if (myTimer <= 0)
 		{
 			Destroy(constDef5);
@@ -166,7 +165,7 @@ void Update () {
 			nowBuilding = false;
 			notBuilding = true;
 		}  
-		if (myTimer < 0)
+		if (myTimer <= 0)
 			{
 				buildHere = false;
 			}
@@ -190,33 +189,34 @@ void Update () {
 	
 	if (buildThere)
 		{
+		float prevTimer = myTimer;
 		if (myTimer > 0)
 	    {
 			myTimer -=Time.deltaTime;
 	    }
   		
-    if (myTimer <= 48 && myTimer >= 47.98f)
+    if (prevTimer > 48 && myTimer <= 48)
     	{
     	Destroy(constDef1);
 		construction2 = Resources.Load<GameObject>("Prefabs/Construction Frame 2") as GameObject;  
 		constDef2 = Instantiate(construction2, position1, rotation1) as GameObject;
    		}
 
-    if (myTimer <= 36 && myTimer >= 35.98f)
+    if (prevTimer > 36 && myTimer <= 36)
     	{
     	Destroy(constDef2);
 		construction3 = Resources.Load<GameObject>("Prefabs/Construction Frame 3") as GameObject; 
 		constDef3 = Instantiate(construction3, position1, rotation1) as GameObject;
 		}
 
-    if (myTimer <= 24 && myTimer >= 23.98f)
+    if (prevTimer > 24 && myTimer <= 24)
     	{
 		Destroy(constDef3);
 		construction4 = Resources.Load<GameObject>("Prefabs/Construction Frame 4") as GameObject;
 		constDef4 = Instantiate(construction4, position1, rotation1) as GameObject;	
     	}
 
-    if (myTimer <= 12 && myTimer >= 11.98f)
+    if (prevTimer > 12 && myTimer <= 12)
     	{
 		Destroy(constDef4);
 		construction5 = Resources.Load<GameObject>("Prefabs/Construction Frame 5") as GameObject;
@@ -234,7 +234,7 @@ void Update () {
 			 	nowBuilding = false;
 				notBuilding = true;
 			}  
-			if (myTimer < 0)
+			if (myTimer <= 0)
 			{
 				buildThere = false;
 			}
