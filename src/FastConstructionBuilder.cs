@@ -63,29 +63,30 @@ public class FastConstructionBuilder : MonoBehaviour
 		//build sequencer
 		if( buildFastHere  )
 		{
+			float prevFastTimer = fastTimer ;
 			if( fastTimer > 0 ) 
 			{
 				fastTimer -= Time.deltaTime ;
 			}
-			if( fastTimer <= 4 && fastTimer >= 3.98f )
+			if( prevFastTimer > 4 && fastTimer <= 4 )
 			{
 				Destroy(constDef1);
 				construction2 = Resources.Load("Prefabs/Construction Frame 2") as GameObject;
 				constDef2 =  Instantiate(construction2,position1,rotation1) as GameObject;
 			}
-			if( fastTimer <= 3 && fastTimer >= 2.98f )
+			if( prevFastTimer > 3 && fastTimer <= 3 )
 			{
 				Destroy(constDef2);
 				construction3 = Resources.Load("Prefabs/Construction Frame 3") as GameObject;
 				constDef3 =  Instantiate(construction3,position1,rotation1) as GameObject;
 			}
-			if( fastTimer <= 2	 && fastTimer >= 1.98f )
+			if( prevFastTimer > 2	 && fastTimer <= 2 )
 			{
 				Destroy(constDef3);
 				construction4 = Resources.Load("Prefabs/Construction Frame 4") as GameObject;
 				constDef4 =  Instantiate(construction4,position1,rotation1) as GameObject;
 			}
-			if( fastTimer <= 1  && fastTimer >= 0.98f )
+			if( prevFastTimer > 1  && fastTimer <= 1 )
 			{
 				Destroy(constDef4);
 				construction5 = Resources.Load("Prefabs/Construction Frame 5") as GameObject;
@@ -97,7 +98,7 @@ public class FastConstructionBuilder : MonoBehaviour
 				building = Resources.Load("Prefabs/Complete Plots/Linked Happy/Rank 1 Church") as GameObject;
 				buildNow =  (GameObject)Instantiate(building,position1,rotation1) ;
 			}
-			if( fastTimer < 0 )
+			if( fastTimer <= 0 )
 			{
 				buildFastHere = false ;
 			}
@@ -112,30 +113,31 @@ public class FastConstructionBuilder : MonoBehaviour
 			//build sequencer
 			if( buildHere  )
 			{
+				float prevTimer = myTimer ;
 				if( myTimer > 0 ) 
 				{
 					myTimer -= Time.deltaTime ;
 				}
-				// Stage windows are 0.02 s wide under each multiple of 12, e.g. 48 down to 47.98.
-				if( myTimer <= 48 && myTimer >= 47.98f )
+				// Each stage fires once, on the frame the timer crosses a multiple of 12, e.g. 48.
+				if( prevTimer > 48 && myTimer <= 48 )
 				{
 					Destroy(constDef1);
 					construction2 = Resources.Load("Prefabs/Construction Frame 2") as GameObject;
 					constDef2 =  Instantiate(construction2,position1,rotation1) as GameObject;
 				}
-				if( myTimer <= 36 && myTimer >= 35.98f )
+				if( prevTimer > 36 && myTimer <= 36 )
 				{
 					Destroy(constDef2);
 					construction3 = Resources.Load("Prefabs/Construction Frame 3") as GameObject;
 					constDef3 =  Instantiate(construction3,position1,rotation1) as GameObject;
 				}
-				if( myTimer <= 24	 && myTimer >= 23.98f )
+				if( prevTimer > 24	 && myTimer <= 24 )
 				{
 					Destroy(constDef3);
 					construction4 = Resources.Load("Prefabs/Construction Frame 4") as GameObject;
 					constDef4 =  Instantiate(construction4,position1,rotation1) as GameObject;
 				}
-				if( myTimer <= 12  && myTimer >= 11.98f )
+				if( prevTimer > 12  && myTimer <= 12 )
 				{
 					Destroy(constDef4);
 					construction5 = Resources.Load("Prefabs/Construction Frame 5") as GameObject;
@@ -148,7 +150,7 @@ public class FastConstructionBuilder : MonoBehaviour
 					// sequence's final step assign.
 					buildNow =  (GameObject)Instantiate(building,position1,rotation1) ;
 				}
-				if( myTimer < 0 )
+				if( myTimer <= 0 )
 				{
 					buildHere = false ;
 				}
