@@ -15,6 +15,7 @@ public class AcropolisDeskSeat : MonoBehaviour {
 
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedAcropolisDesk;
 
 	/// <summary>
 	/// The id is read on every click, so the address always follows the building's current
@@ -35,6 +36,7 @@ public class AcropolisDeskSeat : MonoBehaviour {
 		// GameObject.Find only sees active objects, so this must run before the desk is
 		// deactivated below.
 		acropolisDesk = GameObject.Find("Acropolis Desk");
+		if (acropolisDesk == null) acropolisDesk = sharedAcropolisDesk; else sharedAcropolisDesk = acropolisDesk;
 		
 		acropolisDesk.SetActive(false);
 

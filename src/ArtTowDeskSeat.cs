@@ -15,6 +15,7 @@ public class ArtTowDeskSeat : MonoBehaviour {
 	
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedArtTowDesk;
 
 	/// <summary>
 	/// The id is read on every click, so the address always follows the building's current
@@ -35,6 +36,7 @@ public class ArtTowDeskSeat : MonoBehaviour {
 		// GameObject.Find only sees active objects, so this must run before the desk is
 		// deactivated below.
 		artTowDesk = GameObject.Find("ArtTow Desk");
+		if (artTowDesk == null) artTowDesk = sharedArtTowDesk; else sharedArtTowDesk = artTowDesk;
 		
 		artTowDesk.SetActive(false);
 		

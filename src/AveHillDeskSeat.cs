@@ -15,6 +15,7 @@ public class AveHillDeskSeat : MonoBehaviour {
 	
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedAveHillDesk;
 
 	/// <summary>
 	/// The id is read on every click, so the address always follows the building's current
@@ -35,6 +36,7 @@ public class AveHillDeskSeat : MonoBehaviour {
 		// GameObject.Find only sees active objects, so this must run before the desk is
 		// deactivated below.
 		aveHillDesk = GameObject.Find("AveHill Desk");
+		if (aveHillDesk == null) aveHillDesk = sharedAveHillDesk; else sharedAveHillDesk = aveHillDesk;
 		
 		aveHillDesk.SetActive(false);
 		

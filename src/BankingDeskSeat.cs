@@ -15,6 +15,7 @@ public class BankingDeskSeat : MonoBehaviour {
 	
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedBankingDesk;
 
 	/// <summary>
 	/// The id is read on every click, so the address always follows the building's current
@@ -35,6 +36,7 @@ public class BankingDeskSeat : MonoBehaviour {
 		// GameObject.Find only sees active objects, so this must run before the desk is
 		// deactivated below.
 		bankingDesk = GameObject.Find("Banking Desk");
+		if (bankingDesk == null) bankingDesk = sharedBankingDesk; else sharedBankingDesk = bankingDesk;
 		
 		bankingDesk.SetActive(false);
 		

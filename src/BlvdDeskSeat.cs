@@ -15,6 +15,7 @@ public class BlvdDeskSeat : MonoBehaviour {
 	
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedBlvdDesk;
 
 	/// <summary>
 	/// The id is read on every click, so the address always follows the building's current
@@ -35,6 +36,7 @@ public class BlvdDeskSeat : MonoBehaviour {
 		// GameObject.Find only sees active objects, so this must run before the desk is
 		// deactivated below.
 		blvdDesk = GameObject.Find("Blvd Desk");
+		if (blvdDesk == null) blvdDesk = sharedBlvdDesk; else sharedBlvdDesk = blvdDesk;
 		
 		blvdDesk.SetActive(false);
 		

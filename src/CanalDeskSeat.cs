@@ -15,6 +15,7 @@ public class CanalDeskSeat : MonoBehaviour {
 	
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedCanalDesk;
 
 	/// <summary>
 	/// The id is read on every click, so the address always follows the building's current
@@ -35,6 +36,7 @@ public class CanalDeskSeat : MonoBehaviour {
 		// GameObject.Find only sees active objects, so this must run before the desk is
 		// deactivated below.
 		canalDesk = GameObject.Find("Canal Desk");
+		if (canalDesk == null) canalDesk = sharedCanalDesk; else sharedCanalDesk = canalDesk;
 		
 		canalDesk.SetActive(false);
 		

@@ -15,6 +15,7 @@ public class CapHillDeskSeat : MonoBehaviour {
 	
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedCapHillDesk;
 
 	/// <summary>
 	/// The id is read on every click, so the address always follows the building's current
@@ -35,6 +36,7 @@ public class CapHillDeskSeat : MonoBehaviour {
 		// GameObject.Find only sees active objects, so this must run before the desk is
 		// deactivated below.
 		capHillDesk = GameObject.Find("CapHill Desk");
+		if (capHillDesk == null) capHillDesk = sharedCapHillDesk; else sharedCapHillDesk = capHillDesk;
 		
 		capHillDesk.SetActive(false);
 		

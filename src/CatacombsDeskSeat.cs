@@ -15,6 +15,7 @@ public class CatacombsDeskSeat : MonoBehaviour {
 	
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedCatacombsDesk;
 	
 	/// <summary>
 	/// The id is read on every click, so the address always follows the building's current
@@ -35,6 +36,7 @@ public class CatacombsDeskSeat : MonoBehaviour {
 		// GameObject.Find only sees active objects, so this must run before the desk is
 		// deactivated below.
 		catacombsDesk = GameObject.Find("Catacombs Desk");
+		if (catacombsDesk == null) catacombsDesk = sharedCatacombsDesk; else sharedCatacombsDesk = catacombsDesk;
 		
 		catacombsDesk.SetActive(false);
 		

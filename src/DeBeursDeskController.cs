@@ -11,6 +11,7 @@ public class DeBeursDeskController : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedDeBeursDesk;
 	
 	/// <summary>
 	/// Runs on a click on this object's collider. It opens the panel and turns the root building's
@@ -27,6 +28,7 @@ public class DeBeursDeskController : MonoBehaviour {
 	parentBuilding = transform.parent.transform.root.gameObject;
 	// Find only works on active objects, so this lookup must come before the desk is switched off.
 	deBeursDesk = GameObject.Find("DeBeurs Desk");
+	if (deBeursDesk == null) deBeursDesk = sharedDeBeursDesk; else sharedDeBeursDesk = deBeursDesk;
 	deBeursDesk.SetActive(false);
 	deskScript = deBeursDesk.GetComponent<DeBeursDeskCamSwitch>();
 	uniDesk = deskScript.deBeursDeskCam1;

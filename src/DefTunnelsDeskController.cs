@@ -11,6 +11,7 @@ public class DefTunnelsDeskController : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedDefTunnelsDesk;
 	
 	/// <summary>
 	/// Runs on a click on this object's collider. It opens the panel and stores an address built
@@ -27,6 +28,7 @@ public class DefTunnelsDeskController : MonoBehaviour {
 	// GameObject.Find ignores inactive objects, so the desk is located before SetActive(false)
 	// hides it.
 	defTunnelsDesk = GameObject.Find("DefTunnels Desk");
+	if (defTunnelsDesk == null) defTunnelsDesk = sharedDefTunnelsDesk; else sharedDefTunnelsDesk = defTunnelsDesk;
 	defTunnelsDesk.SetActive(false);
 	deskScript = defTunnelsDesk.GetComponent<DefTunnelsDeskCamSwitch>();
 	uniDesk = deskScript.defTunnelsDeskCam1;

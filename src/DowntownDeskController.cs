@@ -11,6 +11,7 @@ public class DowntownDeskController : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedDowntownDesk;
 	
 	/// <summary>
 	/// Runs on a click on this object's collider. It shows the panel and reads the district number
@@ -27,6 +28,7 @@ public class DowntownDeskController : MonoBehaviour {
 	// This lookup must come before the desk is deactivated, because GameObject.Find does not
 	// return inactive objects.
 	downtownDesk = GameObject.Find("Downtown Desk");
+	if (downtownDesk == null) downtownDesk = sharedDowntownDesk; else sharedDowntownDesk = downtownDesk;
 	downtownDesk.SetActive(false);
 	deskScript = downtownDesk.GetComponent<DowntownDeskCamSwitch>();
 	uniDesk = deskScript.downtownDeskCam1;

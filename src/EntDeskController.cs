@@ -11,6 +11,7 @@ public class EntDeskController : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedEntDesk;
 	
 	/// <summary>
 	/// Runs on a click on this object's collider. It opens the panel and derives the address from
@@ -26,6 +27,7 @@ public class EntDeskController : MonoBehaviour {
 	parentBuilding = transform.parent.transform.root.gameObject;
 	// GameObject.Find sees only active objects, so the desk is found first and hidden second.
 	entDesk = GameObject.Find("Ent Desk");
+	if (entDesk == null) entDesk = sharedEntDesk; else sharedEntDesk = entDesk;
 	entDesk.SetActive(false);
 	deskScript = entDesk.GetComponent<EntDeskCamSwitch>();
 	uniDesk = deskScript.entDeskCam1;

@@ -11,6 +11,7 @@ public class EsqHillDeskController : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedEsqHillDesk;
 	
 	/// <summary>
 	/// Runs on a click on this object's collider. It opens the panel and builds the address from
@@ -27,6 +28,7 @@ public class EsqHillDeskController : MonoBehaviour {
 	// Find cannot return inactive objects, so the desk has to be looked up before
 	// SetActive(false).
 	esqHillDesk = GameObject.Find("EsqHill Desk");
+	if (esqHillDesk == null) esqHillDesk = sharedEsqHillDesk; else sharedEsqHillDesk = esqHillDesk;
 	esqHillDesk.SetActive(false);
 	deskScript = esqHillDesk.GetComponent<EsqHillDeskCamSwitch>();
 	uniDesk = deskScript.esqHillDeskCam1;

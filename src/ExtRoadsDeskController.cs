@@ -11,6 +11,7 @@ public class ExtRoadsDeskController : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedExtRoadsDesk;
 	
 	/// <summary>
 	/// Runs on a click on this object's collider. It shows the panel and reads the district number
@@ -27,6 +28,7 @@ public class ExtRoadsDeskController : MonoBehaviour {
 	// Because GameObject.Find skips inactive objects, the desk is looked up before it is
 	// deactivated.
 	extRoadsDesk = GameObject.Find("ExtRoads Desk");
+	if (extRoadsDesk == null) extRoadsDesk = sharedExtRoadsDesk; else sharedExtRoadsDesk = extRoadsDesk;
 	extRoadsDesk.SetActive(false);
 	deskScript = extRoadsDesk.GetComponent<ExtRoadsDeskCamSwitch>();
 	uniDesk = deskScript.extRoadsDeskCam1;

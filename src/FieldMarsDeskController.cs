@@ -11,6 +11,7 @@ public class FieldMarsDeskController : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedFieldMarsDesk;
 	
 	/// <summary>
 	/// Runs on a click on this object's collider. It opens the panel and turns the root building's
@@ -28,6 +29,7 @@ public class FieldMarsDeskController : MonoBehaviour {
 	// The desk must still be active here, since GameObject.Find does not see inactive objects. It
 	// is hidden right after.
 	fieldMarsDesk = GameObject.Find("Mars Desk");
+	if (fieldMarsDesk == null) fieldMarsDesk = sharedFieldMarsDesk; else sharedFieldMarsDesk = fieldMarsDesk;
 	fieldMarsDesk.SetActive(false);
 	deskScript = fieldMarsDesk.GetComponent<FieldMarsDeskCamSwitch>();
 	uniDesk = deskScript.fieldMarsDeskCam1;

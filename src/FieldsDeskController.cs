@@ -11,6 +11,7 @@ public class FieldsDeskController : MonoBehaviour {
 	public int dID;
 	public string districtURL;
 	public GameObject playerCam;
+	private static GameObject sharedFieldsDesk;
 	
 	/// <summary>
 	/// Runs on a click on this object's collider. It opens the panel and builds the address from
@@ -26,6 +27,7 @@ public class FieldsDeskController : MonoBehaviour {
 	parentBuilding = transform.parent.transform.root.gameObject;
 	// GameObject.Find only returns active objects, so this lookup precedes SetActive(false).
 	fieldsDesk = GameObject.Find("Fields Desk");
+	if (fieldsDesk == null) fieldsDesk = sharedFieldsDesk; else sharedFieldsDesk = fieldsDesk;
 	fieldsDesk.SetActive(false);
 	deskScript = fieldsDesk.GetComponent<FieldsDeskCamSwitch>();
 	uniDesk = deskScript.fieldsDeskCam1;

@@ -11,6 +11,7 @@ public class FishingOutpostDeskController : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedFishDesk;
 	
 	/// <summary>
 	/// Runs on a click on this object's collider. It shows the panel and reads dID from the root
@@ -26,6 +27,7 @@ public class FishingOutpostDeskController : MonoBehaviour {
 	parentBuilding = transform.parent.transform.root.gameObject;
 	// Find ignores inactive objects, so the desk is located before it is switched off.
 	fishDesk = GameObject.Find("Fishing Desk");
+	if (fishDesk == null) fishDesk = sharedFishDesk; else sharedFishDesk = fishDesk;
 	fishDesk.SetActive(false);
 	deskScript = fishDesk.GetComponent<FishingOutpostDeskCamSwitch>();
 	uniDesk = deskScript.fishDeskCam1;

@@ -14,6 +14,7 @@ public class ForeignDeskController : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID = 0;
 	public string districtURL = (string)null;
+	private static GameObject sharedForeignDesk;
 	
 	public virtual void  OnMouseDown (){
 		this.sitDesk = true;
@@ -28,6 +29,7 @@ public class ForeignDeskController : MonoBehaviour {
 		// GameObject.Find only returns active objects, so the desk must be looked up before the
 		// next line deactivates it.
 		this.foreignDesk = (GameObject)GameObject.Find("Foreign Desk");
+		if (this.foreignDesk == null) this.foreignDesk = sharedForeignDesk; else sharedForeignDesk = this.foreignDesk;
 		this.foreignDesk.SetActive(false);
 		this.deskScript = (ForeignDeskCamSwitch)this.foreignDesk.GetComponent(typeof(ForeignDeskCamSwitch));
 		this.uniDesk = (GameObject)this.deskScript.foreignDeskCam1;

@@ -14,6 +14,7 @@ public class ForestDeskController : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID = 0;
 	public string districtURL = (string)null;
+	private static GameObject sharedForestDesk;
 	
 	public virtual void  OnMouseDown (){
 		this.sitDesk = true;
@@ -28,6 +29,7 @@ public class ForestDeskController : MonoBehaviour {
 		// GameObject.Find only returns active objects, so the desk must be looked up before the
 		// next line deactivates it.
 		this.forestDesk = (GameObject)GameObject.Find("Forest Desk");
+		if (this.forestDesk == null) this.forestDesk = sharedForestDesk; else sharedForestDesk = this.forestDesk;
 		this.forestDesk.SetActive(false);
 		this.deskScript = (ForestOutpostDeskCamSwitch)this.forestDesk.GetComponent(typeof(ForestOutpostDeskCamSwitch));
 		this.uniDesk = (GameObject)this.deskScript.forestDeskCam1;

@@ -14,6 +14,7 @@ public class GrandPromDeskController : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID = 0;
 	public string districtURL = (string)null;
+	private static GameObject sharedGrandPromDesk;
 	
 	public virtual void  OnMouseDown (){
 		this.sitDesk = true;
@@ -28,6 +29,7 @@ public class GrandPromDeskController : MonoBehaviour {
 		// GameObject.Find only returns active objects, so the desk must be looked up before the
 		// next line deactivates it.
 		this.grandPromDesk = (GameObject)GameObject.Find("GrandProm Desk");
+		if (this.grandPromDesk == null) this.grandPromDesk = sharedGrandPromDesk; else sharedGrandPromDesk = this.grandPromDesk;
 		this.grandPromDesk.SetActive(false);
 		this.deskScript = (GrandPromDeskCamSwitch)this.grandPromDesk.GetComponent(typeof(GrandPromDeskCamSwitch));
 		this.uniDesk = (GameObject)this.deskScript.grandPromDeskCam1;

@@ -14,6 +14,7 @@ public class HighStDeskController : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID = 0;
 	public string districtURL = (string)null;
+	private static GameObject sharedHighStDesk;
 	
 	public virtual void  OnMouseDown (){
 		this.sitDesk = true;
@@ -28,6 +29,7 @@ public class HighStDeskController : MonoBehaviour {
 		// GameObject.Find only returns active objects, so the desk must be looked up before the
 		// next line deactivates it.
 		this.highStDesk = (GameObject)GameObject.Find("High St Desk");
+		if (this.highStDesk == null) this.highStDesk = sharedHighStDesk; else sharedHighStDesk = this.highStDesk;
 		this.highStDesk.SetActive(false);
 		this.deskScript = (HighStDeskCamSwitch)this.highStDesk.GetComponent(typeof(HighStDeskCamSwitch));
 		this.uniDesk = (GameObject)this.deskScript.highStDeskCam1;

@@ -14,6 +14,7 @@ public class HighwaysDeskController : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID = 0;
 	public string districtURL = (string)null;
+	private static GameObject sharedHighwaysDesk;
 	
 	public virtual void  OnMouseDown (){
 		this.sitDesk = true;
@@ -28,6 +29,7 @@ public class HighwaysDeskController : MonoBehaviour {
 		// GameObject.Find only returns active objects, so the desk must be looked up before the
 		// next line deactivates it.
 		this.highwaysDesk = (GameObject)GameObject.Find("Highways Desk");
+		if (this.highwaysDesk == null) this.highwaysDesk = sharedHighwaysDesk; else sharedHighwaysDesk = this.highwaysDesk;
 		this.highwaysDesk.SetActive(false);
 		this.deskScript = (HighwaysDeskCamSwitch)this.highwaysDesk.GetComponent(typeof(HighwaysDeskCamSwitch));
 		this.uniDesk = (GameObject)this.deskScript.highwaysDeskCam1;

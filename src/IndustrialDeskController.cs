@@ -14,6 +14,7 @@ public class IndustrialDeskController : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID = 0;
 	public string districtURL = (string)null;
+	private static GameObject sharedIndustrialDesk;
 	
 	public virtual void  OnMouseDown (){
 		this.sitDesk = true;
@@ -28,6 +29,7 @@ public class IndustrialDeskController : MonoBehaviour {
 		// GameObject.Find only returns active objects, so the desk must be looked up before the
 		// next line deactivates it.
 		this.industrialDesk = (GameObject)GameObject.Find("Industrial Desk");
+		if (this.industrialDesk == null) this.industrialDesk = sharedIndustrialDesk; else sharedIndustrialDesk = this.industrialDesk;
 		this.industrialDesk.SetActive(false);
 		this.deskScript = (IndustrialDeskCamSwitch)this.industrialDesk.GetComponent(typeof(IndustrialDeskCamSwitch));
 		this.uniDesk = (GameObject)this.deskScript.industrialDeskCam1;

@@ -14,6 +14,7 @@ public class InnerCourtDeskController : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID = 0;
 	public string districtURL = (string)null;
+	private static GameObject sharedInnCourtDesk;
 	
 	public virtual void  OnMouseDown (){
 		this.sitDesk = true;
@@ -28,6 +29,7 @@ public class InnerCourtDeskController : MonoBehaviour {
 		// GameObject.Find only returns active objects, so the desk must be looked up before the
 		// next line deactivates it.
 		this.innCourtDesk = (GameObject)GameObject.Find("InnCourt Desk");
+		if (this.innCourtDesk == null) this.innCourtDesk = sharedInnCourtDesk; else sharedInnCourtDesk = this.innCourtDesk;
 		this.innCourtDesk.SetActive(false);
 		this.deskScript = (InnerCourtDeskCamSwitch)this.innCourtDesk.GetComponent(typeof(InnerCourtDeskCamSwitch));
 		this.uniDesk = (GameObject)this.deskScript.innerCourtDeskCam1;

@@ -14,6 +14,7 @@ public class InnerWallsDeskController : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID = 0;
 	public string districtURL = (string)null;
+	private static GameObject sharedInnWallsDesk;
 	
 	public virtual void  OnMouseDown (){
 		this.sitDesk = true;
@@ -28,6 +29,7 @@ public class InnerWallsDeskController : MonoBehaviour {
 		// GameObject.Find only returns active objects, so the desk must be looked up before the
 		// next line deactivates it.
 		this.innWallsDesk = (GameObject)GameObject.Find("InnWalls Desk");
+		if (this.innWallsDesk == null) this.innWallsDesk = sharedInnWallsDesk; else sharedInnWallsDesk = this.innWallsDesk;
 		this.innWallsDesk.SetActive(false);
 		this.uniDesk = (GameObject)GameObject.Find("Walls_Towers DeskCam");
 		this.deskScript = (InnWallsDeskCamSwitch)this.innWallsDesk.GetComponent(typeof(InnWallsDeskCamSwitch));

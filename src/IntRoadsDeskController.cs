@@ -14,6 +14,7 @@ public class IntRoadsDeskController : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID = 0;
 	public string districtURL = (string)null;
+	private static GameObject sharedIntRoadsDesk;
 	
 	public virtual void  OnMouseDown (){
 		this.sitDesk = true;
@@ -28,6 +29,7 @@ public class IntRoadsDeskController : MonoBehaviour {
 		// GameObject.Find only returns active objects, so the desk must be looked up before the
 		// next line deactivates it.
 		this.intRoadsDesk = (GameObject)GameObject.Find("IntRoads Desk");
+		if (this.intRoadsDesk == null) this.intRoadsDesk = sharedIntRoadsDesk; else sharedIntRoadsDesk = this.intRoadsDesk;
 		this.intRoadsDesk.SetActive(false);
 		this.uniDesk = (GameObject)GameObject.Find("Walls_Towers DeskCam");
 		this.deskScript = (IntRoadsDeskCamSwitch)this.intRoadsDesk.GetComponent(typeof(IntRoadsDeskCamSwitch));

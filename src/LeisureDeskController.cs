@@ -14,6 +14,7 @@ public class LeisureDeskController : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID = 0;
 	public string districtURL = (string)null;
+	private static GameObject sharedLeisureDesk;
 	
 	public virtual void  OnMouseDown (){
 		this.sitDesk = true;
@@ -28,6 +29,7 @@ public class LeisureDeskController : MonoBehaviour {
 		// GameObject.Find only returns active objects, so the desk must be looked up before the
 		// next line deactivates it.
 		this.leisureDesk = (GameObject)GameObject.Find("Leisure Desk");
+		if (this.leisureDesk == null) this.leisureDesk = sharedLeisureDesk; else sharedLeisureDesk = this.leisureDesk;
 		this.leisureDesk.SetActive(false);
 		this.deskScript = (LeisureDeskCamSwitch)this.leisureDesk.GetComponent(typeof(LeisureDeskCamSwitch));
 		this.uniDesk = (GameObject)this.deskScript.leisureDeskCam1;

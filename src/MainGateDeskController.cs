@@ -14,6 +14,7 @@ public class MainGateDeskController : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID = 0;
 	public string districtURL = (string)null;
+	private static GameObject sharedMainGateDesk;
 	
 	public virtual void  OnMouseDown (){
 		this.sitDesk = true;
@@ -28,6 +29,7 @@ public class MainGateDeskController : MonoBehaviour {
 		// GameObject.Find only returns active objects, so the desk must be looked up before the
 		// next line deactivates it.
 		this.mainGateDesk = (GameObject)GameObject.Find("MainGate Desk");
+		if (this.mainGateDesk == null) this.mainGateDesk = sharedMainGateDesk; else sharedMainGateDesk = this.mainGateDesk;
 		this.mainGateDesk.SetActive(false);
 		this.deskScript = (MainGateDeskCamSwitch)this.mainGateDesk.GetComponent(typeof(MainGateDeskCamSwitch));
 		this.uniDesk = (GameObject)this.deskScript.mainGateDeskCam1;

@@ -14,6 +14,7 @@ public class MerchQtDeskController : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID = 0;
 	public string districtURL = (string)null;
+	private static GameObject sharedMerchQtDesk;
 	
 	public virtual void  OnMouseDown (){
 		this.sitDesk = true;
@@ -28,6 +29,7 @@ public class MerchQtDeskController : MonoBehaviour {
 		// GameObject.Find only returns active objects, so the desk must be looked up before the
 		// next line deactivates it.
 		this.merchQtDesk = (GameObject)GameObject.Find("MerchQt Desk");
+		if (this.merchQtDesk == null) this.merchQtDesk = sharedMerchQtDesk; else sharedMerchQtDesk = this.merchQtDesk;
 		this.merchQtDesk.SetActive(false);
 		this.deskScript = (MerchQtDeskCamSwitch)this.merchQtDesk.GetComponent(typeof(MerchQtDeskCamSwitch));
 		this.uniDesk = (GameObject)this.deskScript.merchQtDeskCam1;

@@ -21,6 +21,7 @@ public class MidTownDeskUser : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public String districtURL;
+	private static GameObject sharedMidTownDesk;
 	
 	public void OnMouseDown(){
 		sitDesk = true;
@@ -36,6 +37,7 @@ public class MidTownDeskUser : MonoBehaviour {
 		
 		//District
 		midTownDesk = GameObject.Find("MidTown Desk");
+		if (midTownDesk == null) midTownDesk = sharedMidTownDesk; else sharedMidTownDesk = midTownDesk;
 		// Find runs before this line because GameObject.Find only returns active objects.
 		midTownDesk.SetActive(false);
 		deskScript = midTownDesk.GetComponent<MidTownDeskCamSwitch>();

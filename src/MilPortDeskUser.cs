@@ -22,6 +22,8 @@ public class MilPortDeskUser : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public String districtURL;
+	private static GameObject sharedMilPortDesk;
+	private static GameObject sharedUniDesk;
 	
 	public void OnMouseDown(){
 		sitDesk = true;
@@ -36,12 +38,14 @@ public class MilPortDeskUser : MonoBehaviour {
 		
 		//District
 		milPortDesk = GameObject.Find("MilPort Desk");
+		if (milPortDesk == null) milPortDesk = sharedMilPortDesk; else sharedMilPortDesk = milPortDesk;
 		// The component is taken here while the desk is still active and found by name.
 		deskScript = milPortDesk.GetComponent<MilPortDeskCamSwitch>();
 		milPortDesk.SetActive(false);
 		// GameObject.Find sees only active objects, so this has to run before that object is
 		// deactivated.
 		uniDesk = GameObject.Find("General DeskCam");
+		if (uniDesk == null) uniDesk = sharedUniDesk; else sharedUniDesk = uniDesk;
 		
 		//Temp Hack
 		tempDesk = uniDesk;

@@ -21,6 +21,7 @@ public class MilitiaCompDeskUser : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public String districtURL;
+	private static GameObject sharedMilitiaCompDesk;
 	
 	public void OnMouseDown(){
 		sitDesk = true;
@@ -35,6 +36,7 @@ public class MilitiaCompDeskUser : MonoBehaviour {
 		
 		//District
 		militiaCompDesk = GameObject.Find("MilitiaComp Desk");
+		if (militiaCompDesk == null) militiaCompDesk = sharedMilitiaCompDesk; else sharedMilitiaCompDesk = militiaCompDesk;
 		// The desk is found by name first, because GameObject.Find skips inactive objects.
 		militiaCompDesk.SetActive(false);
 		deskScript = militiaCompDesk.GetComponent<MilitiaCompDeskCamSwitch>();

@@ -21,6 +21,7 @@ public class MinesDeskUser : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public String districtURL;
+	private static GameObject sharedMinesDesk;
 	
 	public void OnMouseDown(){
 		sitDesk = true;
@@ -35,6 +36,7 @@ public class MinesDeskUser : MonoBehaviour {
 		
 		//District
 		minesDesk = GameObject.Find("Mines Desk");
+		if (minesDesk == null) minesDesk = sharedMinesDesk; else sharedMinesDesk = minesDesk;
 		// The desk is found by name first, because GameObject.Find skips inactive objects.
 		minesDesk.SetActive(false);
 		deskScript = minesDesk.GetComponent<MinesDeskCamSwitch>();

@@ -21,6 +21,7 @@ public class MktPlcDeskUser : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public String districtURL;
+	private static GameObject sharedMktPlcDesk;
 	
 	public void OnMouseDown(){
 		sitDesk = true;
@@ -35,6 +36,7 @@ public class MktPlcDeskUser : MonoBehaviour {
 		
 		//District
 		mktPlcDesk = GameObject.Find("Marketplace Desk");
+		if (mktPlcDesk == null) mktPlcDesk = sharedMktPlcDesk; else sharedMktPlcDesk = mktPlcDesk;
 		// The desk is found by name first, because GameObject.Find skips inactive objects.
 		mktPlcDesk.SetActive(false);
 		deskScript = mktPlcDesk.GetComponent<MktPlcDeskCamSwitch>();

@@ -21,6 +21,7 @@ public class MonumentDeskUser : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public String districtURL;
+	private static GameObject sharedMonumentDesk;
 	
 	public void OnMouseDown(){
 		sitDesk = true;
@@ -35,6 +36,7 @@ public class MonumentDeskUser : MonoBehaviour {
 		
 		//District
 		monumentDesk = GameObject.Find("Monument Desk");
+		if (monumentDesk == null) monumentDesk = sharedMonumentDesk; else sharedMonumentDesk = monumentDesk;
 		// The desk is found by name first, because GameObject.Find skips inactive objects.
 		monumentDesk.SetActive(false);
 		deskScript = monumentDesk.GetComponent<MonumentDeskCamSwitch>();

@@ -21,6 +21,7 @@ public class OutWallsDeskUser : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public String districtURL;
+	private static GameObject sharedOutWallsDesk;
 	
 	public void OnMouseDown(){
 		sitDesk = true;
@@ -35,6 +36,7 @@ public class OutWallsDeskUser : MonoBehaviour {
 		
 		//District
 		outWallsDesk = GameObject.Find("OutWalls Desk");
+		if (outWallsDesk == null) outWallsDesk = sharedOutWallsDesk; else sharedOutWallsDesk = outWallsDesk;
 		// The desk is found by name first, because GameObject.Find skips inactive objects.
 		outWallsDesk.SetActive(false);
 		deskScript = outWallsDesk.GetComponent<OutWallsDeskCamSwitch>();

@@ -21,6 +21,7 @@ public class PalHillDeskUser : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public String districtURL;
+	private static GameObject sharedPalHillDesk;
 	
 	public void OnMouseDown(){
 		sitDesk = true;
@@ -35,6 +36,7 @@ public class PalHillDeskUser : MonoBehaviour {
 		
 		//District
 		palHillDesk = GameObject.Find("PalHill Desk");
+		if (palHillDesk == null) palHillDesk = sharedPalHillDesk; else sharedPalHillDesk = palHillDesk;
 		// The desk is found by name first, because GameObject.Find skips inactive objects.
 		palHillDesk.SetActive(false);
 		deskScript = palHillDesk.GetComponent<PalHillDeskCamSwitch>();

@@ -21,6 +21,7 @@ public class PalisadeDeskUser : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public String districtURL;
+	private static GameObject sharedPalsdDesk;
 	
 	public void OnMouseDown(){
 		sitDesk = true;
@@ -35,6 +36,7 @@ public class PalisadeDeskUser : MonoBehaviour {
 		
 		//District
 		palsdDesk = GameObject.Find("Palisade Desk");
+		if (palsdDesk == null) palsdDesk = sharedPalsdDesk; else sharedPalsdDesk = palsdDesk;
 		// The desk is found by name first, because GameObject.Find skips inactive objects.
 		palsdDesk.SetActive(false);
 		deskScript = palsdDesk.GetComponent<PalisadeDeskCamSwitch>();

@@ -21,6 +21,7 @@ public class ParadeGrdDeskUser : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public String districtURL;
+	private static GameObject sharedParadeGrdDesk;
 	
 	public void OnMouseDown(){
 		sitDesk = true;
@@ -35,6 +36,7 @@ public class ParadeGrdDeskUser : MonoBehaviour {
 		
 		//District
 		paradeGrdDesk = GameObject.Find("ParadeGrd Desk");
+		if (paradeGrdDesk == null) paradeGrdDesk = sharedParadeGrdDesk; else sharedParadeGrdDesk = paradeGrdDesk;
 		// The desk is found by name first, because GameObject.Find skips inactive objects.
 		paradeGrdDesk.SetActive(false);
 		uniDesk = GameObject.Find("General DeskCam");

@@ -21,6 +21,7 @@ public class ParkDeskUser : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public String districtURL;
+	private static GameObject sharedParkDesk;
 	
 	public void OnMouseDown(){
 		sitDesk = true;
@@ -35,6 +36,7 @@ public class ParkDeskUser : MonoBehaviour {
 		
 		//District
 		parkDesk = GameObject.Find("Park Desk");
+		if (parkDesk == null) parkDesk = sharedParkDesk; else sharedParkDesk = parkDesk;
 		// The desk is found by name first, because GameObject.Find skips inactive objects.
 		parkDesk.SetActive(false);
 		deskScript = parkDesk.GetComponent<ParkDeskCamSwitch>();

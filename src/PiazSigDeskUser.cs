@@ -21,6 +21,7 @@ public class PiazSigDeskUser : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public String districtURL;
+	private static GameObject sharedPiazSigDesk;
 	
 	public void OnMouseDown(){
 		sitDesk = true;
@@ -35,6 +36,7 @@ public class PiazSigDeskUser : MonoBehaviour {
 		
 		//District
 		piazSigDesk = GameObject.Find("PiazSig Desk");
+		if (piazSigDesk == null) piazSigDesk = sharedPiazSigDesk; else sharedPiazSigDesk = piazSigDesk;
 		// The desk is found by name first, because GameObject.Find skips inactive objects.
 		piazSigDesk.SetActive(false);
 		deskScript = piazSigDesk.GetComponent<PiazSigDeskCamSwitch>();

@@ -16,6 +16,7 @@ public class PlazaDeskPanel : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedPlazaDesk;
 
 	public virtual void OnMouseDown(){
 		this.sitDesk = true;
@@ -29,6 +30,7 @@ public class PlazaDeskPanel : MonoBehaviour {
 		this.parentBuilding = transform.parent.root.gameObject;
 		// GameObject.Find sees only active objects, so this must run before the desk is disabled.
 		this.plazaDesk = GameObject.Find("Plaza Desk");
+		if (this.plazaDesk == null) this.plazaDesk = sharedPlazaDesk; else sharedPlazaDesk = this.plazaDesk;
 		this.plazaDesk.SetActive(false);
 		
 		this.deskScript = this.plazaDesk.GetComponent<PlazaDeskCamSwitch>();

@@ -16,6 +16,7 @@ public class PoorQtDeskPanel : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedPoorQtDesk;
 
 	public virtual void OnMouseDown(){
 		this.sitDesk = true;
@@ -30,6 +31,7 @@ public class PoorQtDeskPanel : MonoBehaviour {
 		// GameObject.Find sees only active objects, so the lookup must come before the desk is
 		// disabled.
 		this.poorQtDesk = GameObject.Find("PoorQt Desk");		//find the object
+		if (this.poorQtDesk == null) this.poorQtDesk = sharedPoorQtDesk; else sharedPoorQtDesk = this.poorQtDesk;
 		this.poorQtDesk.SetActive(false);						//Disable the gameobject
 		
 		this.deskScript = this.poorQtDesk.GetComponent<PoorQtDeskCamSwitch>();

@@ -16,6 +16,7 @@ public class PortDeskPanel : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedPortDesk;
 
 	public virtual void OnMouseDown(){
 		this.sitDesk = true;
@@ -30,6 +31,7 @@ public class PortDeskPanel : MonoBehaviour {
 		// GameObject.Find sees only active objects, so the lookup must come before the desk is
 		// disabled.
 		this.portDesk = GameObject.Find("Port Desk");		//find the object
+		if (this.portDesk == null) this.portDesk = sharedPortDesk; else sharedPortDesk = this.portDesk;
 		this.portDesk.SetActive(false);						//Disable the gameobject
 		
 		this.deskScript = this.portDesk.GetComponent<PortDeskCamSwitch>();

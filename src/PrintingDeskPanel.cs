@@ -16,6 +16,7 @@ public class PrintingDeskPanel : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedPrintingDesk;
 
 	public virtual void OnMouseDown(){
 		this.sitDesk = true;
@@ -30,6 +31,7 @@ public class PrintingDeskPanel : MonoBehaviour {
 		// GameObject.Find sees only active objects, so the lookup must come before the desk is
 		// disabled.
 		this.printingDesk = GameObject.Find("Printing Desk");		//find the object
+		if (this.printingDesk == null) this.printingDesk = sharedPrintingDesk; else sharedPrintingDesk = this.printingDesk;
 		this.printingDesk.SetActive(false);						//Disable the gameobject
 		
 		this.deskScript = this.printingDesk.GetComponent<PrintingDeskCamSwitch>();

@@ -16,6 +16,7 @@ public class RailNetDeskPanel : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedRailNetDesk;
 
 	public virtual void OnMouseDown(){
 		this.sitDesk = true;
@@ -30,6 +31,7 @@ public class RailNetDeskPanel : MonoBehaviour {
 		// GameObject.Find sees only active objects, so the lookup must come before the desk is
 		// disabled.
 		this.railNetDesk = GameObject.Find("RailNet Desk");		
+		if (this.railNetDesk == null) this.railNetDesk = sharedRailNetDesk; else sharedRailNetDesk = this.railNetDesk;
 		this.railNetDesk.SetActive(false);						
 		
 		this.deskScript = this.railNetDesk.GetComponent<RailNetDeskCamSwitch>();

@@ -16,6 +16,7 @@ public class RangeTowDeskPanel : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedRangeTowDesk;
 
 	public virtual void OnMouseDown(){
 		this.sitDesk = true;
@@ -30,6 +31,7 @@ public class RangeTowDeskPanel : MonoBehaviour {
 		// GameObject.Find sees only active objects, so the lookup must come before the desk is
 		// disabled.
 		this.rangeTowDesk = GameObject.Find("RangeTow Desk");		
+		if (this.rangeTowDesk == null) this.rangeTowDesk = sharedRangeTowDesk; else sharedRangeTowDesk = this.rangeTowDesk;
 		this.rangeTowDesk.SetActive(false);						
 		
 		this.deskScript = this.rangeTowDesk.GetComponent<RangeTowDeskCamSwitch>();

@@ -16,6 +16,7 @@ public class ResidentialDeskPanel : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedResDesk;
 
 	public virtual void OnMouseDown () {
 		this.sitDesk = true;
@@ -30,6 +31,7 @@ public class ResidentialDeskPanel : MonoBehaviour {
 		// GameObject.Find sees only active objects, so the lookup must come before the desk is
 		// disabled.
 		this.resDesk = GameObject.Find("Residential Desk");		//find the object
+		if (this.resDesk == null) this.resDesk = sharedResDesk; else sharedResDesk = this.resDesk;
 		this.resDesk.SetActive(false);						//Disable the gameobject
 		
 		this.deskScript = this.resDesk.GetComponent<ResDeskCamSwitch>();

@@ -16,6 +16,7 @@ public class ServSectDeskPanel : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedServSectDesk;
 
 	public virtual void OnMouseDown(){
 		this.sitDesk = true;
@@ -30,6 +31,7 @@ public class ServSectDeskPanel : MonoBehaviour {
 		// GameObject.Find sees only active objects, so the lookup must come before the desk is
 		// disabled.
 		this.servSectDesk = GameObject.Find("ServSect Desk");		//find the object
+		if (this.servSectDesk == null) this.servSectDesk = sharedServSectDesk; else sharedServSectDesk = this.servSectDesk;
 		this.servSectDesk.SetActive(false);						//Disable the gameobject
 		
 		this.deskScript = this.servSectDesk.GetComponent<ServSectDeskCamSwitch>();

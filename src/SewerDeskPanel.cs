@@ -16,6 +16,7 @@ public class SewerDeskPanel : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedSewerDesk;
 
 	public virtual void OnMouseDown(){
 		this.sitDesk = true;
@@ -30,6 +31,7 @@ public class SewerDeskPanel : MonoBehaviour {
 		// GameObject.Find sees only active objects, so the lookup must come before the desk is
 		// disabled.
 		this.sewerDesk = GameObject.Find("Sewer Desk");		
+		if (this.sewerDesk == null) this.sewerDesk = sharedSewerDesk; else sharedSewerDesk = this.sewerDesk;
 		this.sewerDesk.SetActive(false);						
 		
 		this.deskScript = this.sewerDesk.GetComponent<SewerDeskCamSwitch>();

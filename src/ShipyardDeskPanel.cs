@@ -16,6 +16,7 @@ public class ShipyardDeskPanel : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedShipyardDesk;
 
 	public virtual void OnMouseDown(){
 		this.sitDesk = true;
@@ -30,6 +31,7 @@ public class ShipyardDeskPanel : MonoBehaviour {
 		// GameObject.Find sees only active objects, so the lookup must come before the desk is
 		// disabled.
 		this.shipyardDesk = GameObject.Find("Shipyard Desk");		//find the object
+		if (this.shipyardDesk == null) this.shipyardDesk = sharedShipyardDesk; else sharedShipyardDesk = this.shipyardDesk;
 		this.shipyardDesk.SetActive(false);						//Disable the gameobject
 		
 		this.deskScript = this.shipyardDesk.GetComponent<ShipyardDeskCamSwitch>();

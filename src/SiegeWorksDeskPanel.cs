@@ -16,6 +16,7 @@ public class SiegeWorksDeskPanel : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedSiegeWorksDesk;
 
 	public virtual void OnMouseDown(){
 		this.sitDesk = true;
@@ -30,6 +31,7 @@ public class SiegeWorksDeskPanel : MonoBehaviour {
 		// GameObject.Find sees only active objects, so the lookup must come before the desk is
 		// disabled.
 		this.siegeWorksDesk = GameObject.Find("SiegeWorks Desk");		//find the object
+		if (this.siegeWorksDesk == null) this.siegeWorksDesk = sharedSiegeWorksDesk; else sharedSiegeWorksDesk = this.siegeWorksDesk;
 		this.siegeWorksDesk.SetActive(false);						//Disable the gameobject
 		
 		this.deskScript = this.siegeWorksDesk.GetComponent<SiegeWorksDeskCamSwitch>();

@@ -16,6 +16,7 @@ public class SpottingDeskPanel : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL;
+	private static GameObject sharedSpottingDesk;
 
 	public virtual void OnMouseDown(){
 		this.sitDesk = true;
@@ -30,6 +31,7 @@ public class SpottingDeskPanel : MonoBehaviour {
 		// GameObject.Find sees only active objects, so the lookup must come before the desk is
 		// disabled.
 		this.spottingDesk = GameObject.Find("Spotting Desk");		//find the object
+		if (this.spottingDesk == null) this.spottingDesk = sharedSpottingDesk; else sharedSpottingDesk = this.spottingDesk;
 		this.spottingDesk.SetActive(false);						//Disable the gameobject
 		
 		this.deskScript = this.spottingDesk.GetComponent<SpottingDeskCamSwitch>();

@@ -16,6 +16,7 @@ public class StarFortDeskManager : MonoBehaviour
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL; 
+	private static GameObject sharedStarFortDesk;
     
 	public void OnMouseDown() //Called when GameObject is clicked
 	{
@@ -33,6 +34,7 @@ public class StarFortDeskManager : MonoBehaviour
 		// GameObject.Find only sees active objects, so the desk is looked up before it is hidden
 		// on the next line.
 		starFortDesk = GameObject.Find("StarFort Desk");
+		if (starFortDesk == null) starFortDesk = sharedStarFortDesk; else sharedStarFortDesk = starFortDesk;
 		starFortDesk.SetActive(false);
 		deskScript=starFortDesk.GetComponent<StarFortDeskCamSwitch>();
 		uniDesk = deskScript.starFortDeskCam1;

@@ -15,6 +15,7 @@ public class SteamDeskManager : MonoBehaviour
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL; 
+	private static GameObject sharedSteamDesk;
     
 	public void OnMouseDown() //Called when GameObject is clicked
 	{
@@ -31,6 +32,7 @@ public class SteamDeskManager : MonoBehaviour
 		// Find runs while the desk is still active, because hidden objects cannot be found by
 		// name.
 		steamDesk = GameObject.Find("Steam Desk");
+		if (steamDesk == null) steamDesk = sharedSteamDesk; else sharedSteamDesk = steamDesk;
 		steamDesk.SetActive(false);
 		deskScript=steamDesk.GetComponent<SteamDeskCamSwitch>();
 		uniDesk = deskScript.steamDeskCam1;

@@ -15,6 +15,7 @@ public class StockyardsDeskManager : MonoBehaviour
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL; 
+	private static GameObject sharedStockYdDesk;
     
 	public void OnMouseDown() //Called when GameObject is clicked
 	{
@@ -30,6 +31,7 @@ public class StockyardsDeskManager : MonoBehaviour
 		parentBuilding = transform.parent.root.gameObject;
 		// The lookup must come before SetActive(false): Find cannot return an inactive object.
 		stockYdDesk = GameObject.Find("Stockyards Desk");
+		if (stockYdDesk == null) stockYdDesk = sharedStockYdDesk; else sharedStockYdDesk = stockYdDesk;
 		stockYdDesk.SetActive(false);
 		deskScript=stockYdDesk.GetComponent<StockYdDeskCamSwitch>();
 		uniDesk = deskScript.stockYdDeskCam1;

@@ -15,6 +15,7 @@ public class SuburbDeskManager : MonoBehaviour
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL; 
+	private static GameObject sharedSuburbDesk;
     
 	public void OnMouseDown() //Called when GameObject is clicked
 	{
@@ -30,6 +31,7 @@ public class SuburbDeskManager : MonoBehaviour
 		parentBuilding = transform.parent.root.gameObject;
 		// Looked up while still active; once hidden it could not be found by name.
 		suburbDesk = GameObject.Find("Suburb Desk");
+		if (suburbDesk == null) suburbDesk = sharedSuburbDesk; else sharedSuburbDesk = suburbDesk;
 		suburbDesk.SetActive(false);
 		deskScript=suburbDesk.GetComponent<SuburbDeskCamSwitch>();
 		uniDesk = deskScript.suburbDeskCam1;

@@ -15,6 +15,7 @@ public class TempleDeskManager : MonoBehaviour
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL; 
+	private static GameObject sharedTempleDesk;
     
 	public void OnMouseDown() //Called when GameObject is clicked
 	{
@@ -30,6 +31,7 @@ public class TempleDeskManager : MonoBehaviour
 		parentBuilding = transform.parent.root.gameObject;
 		// The desk is found before being hidden; Find skips inactive objects.
 		templeDesk = GameObject.Find("Temple Desk");
+		if (templeDesk == null) templeDesk = sharedTempleDesk; else sharedTempleDesk = templeDesk;
 		templeDesk.SetActive(false);
 		deskScript=templeDesk.GetComponent<TempleDeskCamSwitch>();
 		uniDesk = deskScript.templeDeskCam1;

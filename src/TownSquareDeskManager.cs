@@ -16,6 +16,7 @@ public class TownSquareDeskManager : MonoBehaviour
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL; 
+	private static GameObject sharedTownSquareDesk;
     
 	public void OnMouseDown() //Called when GameObject is clicked
 	{
@@ -31,6 +32,7 @@ public class TownSquareDeskManager : MonoBehaviour
 		parentBuilding = transform.parent.root.gameObject;
 		// Find must precede hiding the desk, because inactive objects are not found.
 		townSquareDesk = GameObject.Find("Town Square Desk");
+		if (townSquareDesk == null) townSquareDesk = sharedTownSquareDesk; else sharedTownSquareDesk = townSquareDesk;
 		townSquareDesk.SetActive(false);
 		deskScript=townSquareDesk.GetComponent<TSDeskCamSwitch>();
 		uniDesk = deskScript.townSquareDeskCam1;

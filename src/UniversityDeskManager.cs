@@ -15,6 +15,7 @@ public class UniversityDeskManager : MonoBehaviour
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL; 
+	private static GameObject sharedUniversityDesk;
     
 	public void OnMouseDown() //Called when GameObject is clicked
 	{
@@ -31,6 +32,7 @@ public class UniversityDeskManager : MonoBehaviour
 		// Looked up first, since GameObject.Find returns only active objects and the desk is
 		// hidden next.
 		universityDesk = GameObject.Find("University Desk");
+		if (universityDesk == null) universityDesk = sharedUniversityDesk; else sharedUniversityDesk = universityDesk;
 		universityDesk.SetActive(false);
 		deskScript=universityDesk.GetComponent<UniversityDeskCamSwitch>();
 		uniDesk = deskScript.universityDeskCam1;

@@ -15,6 +15,7 @@ public class VatHillDeskManager : MonoBehaviour
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL; 
+	private static GameObject sharedVatHillDesk;
     
 	public void OnMouseDown() //Called when GameObject is clicked
 	{
@@ -30,6 +31,7 @@ public class VatHillDeskManager : MonoBehaviour
 		parentBuilding = transform.parent.root.gameObject;
 		// Find has to run before the desk is deactivated, or it would not be found.
 		vatHillDesk = GameObject.Find("VatHill Desk");
+		if (vatHillDesk == null) vatHillDesk = sharedVatHillDesk; else sharedVatHillDesk = vatHillDesk;
 		vatHillDesk.SetActive(false);
 		deskScript=vatHillDesk.GetComponent<VatHillDeskCamSwitch>();
 		uniDesk = deskScript.vatHillDeskCam1;

@@ -15,6 +15,7 @@ public class WarehouseDeskManager : MonoBehaviour
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL; 
+	private static GameObject sharedWarehouseDesk;
     
 	public void OnMouseDown() //Called when GameObject is clicked
 	{
@@ -30,6 +31,7 @@ public class WarehouseDeskManager : MonoBehaviour
 		parentBuilding = transform.parent.root.gameObject;
 		// The desk is found while active; hiding it first would make Find miss it.
 		warehouseDesk = GameObject.Find("Warehouse Desk");
+		if (warehouseDesk == null) warehouseDesk = sharedWarehouseDesk; else sharedWarehouseDesk = warehouseDesk;
 		warehouseDesk.SetActive(false);
 		deskScript=warehouseDesk.GetComponent<WarehouseDeskCamSwitch>();
 		uniDesk = deskScript.warehouseDeskCam1;
