@@ -86,6 +86,25 @@ namespace Tests
             Assert.Equal(Site, Scene.At("Rank 1 Cottage(Clone)"));
         }
 
+        [Theory]
+        [InlineData(0.03f)]
+        [InlineData(1 / 200f)]
+        public void B1_at_any_frame_rate_each_scaffold_leaves_and_the_building_stands_once(float frame)
+        {
+            Engine.frameLength = frame;
+            try
+            {
+                Plot("BuildMenu").Run("press \"Linked Homes\"", "press \"Rank 1 Cottage\"", "wait 61");
+                for (int i = 1; i <= 5; i++)
+                    Assert.Equal(new Vector3(0, -50, 0), Scene.At("S" + i));
+                Assert.Single(Engine.Live(), g => g.name == "Rank 1 Cottage(Clone)");
+            }
+            finally
+            {
+                Engine.frameLength = 0.02f;
+            }
+        }
+
         [Fact]
         public void B1_Build_Linked_and_Build_Exclusive_place_the_building_they_load()
         {
