@@ -8,7 +8,7 @@ namespace Tests
     {
         // The Acropolis building (HoldJsIDs 42) with its prompt on a child, the desk and its camera,
         // the shared web view, the settlement view (hidden), the player and its camera at (1, 2, 3).
-        static Scene AcropolisDesk() => new Scene(
+        static Scene AcropolisDesk(params string[] first) => new Scene(first.Concat(new[] {
             "new \"Player Camera\"", "set \"Player Camera\" Transform.position 1,2,3",
             "new \"Wilderness Character\"", "add \"Wilderness Character\" CharacterController",
             "add \"Wilderness Character\" myTimer",
@@ -21,7 +21,7 @@ namespace Tests
             "set \"Acropolis Desk\" AcropolisDeskCamSwitch.settMap \"Settlement View\"",
             "new Acropolis", "add Acropolis HoldJsIDs", "set Acropolis HoldJsIDs.dID 42",
             "new Seat Acropolis", "add Seat Collider", "add Seat AcropolisDeskSeat",
-            "frame");
+            "frame" }).ToArray());
 
         [Fact]
         public void D1_Sit_at_Desk_hands_the_building_address_and_player_pose_to_the_desk()
@@ -37,6 +37,15 @@ namespace Tests
             Assert.Equal(new Vector3(50, 5, 50), Scene.At("Player Camera"));
             Assert.False(Scene.Get<myTimer>("Wilderness Character").enabled);
             Assert.True(Scene.Drawn("Flip Page"));
+        }
+
+        [Fact]
+        public void D1_a_second_building_with_the_prompt_seats_the_player_though_the_first_hid_the_desk_before_it_started()
+        {
+            var s = AcropolisDesk("new Forum", "add Forum HoldJsIDs", "new Seat2 Forum", "add Seat2 AcropolisDeskSeat");
+            s.Run("click Seat", "press \"Sit at Desk\"", "frame");
+            Assert.Equal("http://district.example/set_did/42", Scene.Get<AcropolisDeskCamSwitch>("Acropolis Desk").districtURL);
+            Assert.Equal(new Vector3(50, 5, 50), Scene.At("Player Camera"));
         }
 
         [Fact]
