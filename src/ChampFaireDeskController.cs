@@ -27,10 +27,8 @@ public class ChampFaireDeskController : MonoBehaviour {
 	public void Start () {
 	parentBuilding = transform.parent.transform.root.gameObject;
 	// GameObject.Find skips inactive objects, so this lookup has to come before SetActive(false).
-	if (sharedChampFaireDesk == null) {
-		sharedChampFaireDesk = GameObject.Find("ChampFaire Desk");
-	}
-	champFaireDesk = sharedChampFaireDesk;
+	champFaireDesk = GameObject.Find("ChampFaire Desk");
+	if (champFaireDesk == null) champFaireDesk = sharedChampFaireDesk; else sharedChampFaireDesk = champFaireDesk;
 	champFaireDesk.SetActive(false);
 	uniDesk = GameObject.Find("General DeskCam");
 	deskScript = champFaireDesk.GetComponent<ChampFaireDeskCamSwitch>();

@@ -11,7 +11,7 @@ public class CommercialDeskController : MonoBehaviour {
 	public GameObject parentBuilding;
 	public int dID;
 	public string districtURL;
-	private static GameObject foundCommercialDesk;
+	private static GameObject sharedCommercialDesk;
 	
 	/// <summary>
 	/// Runs on a click on this object's collider. It shows the panel and reads dID from the topmost
@@ -28,10 +28,8 @@ public class CommercialDeskController : MonoBehaviour {
 	parentBuilding = transform.parent.transform.root.gameObject;
 	// The desk is found while it is still active, because GameObject.Find cannot see inactive
 	// objects. It is hidden right afterwards.
-	if (foundCommercialDesk == null) {
-		foundCommercialDesk = GameObject.Find("Commercial Desk");
-	}
-	commercialDesk = foundCommercialDesk;
+	commercialDesk = GameObject.Find("Commercial Desk");
+	if (commercialDesk == null) commercialDesk = sharedCommercialDesk; else sharedCommercialDesk = commercialDesk;
 	commercialDesk.SetActive(false);
 	deskScript = commercialDesk.GetComponent<CommercialDeskCamSwitch>();
 	uniDesk = deskScript.commercialDeskCam1;
