@@ -33,8 +33,10 @@ public class IntRoadsDeskController : MonoBehaviour {
 		this.intRoadsDesk.SetActive(false);
 		this.uniDesk = (GameObject)GameObject.Find("Walls_Towers DeskCam");
 		this.deskScript = (IntRoadsDeskCamSwitch)this.intRoadsDesk.GetComponent(typeof(IntRoadsDeskCamSwitch));
-		// This desk camera is the object that Sit at Desk later activates.
-		this.uniDesk = (GameObject)this.deskScript.intRoadsDeskCam1;
+		// When already set, this desk camera is the object that Sit at Desk later activates.
+		if (this.deskScript.intRoadsDeskCam1 != null) {
+			this.uniDesk = (GameObject)this.deskScript.intRoadsDeskCam1;
+		}
 		this.uniDesk.SetActive(false);
 		this.playerCam = (GameObject)GameObject.Find("Player Camera");
 	}
