@@ -64,6 +64,10 @@ namespace UnityEngine
             Load(path) is Object o && systemTypeInstance.IsInstanceOfType(o) ? o : null;
 
         public static T Load<T>(string path) where T : Object => Load(path) as T;
+
+        // Every scene object of the type, active or not, and the loaded prefabs.
+        public static Object[] FindObjectsOfTypeAll(Type type) =>
+            Engine.objects.Where(g => !g.destroyed).Concat(loaded.Values).Where(type.IsInstanceOfType).ToArray<Object>();
     }
 
     public static class Debug
