@@ -17,14 +17,17 @@ public class MiniMapCamFollow : MonoBehaviour {
 	public Vector3 miniPosition;
 	
 	/// <summary>
-	/// Screen size is read when the component is constructed and is not read again afterwards.
+	/// Screen size is read when the component awakes and is not read again afterwards.
 	/// </summary>
 	public MiniMapCamFollow(){
-		screenWidth = Screen.width;
-		screenHeight = Screen.height;
 		// These are viewport coordinates. x = 0.85 is toward the right edge, y = 10 is far above
 		// the top (1 is the top edge), and z = 10 is ten world units in front of the camera.
 		miniPosition = new Vector3(0.85f, 10, 10);
+	}
+
+	private void Awake () {
+		screenWidth = Screen.width;
+		screenHeight = Screen.height;
 	}
 
 	// Use this for initialization
