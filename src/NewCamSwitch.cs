@@ -49,6 +49,7 @@ public class NewCamSwitch : MonoBehaviour
 			}
 			else if(firstSwitch)
 			{
+				firstSwitch = false;
 				
 				currentSelectCam = GameObject.Find("First Person Controller Oc1");
 				
