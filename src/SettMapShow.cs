@@ -1278,13 +1278,13 @@ public class SettMapShow : MonoBehaviour {
 			//Screen title
 			GUI.Box( new Rect(0, 0, w, h), "Rank 7 Districts");
 			
-			// In this window and in the rank 8 to 13 windows, X and Close Map only clear the
-			// flags. The map object stays active with no window drawn until buttonReady is set
-			// true again.
+			// In this window and in the rank 8 to 13 windows, X and Close Map reset the flags and
+			// close the map, so the main menu shows when the map reopens.
 			if (GUI.Button (new Rect(125,10,20,20), "X"))
 			{
-				buttonReady = false;
+				buttonReady = true;
 				showRank7 = false;
+				settMap.SetActiveRecursively(false);
 			}
 
 			if (GUI.Button (new Rect(10,30,140,20), "Mid-Town Dist"))
@@ -1370,8 +1370,9 @@ public class SettMapShow : MonoBehaviour {
 			
 			if (GUI.Button (new Rect(10,210,140,20), "Close Map"))
 			{
-				buttonReady = false;
+				buttonReady = true;
 				showRank7 = false;
+				settMap.SetActiveRecursively(false);
 			}
 			
 			
@@ -1402,8 +1403,9 @@ public class SettMapShow : MonoBehaviour {
 			
 			if (GUI.Button (new Rect(125,10,20,20), "X"))
 			{
-				buttonReady = false;
+				buttonReady = true;
 				showRank8 = false;
+				settMap.SetActiveRecursively(false);
 			}
 
 			if (GUI.Button (new Rect(10,30,140,20), "Downtown"))
@@ -1489,8 +1491,9 @@ public class SettMapShow : MonoBehaviour {
 			
 			if (GUI.Button (new Rect(10,210,140,20), "Close Map"))
 			{
-				buttonReady = false;
+				buttonReady = true;
 				showRank8 = false;
+				settMap.SetActiveRecursively(false);
 			}
 			
 			//End the group we started above. This is very important to remember!
@@ -1520,8 +1523,9 @@ public class SettMapShow : MonoBehaviour {
 			
 			if (GUI.Button (new Rect(125,10,20,20), "X"))
 			{
-				buttonReady = false;
+				buttonReady = true;
 				showRank9 = false;
+				settMap.SetActiveRecursively(false);
 			}
 
 			if (GUI.Button (new Rect(10,30,140,20), "External Roads"))
@@ -1607,8 +1611,9 @@ public class SettMapShow : MonoBehaviour {
 			
 			if (GUI.Button (new Rect(10,210,140,20), "Close Map"))
 			{
-				buttonReady = false;
+				buttonReady = true;
 				showRank9 = false;
+				settMap.SetActiveRecursively(false);
 			}
 			
 			
@@ -1639,8 +1644,9 @@ public class SettMapShow : MonoBehaviour {
 			
 			if (GUI.Button (new Rect(125,10,20,20), "X"))
 			{
-				buttonReady = false;
+				buttonReady = true;
 				showRank10 = false;
+				settMap.SetActiveRecursively(false);
 			}
 
 			if (GUI.Button (new Rect(10,30,140,20), "Acropolis"))
@@ -1726,8 +1732,9 @@ public class SettMapShow : MonoBehaviour {
 			
 			if (GUI.Button (new Rect(10,210,140,20), "Close Map"))
 			{
-				buttonReady = false;
+				buttonReady = true;
 				showRank10 = false;
+				settMap.SetActiveRecursively(false);
 			}
 			
 			//End the group we started above. This is very important to remember!
@@ -1757,8 +1764,9 @@ public class SettMapShow : MonoBehaviour {
 			
 			if (GUI.Button (new Rect(125,10,20,20), "X"))
 			{
-				buttonReady = false;
+				buttonReady = true;
 				showRank11 = false;
+				settMap.SetActiveRecursively(false);
 			}
 
 			if (GUI.Button (new Rect(10,30,140,20), "Highways"))
@@ -1844,8 +1852,9 @@ public class SettMapShow : MonoBehaviour {
 			
 			if (GUI.Button (new Rect(10,210,140,20), "Close Map"))
 			{
-				buttonReady = false;
+				buttonReady = true;
 				showRank11 = false;
+				settMap.SetActiveRecursively(false);
 			}
 			
 			//End the group we started above. This is very important to remember!
@@ -1875,8 +1884,9 @@ public class SettMapShow : MonoBehaviour {
 			
 			if (GUI.Button (new Rect(125,10,20,20), "X"))
 			{
-				buttonReady = false;
+				buttonReady = true;
 				showRank12 = false;
+				settMap.SetActiveRecursively(false);
 			}
 
 			if (GUI.Button (new Rect(10,30,140,20), "Capitoline Hill"))
@@ -1964,8 +1974,9 @@ public class SettMapShow : MonoBehaviour {
 			
 			if (GUI.Button (new Rect(10,210,140,20), "Close Map"))
 			{
-				buttonReady = false;
+				buttonReady = true;
 				showRank12 = false;
+				settMap.SetActiveRecursively(false);
 			}
 			
 			//End the group we started above. This is very important to remember!
@@ -1995,8 +2006,9 @@ public class SettMapShow : MonoBehaviour {
 			
 			if (GUI.Button (new Rect(125,10,20,20), "X"))
 			{
-				buttonReady = false;
+				buttonReady = true;
 				showRank13 = false;
+				settMap.SetActiveRecursively(false);
 			}
 
 			if (GUI.Button (new Rect(10,30,140,20), "Palatine Hill"))
@@ -2082,8 +2094,9 @@ public class SettMapShow : MonoBehaviour {
 			
 			if (GUI.Button (new Rect(10,210,140,20), "Close Map"))
 			{
-				buttonReady = false;
+				buttonReady = true;
 				showRank13 = false;
+				settMap.SetActiveRecursively(false);
 			}
 			
 			//End the group we started above. This is very important to remember!

@@ -108,7 +108,7 @@ namespace Tests
             var s = MapWithKeys();
             s.Run("frame", "wait 5", "key M", "press \"Go to a Rank 7 District\"", "press X");
             Assert.DoesNotContain(GUI.drawn, i => i.kind == "button");
-            s.Run("key M", "key M");
+            s.Run("key M");
             Assert.False(s.Logged("couldn't be started"));
             Assert.True(Scene.Drawn("Go to a Rank 7 District"));
         }
