@@ -42,9 +42,11 @@ public class SpottingDeskPanel : MonoBehaviour {
 	}	
 
 	public virtual void OnTriggerEnter (Collider other) {
-		// Any collider opens the prompt, not only the player's, and entering does not set
+		// Any collider opens the prompt, not only the player's, and entering sets
 		// districtURL.
 		this.sitDesk = true;
+		this.dID = parentBuilding.GetComponent<HoldJsIDs>().dID;
+		this.districtURL = "http://city-game.example/set_did/" + this.dID;
 	}
 	public virtual void OnTriggerExit (Collider other) {
 		this.sitDesk = false;
