@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections;
 using System.Collections.Generic;
  
 [System.Serializable]
@@ -7,7 +8,12 @@ public class minitest : MonoBehaviour
 	public virtual void Start() {
 		string mydata = "game.example/districtBuildingsJson/2";
         WWW conversation = new WWW(mydata);
-        string jsonString = conversation.ToString();
+        StartCoroutine(Process(conversation));
+	}
+
+	private IEnumerator Process(WWW conversation) {
+        yield return conversation;
+        string jsonString = conversation.text;
         string decodeData = WWW.EscapeURL(jsonString);
 
         Debug.Log("jsonString"+jsonString);

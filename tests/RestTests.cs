@@ -259,8 +259,8 @@ namespace Tests
         [Fact]
         public void M17_minitest_fetches_nothing_and_logs_the_MiniJSON2_round_trip_of_what_it_got()
         {
-            var s = new Scene("new Mini", "add Mini minitest", "frame");
-            Assert.True(s.Logged("jsonStringUnityEngine.WWW"));
+            var s = new Scene("new Mini", "add Mini minitest", "frame 2");
+            Assert.Contains("jsonString", s.Lines);
             Assert.Contains("deserialized: ", s.Lines);
             Assert.True(s.Logged("serialized: null"));
         }

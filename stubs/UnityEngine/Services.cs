@@ -170,8 +170,20 @@ namespace UnityEngine
     {
         internal readonly string url;
 
-        // Nothing is fetched: there is no server to reach.
+        string body;
+
         public WWW(string url) { this.url = url; }
+
+        // An absolute http(s) address is fetched on first read; any other address, or a failed
+        // request, gives no text.
+        public string text => body ??= Fetch();
+
+        string Fetch()
+        {
+            if (!Uri.TryCreate(url, UriKind.Absolute, out var uri) || !uri.Scheme.StartsWith("http")) return "";
+            try { using var client = new System.Net.Http.HttpClient(); return client.GetStringAsync(uri).Result; }
+            catch (Exception) { return ""; }
+        }
 
         public static string EscapeURL(string s) => Uri.EscapeDataString(s ?? "").Replace("%20", "+");
     }
