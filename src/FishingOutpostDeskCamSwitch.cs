@@ -50,7 +50,6 @@ public class FishingOutpostDeskCamSwitch : MonoBehaviour{
 	bruneView = false;
 	deskWebView.SetActive(false);
 	moveCam = false;
-	clicked = false;
 	
 	character = GameObject.Find("Wilderness Character");
 	}

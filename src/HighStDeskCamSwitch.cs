@@ -49,7 +49,6 @@ public class HighStDeskCamSwitch : MonoBehaviour{
 	bruneView = false;
 	deskWebView.SetActive(false);
 	moveCam = false;
-	clicked = false;
 	
 	character = GameObject.Find("Wilderness Character");
 	}

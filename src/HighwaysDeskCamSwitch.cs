@@ -47,7 +47,6 @@ public class HighwaysDeskCamSwitch : MonoBehaviour{
 	bruneView = false;
 	deskWebView.SetActive(false);
 	moveCam = false;
-	clicked = false;
 	
 	character = GameObject.Find("Wilderness Character");
 	}

@@ -48,7 +48,6 @@ public class IndustrialDeskCamSwitch : MonoBehaviour{
 	bruneView = false;
 	deskWebView.SetActive(false);
 	moveCam = false;
-	clicked = false;
 	
 	character = GameObject.Find("Wilderness Character");
 	}
