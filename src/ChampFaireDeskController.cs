@@ -32,7 +32,7 @@ public class ChampFaireDeskController : MonoBehaviour {
 	champFaireDesk.SetActive(false);
 	uniDesk = GameObject.Find("General DeskCam");
 	deskScript = champFaireDesk.GetComponent<ChampFaireDeskCamSwitch>();
-	uniDesk = deskScript.champFaireDeskCam1;
+	if (deskScript.champFaireDeskCam1 != null) uniDesk = deskScript.champFaireDeskCam1;
 	uniDesk.SetActive(false);
 	playerCam = GameObject.Find("Player Camera");
 	}	

@@ -33,8 +33,10 @@ public class InnerWallsDeskController : MonoBehaviour {
 		this.innWallsDesk.SetActive(false);
 		this.uniDesk = (GameObject)GameObject.Find("Walls_Towers DeskCam");
 		this.deskScript = (InnWallsDeskCamSwitch)this.innWallsDesk.GetComponent(typeof(InnWallsDeskCamSwitch));
-		// This desk camera is the object that Sit at Desk later activates.
-		this.uniDesk = (GameObject)this.deskScript.innWallsDeskCam1;
+		// When already set, this desk camera is the object that Sit at Desk later activates.
+		if (this.deskScript.innWallsDeskCam1 != null) {
+			this.uniDesk = (GameObject)this.deskScript.innWallsDeskCam1;
+		}
 		this.uniDesk.SetActive(false);
 		this.playerCam = (GameObject)GameObject.Find("Player Camera");
 	}
