@@ -39,6 +39,7 @@ using System;
 		entDesk = GameObject.Find("Ent Desk");
 		fullMenu = true;
 		deskWebView = GameObject.Find("DeskWebView");
+		if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
 		player = GameObject.Find("Wilderness Character");
 		playerCam = GameObject.Find("Player Camera");
 		entDeskCam1.SetActive(false);

@@ -38,6 +38,7 @@ public class StockYdDeskCamSwitch : MonoBehaviour {
 		
 		stockYdDesk = GameObject.Find("Stockyards Desk");
 		deskWebView = GameObject.Find("DeskWebView");
+		if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
 		player = GameObject.Find("Wilderness Character");
 		playerCam = GameObject.Find("Player Camera");
 		
