@@ -99,6 +99,46 @@ namespace Tests
         }
 
         [Fact]
+        public void D1_walking_into_the_Spotting_prompt_hands_the_building_address_to_the_desk()
+        {
+            var s = new Scene(
+                "new \"Player Camera\"", "new \"Wilderness Character\"", "add \"Wilderness Character\" myTimer",
+                "new DeskWebView", "add DeskWebView CoherentUIView", "new Cam1", "new Cam2",
+                "new \"Spotting Desk\"", "add \"Spotting Desk\" SpottingDeskCamSwitch",
+                "set \"Spotting Desk\" SpottingDeskCamSwitch.spottingDeskCam1 Cam1",
+                "set \"Spotting Desk\" SpottingDeskCamSwitch.spottingDeskCam2 Cam2",
+                "new Tower", "add Tower HoldJsIDs", "set Tower HoldJsIDs.dID 9",
+                "new Seat Tower", "add Seat Collider", "add Seat SpottingDeskPanel", "new Walker", "add Walker Collider",
+                "frame", "enter Seat Walker", "press \"Sit at Desk\"");
+            Assert.Equal("http://city-game.example/set_did/9", Scene.Get<SpottingDeskCamSwitch>("Spotting Desk").districtURL);
+        }
+
+        [Fact]
+        public void D1_the_IntRoads_prompt_seats_the_player_though_it_hid_the_desk_before_the_desk_found_its_camera()
+        {
+            var s = new Scene(
+                "new \"Player Camera\"", "new \"Wilderness Character\"", "add \"Wilderness Character\" myTimer",
+                "new DeskWebView", "add DeskWebView CoherentUIView", "new Trigger",
+                "new \"Walls_Towers DeskCam\"", "set \"Walls_Towers DeskCam\" Transform.position 50,5,50",
+                "new Roads", "add Roads HoldJsIDs", "new Seat Roads", "add Seat Collider", "add Seat IntRoadsDeskController",
+                "new \"IntRoads Desk\"", "add \"IntRoads Desk\" IntRoadsDeskCamSwitch",
+                "set \"IntRoads Desk\" IntRoadsDeskCamSwitch.myTrigger Trigger",
+                "frame", "click Seat", "press \"Sit at Desk\"", "frame");
+            Assert.Equal(new Vector3(50, 5, 50), Scene.At("Player Camera"));
+        }
+
+        [Fact]
+        public void D2_Web_View_works_on_a_desk_that_starts_after_another_desk_hid_the_web_view()
+        {
+            var s = AcropolisDesk("new ArtCam", "new ArtTrigger", "new \"ArtTow Desk\"", "add \"ArtTow Desk\" ArtTowDeskCamSwitch",
+                "set \"ArtTow Desk\" ArtTowDeskCamSwitch.artTowDeskCam1 ArtCam",
+                "set \"ArtTow Desk\" ArtTowDeskCamSwitch.myTrigger ArtTrigger");
+            s.Run("set \"ArtTow Desk\" GameObject.active false", "click Seat", "press \"Sit at Desk\"", "frame",
+                "press \"Web View\"", "show DeskWebView");
+            Assert.True(s.Logged("page = http://district.example/set_did/42"));
+        }
+
+        [Fact]
         public void D2_seated_the_camera_is_held_at_the_desk_until_Go_Back_releases_it()
         {
             var s = AcropolisDesk().Run("click Seat", "press \"Sit at Desk\"", "frame",
@@ -179,6 +219,20 @@ namespace Tests
             Assert.Equal(new Vector3(9, 1, 9), Scene.At("First Person Controller Oc1(Clone)"));
             Assert.Equal(new Vector3(9, 1, 9), Scene.At("Pointer(Clone)"));
             Assert.Null(Scene.Find("OVRPlayerController1(Clone)"));
+        }
+
+        [Fact]
+        public void D4_after_the_first_switch_the_next_Z_swaps_in_the_navigation_rig()
+        {
+            var s = new Scene(
+                "new \"First Person Controller Oc1\"", "set \"First Person Controller Oc1\" Transform.position 5,1,7",
+                "new Prefabs", "set Prefabs GameObject.active false",
+                "new \"First Person Controller Oc1\" Prefabs", "new OVRPlayerController1 Prefabs",
+                "new Rigs", "add Rigs NewCamSwitch", "set Rigs NewCamSwitch.firstSwitch true",
+                "set Rigs NewCamSwitch.selectCamPrefab \"Prefabs/First Person Controller Oc1\"",
+                "set Rigs NewCamSwitch.navCamPrefab Prefabs/OVRPlayerController1",
+                "frame", "key z", "frame", "key z");
+            Assert.Equal(new Vector3(5, 1, 7), Scene.At("OVRPlayerController1(Clone)"));
         }
 
         [Fact]
