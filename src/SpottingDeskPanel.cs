@@ -42,11 +42,9 @@ public class SpottingDeskPanel : MonoBehaviour {
 	}	
 
 	public virtual void OnTriggerEnter (Collider other) {
-		// Any collider opens the prompt, not only the player's, and entering sets
-		// districtURL.
-		this.sitDesk = true;
-		this.dID = parentBuilding.GetComponent<HoldJsIDs>().dID;
-		this.districtURL = "http://city-game.example/set_did/" + this.dID;
+		// Any collider opens the prompt, not only the player's, and entering sets districtURL
+		// as a click does.
+		this.OnMouseDown();
 	}
 	public virtual void OnTriggerExit (Collider other) {
 		this.sitDesk = false;
