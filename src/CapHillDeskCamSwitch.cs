@@ -35,7 +35,7 @@ public virtual void Start()
 	// Looked up by exact scene name, so renaming the object breaks the lookup.
 	capHillDesk = GameObject.Find("CapHill Desk");
 	deskWebView = GameObject.Find("DeskWebView");
-	if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+	if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 	
 		player = GameObject.Find("Wilderness Character");
 		playerCam = GameObject.Find("Player Camera");

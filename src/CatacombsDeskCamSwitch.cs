@@ -37,7 +37,7 @@ public virtual void Start()
 	catacombsDesk = GameObject.Find("Catacombs Desk");
 	fullMenu = true;
 	deskWebView = GameObject.Find("DeskWebView");
-	if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+	if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 	
 		player = GameObject.Find("Wilderness Character");
 		playerCam = GameObject.Find("Player Camera");

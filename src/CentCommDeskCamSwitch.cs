@@ -34,7 +34,7 @@ public virtual void Start()
 	// Objects found by exact name; renaming them in the scene yields null fields.
 	centCommDesk = GameObject.Find("CentComm Desk");
 	deskWebView = GameObject.Find("DeskWebView");
-	if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+	if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 	
 		player = GameObject.Find("Wilderness Character");
 		playerCam = GameObject.Find("Player Camera");

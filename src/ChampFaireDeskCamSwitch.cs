@@ -35,12 +35,12 @@ public virtual void Start()
 	// This lookup replaces any inspector value, so the first camera here is whichever object bears
 	// this name.
 	champFaireDeskCam1 = GameObject.Find("Walls_Towers DeskCam");
-	if (champFaireDeskCam1 == null) champFaireDeskCam1 = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "Walls_Towers DeskCam") as GameObject;
+	if (champFaireDeskCam1 == null) champFaireDeskCam1 = SharedDeskObjects.FindInactive("Walls_Towers DeskCam");
 	
 	// Scene objects must keep these exact names for the lookups to succeed.
 	champFaireDesk = GameObject.Find("ChampFaire Desk");
 	deskWebView = GameObject.Find("DeskWebView");
-	if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+	if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 	
 		player = GameObject.Find("Wilderness Character");
 		playerCam = GameObject.Find("Player Camera");

@@ -40,7 +40,7 @@ using System;
 		fullMenu = true;
 		defTunnelsDesk = GameObject.Find("DefTunnels Desk");
 		deskWebView = GameObject.Find("DeskWebView");
-		if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+		if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 		player = GameObject.Find("Wilderness Character");
 		playerCam = GameObject.Find("Player Camera");
 		// The desk camera starts off, so the character's view is shown until a menu button or the

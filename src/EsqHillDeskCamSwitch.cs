@@ -39,7 +39,7 @@ using System;
 		fullMenu = true;
 		esqHillDesk = GameObject.Find("EsqHill Desk");
 		deskWebView = GameObject.Find("DeskWebView");
-		if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+		if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 		player = GameObject.Find("Wilderness Character");
 		playerCam = GameObject.Find("Player Camera");
 		// Both the desk camera and the web view start hidden, so only the player camera is showing

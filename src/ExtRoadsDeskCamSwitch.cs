@@ -40,10 +40,10 @@ using System;
 		// This camera is looked up by a name that differs from the desk's name, which replaces any
 		// camera set in the Inspector.
 		extRoadsDeskCam1 = GameObject.Find("Walls_Towers DeskCam");
-		if (extRoadsDeskCam1 == null) extRoadsDeskCam1 = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "Walls_Towers DeskCam") as GameObject;
+		if (extRoadsDeskCam1 == null) extRoadsDeskCam1 = SharedDeskObjects.FindInactive("Walls_Towers DeskCam");
 		extRoadsDesk = GameObject.Find("ExtRoads Desk");
 		deskWebView = GameObject.Find("DeskWebView");
-		if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+		if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 		player = GameObject.Find("Wilderness Character");
 		playerCam = GameObject.Find("Player Camera");
 		// If the Find above returns null, this line throws and the rest of Start does not run.

@@ -40,7 +40,7 @@ using System;
 		// The desk object is not looked up here, so fieldMarsDesk must be set in the Inspector
 		// before the buttons that hide it are used.
 		deskWebView = GameObject.Find("DeskWebView");
-		if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+		if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 		player = GameObject.Find("Wilderness Character");
 		playerCam = GameObject.Find("Player Camera");
 		fieldMarsDeskCam1.SetActive(false);

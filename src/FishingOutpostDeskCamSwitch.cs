@@ -41,7 +41,7 @@ public class FishingOutpostDeskCamSwitch : MonoBehaviour{
 	public virtual void  Start () {
 	fishDesk = GameObject.Find("Fishing Desk");
 	deskWebView = GameObject.Find("DeskWebView");
-	if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+	if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 	player = GameObject.Find("Wilderness Character");
 	playerCam = GameObject.Find("Player Camera");
 	fishDeskCam1.SetActive(false);

@@ -41,7 +41,7 @@ public class ForeignDeskCamSwitch : MonoBehaviour{
 	fullMenu = true;
 	foreignDesk = GameObject.Find("Foreign Desk");
 	deskWebView = GameObject.Find("DeskWebView");
-	if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+	if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 	player = GameObject.Find("Wilderness Character");
 	playerCam = GameObject.Find("Player Camera");
 	foreignDeskCam1.SetActive(false);

@@ -41,7 +41,7 @@ public class GrandPromDeskCamSwitch : MonoBehaviour{
 	fullMenu = true;
 	grandPromDesk = GameObject.Find("GrandProm Desk");
 	deskWebView = GameObject.Find("DeskWebView");
-	if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+	if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 	player = GameObject.Find("Wilderness Character");
 	playerCam = GameObject.Find("Player Camera");
 	grandPromDeskCam1.SetActive(false);

@@ -40,7 +40,7 @@ public class HighStDeskCamSwitch : MonoBehaviour{
 	public virtual void  Start () {
 	highStDesk = GameObject.Find("High St Desk");
 	deskWebView = GameObject.Find("DeskWebView");
-	if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+	if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 	player = GameObject.Find("Wilderness Character");
 	playerCam = GameObject.Find("Player Camera");
 	highStDeskCam1.SetActive(false);

@@ -41,7 +41,7 @@ public class IndustrialDeskCamSwitch : MonoBehaviour{
 	industrialDesk = GameObject.Find("Industrial Desk");
 	fullMenu = true;
 	deskWebView = GameObject.Find("DeskWebView");
-	if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+	if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 	player = GameObject.Find("Wilderness Character");
 	playerCam = GameObject.Find("Player Camera");
 	industrialDeskCam1.SetActive(false);

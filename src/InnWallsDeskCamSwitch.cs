@@ -30,10 +30,10 @@ using UnityEngine;
 	// GameObject.Find only returns active objects, so the desk camera is found here before it is
 	// deactivated a few lines below.
 	innWallsDeskCam1 = GameObject.Find("Walls_Towers DeskCam");
-	if (innWallsDeskCam1 == null) innWallsDeskCam1 = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "Walls_Towers DeskCam") as GameObject;
+	if (innWallsDeskCam1 == null) innWallsDeskCam1 = SharedDeskObjects.FindInactive("Walls_Towers DeskCam");
 	innWallsDesk = GameObject.Find("InnWalls Desk");	//finds the desk gameobject - I find a desk works best if in line with the settlement map's view
     deskWebView = GameObject.Find("DeskWebView");		//finds the gameobject into which a web view with the district web page will load
-    if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+    if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 	player = GameObject.Find("Wilderness Character");	//finds the player
 	playerCam = GameObject.Find ("Player Camera");		//finds the player camera (per the default character controller loaded into the unity project when first started)
 	innWallsDeskCam1.SetActive(false);					//desk camera 01 set to false

@@ -28,7 +28,7 @@ using UnityEngine;
 	public void Start () {
 	innerCourtDesk = GameObject.Find("InnCourt Desk");	//finds the desk gameobject - I find a desk works best if in line with the settlement map's view
 	deskWebView = GameObject.Find("DeskWebView");		//finds the gameobject into which a web view with the district web page will load
-	if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+	if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 	player = GameObject.Find("Wilderness Character");	//finds the player
 	playerCam = GameObject.Find ("Player Camera");		//finds the player camera (per the default character controller loaded into the unity project when first started)
 	// Both cameras are deactivated here, so any later GameObject.Find for them would return null.

@@ -32,7 +32,7 @@ public class InnerWallsDeskController : MonoBehaviour {
 		if (this.innWallsDesk == null) this.innWallsDesk = sharedInnWallsDesk; else sharedInnWallsDesk = this.innWallsDesk;
 		this.innWallsDesk.SetActive(false);
 		this.uniDesk = (GameObject)GameObject.Find("Walls_Towers DeskCam");
-		if (this.uniDesk == null) this.uniDesk = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "Walls_Towers DeskCam") as GameObject;
+		if (this.uniDesk == null) this.uniDesk = SharedDeskObjects.FindInactive("Walls_Towers DeskCam");
 		this.deskScript = (InnWallsDeskCamSwitch)this.innWallsDesk.GetComponent(typeof(InnWallsDeskCamSwitch));
 		// When already set, this desk camera is the object that Sit at Desk later activates.
 		if (this.deskScript.innWallsDeskCam1 != null) {

@@ -30,10 +30,10 @@ using UnityEngine;
 	// GameObject.Find only returns active objects, so this lookup runs before the camera is
 	// deactivated a few lines below.
 	intRoadsDeskCam1 = GameObject.Find("Walls_Towers DeskCam");
-	if (intRoadsDeskCam1 == null) intRoadsDeskCam1 = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "Walls_Towers DeskCam") as GameObject;
+	if (intRoadsDeskCam1 == null) intRoadsDeskCam1 = SharedDeskObjects.FindInactive("Walls_Towers DeskCam");
 	intRoadsDesk = GameObject.Find("IntRoads Desk");	//finds the desk gameobject - I find a desk works best if in line with the settlement map's view
     deskWebView = GameObject.Find("DeskWebView");		//finds the gameobject into which a web view with the district web page will load
-    if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+    if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 	player = GameObject.Find("Wilderness Character");	//finds the player
 	playerCam = GameObject.Find ("Player Camera");		//finds the player camera (per the default character controller loaded into the unity project when first started)
 	intRoadsDeskCam1.SetActive(false);					//desk camera 01 set to false

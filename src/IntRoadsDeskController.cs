@@ -32,7 +32,7 @@ public class IntRoadsDeskController : MonoBehaviour {
 		if (this.intRoadsDesk == null) this.intRoadsDesk = sharedIntRoadsDesk; else sharedIntRoadsDesk = this.intRoadsDesk;
 		this.intRoadsDesk.SetActive(false);
 		this.uniDesk = (GameObject)GameObject.Find("Walls_Towers DeskCam");
-		if (this.uniDesk == null) this.uniDesk = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "Walls_Towers DeskCam") as GameObject;
+		if (this.uniDesk == null) this.uniDesk = SharedDeskObjects.FindInactive("Walls_Towers DeskCam");
 		this.deskScript = (IntRoadsDeskCamSwitch)this.intRoadsDesk.GetComponent(typeof(IntRoadsDeskCamSwitch));
 		// When already set, this desk camera is the object that Sit at Desk later activates.
 		if (this.deskScript.intRoadsDeskCam1 != null) {

@@ -29,7 +29,7 @@ using UnityEngine;
 	fullMenu = true;
 	midTownDesk = GameObject.Find("MidTown Desk");
 	deskWebView = GameObject.Find("DeskWebView");		//finds the gameobject into which a web view with the district web page will load
-	if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+	if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 	player = GameObject.Find("Wilderness Character");	//finds the player
 	playerCam = GameObject.Find ("Player Camera");		//finds the player camera (per the default character controller loaded into the unity project when first started)
 	// The camera is deactivated at start. A GameObject.Find for it after this point would return

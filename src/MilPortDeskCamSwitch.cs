@@ -31,7 +31,7 @@ public class MilPortDeskCamSwitch : UnityEngine.MonoBehaviour
 		// leaves the field null, and the SetActive calls below then throw.
 		milPortDesk = UnityEngine.GameObject.Find("MilPort Desk");
 		deskWebView = UnityEngine.GameObject.Find("DeskWebView");
-		if (deskWebView == null) deskWebView = System.Array.Find(UnityEngine.Resources.FindObjectsOfTypeAll(typeof(UnityEngine.GameObject)), o => o.name == "DeskWebView") as UnityEngine.GameObject;
+		if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 		player = UnityEngine.GameObject.Find("Wilderness Character");
 		playerCam = UnityEngine.GameObject.Find("Player Camera");
 		bruneView = false;

@@ -33,7 +33,7 @@ public class MilitiaCompDeskCamSwitch : UnityEngine.MonoBehaviour
 		// The menu is shown only while fullMenu is true; it starts enabled.
 		fullMenu = true;
 		deskWebView = UnityEngine.GameObject.Find("DeskWebView");
-		if (deskWebView == null) deskWebView = System.Array.Find(UnityEngine.Resources.FindObjectsOfTypeAll(typeof(UnityEngine.GameObject)), o => o.name == "DeskWebView") as UnityEngine.GameObject;
+		if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 		player = UnityEngine.GameObject.Find("Wilderness Character");
 		playerCam = UnityEngine.GameObject.Find("Player Camera");
 		militiaCompDeskCam1.SetActive(false);

@@ -30,7 +30,7 @@ public class MinesDeskCamSwitch : UnityEngine.MonoBehaviour
 		// Find needs exact, active names; a null result makes the SetActive calls below throw.
 		minesDesk = UnityEngine.GameObject.Find("Mines Desk");
 		deskWebView = UnityEngine.GameObject.Find("DeskWebView");
-		if (deskWebView == null) deskWebView = System.Array.Find(UnityEngine.Resources.FindObjectsOfTypeAll(typeof(UnityEngine.GameObject)), o => o.name == "DeskWebView") as UnityEngine.GameObject;
+		if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 		player = UnityEngine.GameObject.Find("Wilderness Character");
 		playerCam = UnityEngine.GameObject.Find("Player Camera");
 		// Both desk cameras and myTrigger start off. All three must be assigned in the inspector.

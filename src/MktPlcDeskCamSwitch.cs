@@ -31,7 +31,7 @@ public class MktPlcDeskCamSwitch : UnityEngine.MonoBehaviour
 		// SetActive calls dereference.
 		mktPlcDesk = UnityEngine.GameObject.Find("Marketplace Desk");
 		deskWebView = UnityEngine.GameObject.Find("DeskWebView");
-		if (deskWebView == null) deskWebView = System.Array.Find(UnityEngine.Resources.FindObjectsOfTypeAll(typeof(UnityEngine.GameObject)), o => o.name == "DeskWebView") as UnityEngine.GameObject;
+		if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 		player = UnityEngine.GameObject.Find("Wilderness Character");
 		playerCam = UnityEngine.GameObject.Find("Player Camera");
 		// Both cameras and myTrigger start hidden; the inspector must assign them, since Start

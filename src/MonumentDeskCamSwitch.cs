@@ -32,7 +32,7 @@ public class MonumentDeskCamSwitch : UnityEngine.MonoBehaviour
 		// Find needs exact names of active objects; a null here breaks the later SetActive calls.
 		monumentDesk = UnityEngine.GameObject.Find("Monument Desk");
 		deskWebView = UnityEngine.GameObject.Find("DeskWebView");
-		if (deskWebView == null) deskWebView = System.Array.Find(UnityEngine.Resources.FindObjectsOfTypeAll(typeof(UnityEngine.GameObject)), o => o.name == "DeskWebView") as UnityEngine.GameObject;
+		if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 		player = UnityEngine.GameObject.Find("Wilderness Character");
 		playerCam = UnityEngine.GameObject.Find("Player Camera");
 		// The desk camera and myTrigger start hidden and must be assigned in the inspector.

@@ -32,10 +32,10 @@ public class OutWallsDeskCamSwitch : UnityEngine.MonoBehaviour
 		// This overwrites any inspector assignment, so the scene needs an active object with
 		// exactly this name at Start.
 		outWallsDeskCam1 = UnityEngine.GameObject.Find("Walls_Towers DeskCam");
-		if (outWallsDeskCam1 == null) outWallsDeskCam1 = System.Array.Find(UnityEngine.Resources.FindObjectsOfTypeAll(typeof(UnityEngine.GameObject)), o => o.name == "Walls_Towers DeskCam") as UnityEngine.GameObject;
+		if (outWallsDeskCam1 == null) outWallsDeskCam1 = SharedDeskObjects.FindInactive("Walls_Towers DeskCam");
 		outWallsDesk = UnityEngine.GameObject.Find("OutWalls Desk");
 		deskWebView = UnityEngine.GameObject.Find("DeskWebView");
-		if (deskWebView == null) deskWebView = System.Array.Find(UnityEngine.Resources.FindObjectsOfTypeAll(typeof(UnityEngine.GameObject)), o => o.name == "DeskWebView") as UnityEngine.GameObject;
+		if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 		player = UnityEngine.GameObject.Find("Wilderness Character");
 		playerCam = UnityEngine.GameObject.Find("Player Camera");
 		// The camera is hidden only after it has been found, because Find cannot locate inactive

@@ -32,7 +32,7 @@ public class PalHillDeskCamSwitch : UnityEngine.MonoBehaviour
 		// calls later.
 		palHillDesk = UnityEngine.GameObject.Find("PalHill Desk");
 		deskWebView = UnityEngine.GameObject.Find("DeskWebView");
-		if (deskWebView == null) deskWebView = System.Array.Find(UnityEngine.Resources.FindObjectsOfTypeAll(typeof(UnityEngine.GameObject)), o => o.name == "DeskWebView") as UnityEngine.GameObject;
+		if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 		player = UnityEngine.GameObject.Find("Wilderness Character");
 		playerCam = UnityEngine.GameObject.Find("Player Camera");
 		// The desk camera and myTrigger start hidden and need inspector assignment.

@@ -30,7 +30,7 @@ public class PalisadeDeskCamSwitch : MonoBehaviour {
 	public virtual void Start() {
 
 		deskWebView = GameObject.Find ("DeskWebView");
-		if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+		if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 		player = GameObject.Find ("Wilderness Character");
 		playerCam = GameObject.Find ("Player Camera");
 		palsdDeskCam1.SetActive (false);

@@ -32,7 +32,7 @@ public class PiazSigDeskCamSwitch : MonoBehaviour {
 		fullMenu = true;
 		piazSigDesk = GameObject.Find ("PiazSig Desk");
 		deskWebView = GameObject.Find ("DeskWebView");
-		if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+		if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 		player = GameObject.Find ("Wilderness Character");
 		playerCam = GameObject.Find ("Player Camera");
 		piazSigDeskCam1.SetActive (false);

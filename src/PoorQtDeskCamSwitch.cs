@@ -33,7 +33,7 @@ public class PoorQtDeskCamSwitch : MonoBehaviour {
 		poorQtDesk = GameObject.Find ("PoorQt Desk");
 		fullMenu = true;
 		deskWebView = GameObject.Find ("DeskWebView");
-		if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+		if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 		player = GameObject.Find ("Wilderness Character");
 		playerCam = GameObject.Find ("Player Camera");
 		poorQtDeskCam1.SetActive (false);

@@ -42,7 +42,7 @@ public class ServSectDeskCamSwitch : MonoBehaviour
         //find all objects
         fullMenu = true;
         deskWebView = GameObject.Find("DeskWebView");
-        if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+        if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
         player = GameObject.Find("Wilderness Character");
         playerCam = GameObject.Find("Player Camera");
 

@@ -41,7 +41,7 @@ public class ShipyardDeskCamSwitch : MonoBehaviour
         // deactivations below.
         shipyardDesk = GameObject.Find("Shipyard Desk");
         deskWebView = GameObject.Find("DeskWebView");
-        if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+        if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
         player = GameObject.Find("Wilderness Character");
         playerCam = GameObject.Find("Player Camera");
 

@@ -36,7 +36,7 @@ public class SteamDeskCamSwitch : MonoBehaviour {
 		fullMenu = true;
 		steamDesk = GameObject.Find("Steam Desk");
 		deskWebView = GameObject.Find("DeskWebView");
-		if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+		if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 		player = GameObject.Find("Wilderness Character");
 		playerCam = GameObject.Find("Player Camera");
 		

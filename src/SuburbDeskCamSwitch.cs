@@ -35,10 +35,10 @@ public class SuburbDeskCamSwitch : MonoBehaviour {
 				public virtual void Start () {
 		fullMenu = true;
 		suburbDeskCam1 = GameObject.Find("Walls_Towers DeskCam");
-		if (suburbDeskCam1 == null) suburbDeskCam1 = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "Walls_Towers DeskCam") as GameObject;
+		if (suburbDeskCam1 == null) suburbDeskCam1 = SharedDeskObjects.FindInactive("Walls_Towers DeskCam");
 		suburbDesk = GameObject.Find("Suburb Desk");
 		deskWebView = GameObject.Find("DeskWebView");
-		if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+		if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 		player = GameObject.Find("Wilderness Character");
 		playerCam = GameObject.Find("Player Camera");
 		

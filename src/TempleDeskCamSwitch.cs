@@ -37,7 +37,7 @@ public class TempleDeskCamSwitch : MonoBehaviour {
 		// the scene when Start runs.
 		templeDesk = GameObject.Find("Temple Desk");
 		deskWebView = GameObject.Find("DeskWebView");
-		if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+		if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 		player = GameObject.Find ("Wilderness Character");
 		playerCam = GameObject.Find ("Player Camera");
 		// Both desk cameras and the trigger start off, so the player begins on the normal view

@@ -37,7 +37,7 @@ public class UniversityDeskCamSwitch : MonoBehaviour {
 		// camera must be active at startup.
 		universityDesk = GameObject.Find("University Desk");
 		deskWebView = GameObject.Find("DeskWebView");
-		if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+		if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 		player = GameObject.Find ("Wilderness Character");
 		playerCam = GameObject.Find ("Player Camera");
 		universityDeskCam1.SetActive (false);

@@ -35,7 +35,7 @@ public class VatHillDeskCamSwitch : MonoBehaviour {
 		// GameObject.Find returns only active objects, so these must be active when Start runs.
 		vatHillDesk = GameObject.Find("VatHill Desk");
 		deskWebView = GameObject.Find("DeskWebView");
-		if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+		if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 		player = GameObject.Find ("Wilderness Character");
 		playerCam = GameObject.Find ("Player Camera");
 		vatHillDeskCam1.SetActive (false);

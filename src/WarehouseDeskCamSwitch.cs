@@ -35,7 +35,7 @@ public class WarehouseDeskCamSwitch : MonoBehaviour {
 		// GameObject.Find sees only active objects, so these must be active at startup.
 		warehouseDesk = GameObject.Find("Warehouse Desk");
 		deskWebView = GameObject.Find("DeskWebView");
-		if (deskWebView == null) deskWebView = System.Array.Find(Resources.FindObjectsOfTypeAll(typeof(GameObject)), o => o.name == "DeskWebView") as GameObject;
+		if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
 		player = GameObject.Find ("Wilderness Character");
 		playerCam = GameObject.Find ("Player Camera");
 		warehouseDeskCam1.SetActive (false);

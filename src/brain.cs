@@ -446,7 +446,7 @@ public class AcropolisDeskCamSwitch : UnityEngine.MonoBehaviour
         // Find only sees active objects, so each lookup has to happen before another desk's Start
         // hides it.
         deskWebView = UnityEngine.GameObject.Find("DeskWebView");
-        if (deskWebView == null) deskWebView = System.Array.Find(UnityEngine.Resources.FindObjectsOfTypeAll(typeof(UnityEngine.GameObject)), o => o.name == "DeskWebView") as UnityEngine.GameObject;
+        if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
         player = UnityEngine.GameObject.Find("Wilderness Character");
         playerCam = UnityEngine.GameObject.Find("Player Camera");
         acropolisDeskCam1.SetActive(false);
@@ -599,7 +599,7 @@ public class ArtTowDeskCamSwitch : UnityEngine.MonoBehaviour
         fullMenu = true;
         artTowDesk = UnityEngine.GameObject.Find("ArtTow Desk");
         deskWebView = UnityEngine.GameObject.Find("DeskWebView");
-        if (deskWebView == null) deskWebView = System.Array.Find(UnityEngine.Resources.FindObjectsOfTypeAll(typeof(UnityEngine.GameObject)), o => o.name == "DeskWebView") as UnityEngine.GameObject;
+        if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
         player = UnityEngine.GameObject.Find("Wilderness Character");
         playerCam = UnityEngine.GameObject.Find("Player Camera");
         artTowDeskCam1.SetActive(false);
@@ -741,7 +741,7 @@ public class AveHillDeskCamSwitch : UnityEngine.MonoBehaviour
         fullMenu = true;
         aveHillDesk = UnityEngine.GameObject.Find("AveHill Desk");
         deskWebView = UnityEngine.GameObject.Find("DeskWebView");
-        if (deskWebView == null) deskWebView = System.Array.Find(UnityEngine.Resources.FindObjectsOfTypeAll(typeof(UnityEngine.GameObject)), o => o.name == "DeskWebView") as UnityEngine.GameObject;
+        if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
         player = UnityEngine.GameObject.Find("Wilderness Character");
         playerCam = UnityEngine.GameObject.Find("Player Camera");
         aveHillDeskCam1.SetActive(false);
@@ -884,7 +884,7 @@ public class BankingDeskCamSwitch : UnityEngine.MonoBehaviour
         fullMenu = true;
         bankingDesk = UnityEngine.GameObject.Find("Banking Desk");
         deskWebView = UnityEngine.GameObject.Find("DeskWebView");
-        if (deskWebView == null) deskWebView = System.Array.Find(UnityEngine.Resources.FindObjectsOfTypeAll(typeof(UnityEngine.GameObject)), o => o.name == "DeskWebView") as UnityEngine.GameObject;
+        if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
         player = UnityEngine.GameObject.Find("Wilderness Character");
         playerCam = UnityEngine.GameObject.Find("Player Camera");
         bankingDeskCam1.SetActive(false);
@@ -1033,7 +1033,7 @@ public class BlvdDeskCamSwitch : UnityEngine.MonoBehaviour
         blvdDesk = UnityEngine.GameObject.Find("Blvd Desk");
         fullMenu = true;
         deskWebView = UnityEngine.GameObject.Find("DeskWebView");
-        if (deskWebView == null) deskWebView = System.Array.Find(UnityEngine.Resources.FindObjectsOfTypeAll(typeof(UnityEngine.GameObject)), o => o.name == "DeskWebView") as UnityEngine.GameObject;
+        if (deskWebView == null) deskWebView = SharedDeskObjects.FindInactive("DeskWebView");
         player = UnityEngine.GameObject.Find("Wilderness Character");
         playerCam = UnityEngine.GameObject.Find("Player Camera");
         blvdDeskCam1.SetActive(false);
