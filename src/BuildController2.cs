@@ -246,7 +246,7 @@ public class BuildController2 : MonoBehaviour {
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 30, 120, 30), "Build Exclusive")) {
 				// Resources.Load returns null if no prefab exists at the path. Instantiate in
 				// Update would then receive null.
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Exclusives/Rank 1 Bazaar") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Exclusives/Rank 1 Bazaar");
 				// Setting canBuild here makes the next Update clear all menu flags, which closes
 				// this menu.
 				this.buildConst= true;
@@ -254,7 +254,7 @@ public class BuildController2 : MonoBehaviour {
 			}
 
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 70, 120, 30), "Build Linked")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Jewelcutter") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Jewelcutter");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
@@ -297,49 +297,49 @@ public class BuildController2 : MonoBehaviour {
 				this.showHomes= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 30, 120, 30), "Rank 1 Cottage")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Cottage") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Cottage");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 70, 120, 30), "Rank 5 Cottage")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Cottage") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Cottage");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 110, 120, 30), "Rank 1 House")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 House") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 House");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 150, 120, 30), "Rank 5 House")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 House") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 House");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 190, 120, 30), "Rank 7 House")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 7 House") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 7 House");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 230, 120, 30), "R1 Apartment Bldg")) {
 				// The prefab path ends with a period, which differs from the button label. The
 				// Resources path must match the asset name exactly.
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Apartment Bldg.") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Apartment Bldg.");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 270, 120, 30), "R5 Apartment Bldg")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Apartment Bldg.") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Apartment Bldg.");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 310, 120, 30), "Rank 1 Tenement")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tenement") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tenement");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 350, 120, 30), "Rank 3 Tenement")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 3 Tenement") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 3 Tenement");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
@@ -364,37 +364,37 @@ public class BuildController2 : MonoBehaviour {
 				this.showHarvest= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 30, 120, 30), "Rank 1 Farm")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Farm") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Farm");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 70, 120, 30), "R1 Fishing Pier")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishing Pier") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishing Pier");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 110, 120, 30), "R1 Hunting Camp")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Hunting Camp") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Hunting Camp");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 150, 120, 30), "R5 Hunting Camp")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Hunting Camp") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Hunting Camp");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 190, 120, 30), "Rank 1 Pasture")) {
 				// These two buttons set tBuilding and bTerrain instead of building, and raise
 				// buildTer, so they follow the ground-piece path in Update.
-				this.tBuilding= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Pasture") as UnityEngine.GameObject;
-				this.bTerrain= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 PastureGrass") as UnityEngine.GameObject;
+				this.tBuilding= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Pasture");
+				this.bTerrain= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 PastureGrass");
 
 				this.buildTer= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 230, 120, 30), "Rank 1 Quarry")) {
-				this.tBuilding= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Quarry") as UnityEngine.GameObject;
-				this.bTerrain= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 QuarryTerrain") as UnityEngine.GameObject;
+				this.tBuilding= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Quarry");
+				this.bTerrain= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 QuarryTerrain");
 				this.buildTer= true;
 				this.canBuild= false;
 			}
@@ -419,58 +419,58 @@ public class BuildController2 : MonoBehaviour {
 				this.showProcess= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 30, 120, 30), "Rank 1 Bakery")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bakery") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bakery");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 70, 120, 30), "Rank 1 Bank")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bank") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bank");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 110, 120, 30), "Rank 1 Brickmaker")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Brickmaker") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Brickmaker");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 150, 120, 30), "Rank 1 Butcher Shop")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Butcher Shop") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Butcher Shop");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 190, 120, 30), "Rank 1 Grocer")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Grocer") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Grocer");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 230, 120, 30), "Rank 1 Jewelcutter")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Jewelcutter") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Jewelcutter");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 270, 120, 30), "Rank 1 Kennel")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Kennel") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Kennel");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 310, 120, 30), "Rank 1 Stable")) {
 				// The asset name is plural ("Stables") while the label is singular.
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Stables") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Stables");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 350, 120, 30), "Rank 1 Tackhouse")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tackhouse") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tackhouse");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 390, 120, 30), "Rank 1 Fishery")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishery") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishery");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 430, 120, 30), "Rank 1 Weaponsmith")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Weaponsmith") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Weaponsmith");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
@@ -495,32 +495,32 @@ public class BuildController2 : MonoBehaviour {
 				this.showDefense= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 30, 120, 30), "Rank 1 Roadblock")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Roadblock") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Roadblock");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 70, 120, 30), "Rank 10 Roadblock")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 10 Roadblock") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 10 Roadblock");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 110, 120, 30), "Rank 1 Floating Docks")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Floating Docks") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Floating Docks");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 150, 120, 30), "Rank 1 Lighthouse")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Lighthouse") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Lighthouse");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 190, 120, 30), "Rank 1 Training Grounds")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Training Grounds") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Training Grounds");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 230, 120, 30), "Rank 1 Watchtower")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Watchtower") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Watchtower");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
@@ -545,12 +545,12 @@ public class BuildController2 : MonoBehaviour {
 				this.showHappy= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 30, 120, 30), "Rank 1 Chapel")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Chapel") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Chapel");
 				this.buildConst= true;
 				this.canBuild= false;
 			}
 			if(UnityEngine.GUI.Button(new UnityEngine.Rect(10, 70, 120, 30), "Rank 1 Trading Port")) {
-				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Trading Port") as UnityEngine.GameObject;
+				this.building= UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Trading Port");
 				this.buildConst= true;
 				this.canBuild= false;
 			}

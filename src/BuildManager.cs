@@ -148,7 +148,7 @@ public class BuildManager : MonoBehaviour {
 			{
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
-				buildNow = (GameObject)Instantiate (building, position1, rotation1) as GameObject;
+				buildNow = (GameObject)Instantiate (building, position1, rotation1);
 				isBuilt = true;
 				nowBuilding = false;
 				notBuilding = true;
@@ -223,8 +223,8 @@ public class BuildManager : MonoBehaviour {
 			// different ways on the same spot, position1.
 			if (prevTimer > 1 && myTimer <= 1)
 			{
-				terrainStill = (GameObject)Instantiate (bTerrain, position1, rotation2) as GameObject;
-				terrainBuild = (GameObject)Instantiate (tBuilding, position1, rotation1) as GameObject;
+				terrainStill = (GameObject)Instantiate (bTerrain, position1, rotation2);
+				terrainBuild = (GameObject)Instantiate (tBuilding, position1, rotation1);
 				construction5.transform.position = constPos;
 				construction5.transform.rotation = constRot;
 				isBuilt = true;
@@ -274,7 +274,7 @@ public class BuildManager : MonoBehaviour {
 				// The prefab is loaded by its path under a Resources folder. The path must match
 				// an asset there exactly, or building is left without a prefab when the final
 				// stage spawns it.
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Exclusives/Rank 1 Praetorian Assembly") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Exclusives/Rank 1 Praetorian Assembly");
 				// This only queues the request. The construction itself starts in the next Update,
 				// which reads buildConst.
 				buildConst = true;
@@ -283,7 +283,7 @@ public class BuildManager : MonoBehaviour {
 			
 			if (GUI.Button (new Rect(10, 70, 120, 30), "Build Linked"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Training Grounds") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Training Grounds");
 				buildConst = true;
 				canBuild = false;
 			}
@@ -342,63 +342,63 @@ public class BuildManager : MonoBehaviour {
 			
 			if (GUI.Button (new Rect(10, 30, 120, 30), "Rank 1 Cottage"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Cottage") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Cottage");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect(10, 70, 120, 30), "Rank 5 Cottage"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Cottage") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Cottage");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect(10, 110, 120, 30), "Rank 1 House"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 House") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 House");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect(10, 150, 120, 30), "Rank 5 House"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 5 House") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 5 House");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect(10, 190, 120, 30), "Rank 7 House"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 7 House") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 7 House");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect(10, 230, 120, 30), "R1 Apartment Bldg"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Apartment Bldg.") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Apartment Bldg.");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect(10, 270, 120, 30), "R5 Apartment Bldg"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Apartment Bldg.") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Apartment Bldg.");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect (10, 310, 120, 30), "Rank 1 Tenement"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tenement") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tenement");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect (10, 350, 120, 30), "Rank 3 Tenement"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 3 Tenement") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 3 Tenement");
 				buildConst = true;
 				canBuild = false;
 			}
@@ -432,28 +432,28 @@ public class BuildManager : MonoBehaviour {
 			
 			if (GUI.Button (new Rect(10, 30, 120, 30), "Rank 1 Farm"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Farm") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Farm");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect(10, 70, 120, 30), "R1 Fishing Pier"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishing Pier") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishing Pier");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect(10, 110, 120, 30), "R1 Hunting Camp"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Hunting Camp") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Hunting Camp");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect(10, 150, 120, 30), "R5 Hunting Camp"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Hunting Camp") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Hunting Camp");
 				buildConst = true;
 				canBuild = false;
 			}
@@ -462,16 +462,16 @@ public class BuildManager : MonoBehaviour {
 			// its ground piece (bTerrain), and they set buildTer instead of buildConst.
 			if (GUI.Button (new Rect(10, 190, 120, 30), "Rank 1 Pasture"))
 			{
-				tBuilding = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Pasture") as GameObject;
-				bTerrain = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 PastureGrass") as GameObject;
+				tBuilding = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Pasture");
+				bTerrain = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 PastureGrass");
 				buildTer = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect(10, 230, 120, 30), "Rank 1 Quarry"))
 			{
-				tBuilding = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Quarry") as GameObject;
-				bTerrain = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 QuarryTerrain") as GameObject;
+				tBuilding = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Quarry");
+				bTerrain = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 QuarryTerrain");
 				buildTer = true;
 				canBuild = false;
 			}
@@ -504,77 +504,77 @@ public class BuildManager : MonoBehaviour {
 			
 			if (GUI.Button (new Rect(10, 30, 120, 30), "Rank 1 Bakery"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bakery") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bakery");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect(10, 70, 120, 30), "Rank 1 Bank"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bank") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bank");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect(10, 110, 120, 30), "Rank 1 Brickmaker"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Brickmaker") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Brickmaker");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect(10, 150, 120, 30), "Rank 1 Butcher Shop"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Butcher Shop") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Butcher Shop");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect(10, 190, 120, 30), "Rank 1 Grocer"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Grocer") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Grocer");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect(10, 230, 120, 30), "Rank 1 Jewelcutter"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Jewelcutter") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Jewelcutter");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect(10, 270, 120, 30), "Rank 1 Kennel"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Kennel") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Kennel");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect(10, 310, 120, 30), "Rank 1 Stable"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Stables") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Stables");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect(10, 350, 120, 30), "Rank 1 Tackhouse"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tackhouse") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tackhouse");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect(10, 390, 120, 30), "Rank 1 Fishery"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishery") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishery");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect(10, 430, 120, 30), "Rank 1 Weaponsmith"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Weaponsmith") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Weaponsmith");
 				buildConst = true;
 				canBuild = false;
 			}
@@ -607,42 +607,42 @@ public class BuildManager : MonoBehaviour {
 			
 			if (GUI.Button (new Rect(10, 30, 120, 30), "Rank 1 Roadblock"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Roadblock") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Roadblock");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect(10, 70, 120, 30), "Rank 10 Roadblock"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 10 Roadblock") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 10 Roadblock");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect(10, 110, 120, 30), "Rank 1 Floating Docks"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Floating Docks") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Floating Docks");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect(10, 150, 120, 30), "Rank 1 Lighthouse"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Lighthouse") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Lighthouse");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect(10, 190, 120, 30), "Rank 1 Training Grounds"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Training Grounds") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Training Grounds");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect(10, 230, 120, 30), "Rank 1 Watchtower"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Watchtower") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Watchtower");
 				buildConst = true;
 				canBuild = false;
 			}
@@ -675,14 +675,14 @@ public class BuildManager : MonoBehaviour {
 			
 			if (GUI.Button (new Rect(10, 30, 120, 30), "Rank 1 Chapel"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Chapel") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Chapel");
 				buildConst = true;
 				canBuild = false;
 			}
 			
 			if (GUI.Button (new Rect(10, 70, 120, 30), "Rank 1 Trading Port"))
 			{
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Trading Port") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Trading Port");
 				buildConst = true;
 				canBuild = false;
 			}

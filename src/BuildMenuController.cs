@@ -262,13 +262,13 @@ public class BuildMenuController : MonoBehaviour
 			{
 				// Every build button stores a prefab loaded by its Resources path and raises
 				// buildConst. Update then starts the build on its next frame.
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Exclusives/Rank 1 Guardpost") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Exclusives/Rank 1 Guardpost");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,70,120,30), "Build Linked"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Weaponsmith") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Weaponsmith");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
@@ -321,55 +321,55 @@ public class BuildMenuController : MonoBehaviour
 			}
 			if (GUI.Button(new Rect(10,30,120,30), "Rank 1 Cottage"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Cottage") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Cottage");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,70,120,30), "Rank 5 Cottage"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Cottage") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Cottage");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,110,120,30), "Rank 1 House"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 House") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 House");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,150,120,30), "Rank 5 House"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 House") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 House");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,190,120,30), "Rank 7 House"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 7 House") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 7 House");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,230,120,30), "R1 Apartment Bldg"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Apartment Bldg.") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Apartment Bldg.");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,270,120,30), "R5 Apartment Bldg"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Apartment Bldg.") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Apartment Bldg.");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,310,120,30), "Rank 1 Tenement"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tenement") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tenement");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,350,120,30), "Rank 3 Tenement"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 3 Tenement") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 3 Tenement");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
@@ -398,25 +398,25 @@ public class BuildMenuController : MonoBehaviour
 			}
 			if (GUI.Button(new Rect(10,30,120,30), "Rank 1 Farm"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Farm") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Farm");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,70,120,30), "R1 Fishing Pier"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishing Pier") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishing Pier");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,110,120,30), "R1 Hunting Camp"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Hunting Camp") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Hunting Camp");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,150,120,30), "R5 Hunting Camp"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Hunting Camp") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Hunting Camp");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
@@ -424,15 +424,15 @@ public class BuildMenuController : MonoBehaviour
 			{
 				// Pasture and Quarry need their own ground. Their buttons load two prefabs,
 				// tBuilding and bTerrain, and raise buildTer instead of buildConst.
-				this.tBuilding = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Pasture") as GameObject;
-				this.bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 PastureGrass") as GameObject;
+				this.tBuilding = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Pasture");
+				this.bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 PastureGrass");
 				this.buildTer = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,230,120,30), "Rank 1 Quarry"))
 			{
-				this.tBuilding = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Quarry") as GameObject;
-				this.bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 QuarryTerrain") as GameObject;
+				this.tBuilding = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Quarry");
+				this.bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 QuarryTerrain");
 				this.buildTer = true;
 				this.canBuild = false;
 			}
@@ -463,67 +463,67 @@ public class BuildMenuController : MonoBehaviour
 			}
 			if (GUI.Button(new Rect(10,30,120,30), "Rank 1 Bakery"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bakery") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bakery");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,70,120,30), "Rank 1 Bank"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bank") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bank");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,110,120,30), "Rank 1 Brickmaker"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Brickmaker") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Brickmaker");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,150,120,30), "Rank 1 Butcher Shop"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Butcher Shop") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Butcher Shop");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,190,120,30), "Rank 1 Grocer"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Grocer") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Grocer");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,230,120,30), "Rank 1 Jewelcutter"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Jewelcutter") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Jewelcutter");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,270,120,30), "Rank 1 Kennel"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Kennel") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Kennel");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,310,120,30), "Rank 1 Stable"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Stables") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Stables");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,350,120,30), "Rank 1 Tackhouse"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tackhouse") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tackhouse");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,390,120,30), "Rank 1 Fishery"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishery") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishery");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,430,120,30), "Rank 1 Weaponsmith"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Weaponsmith") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Weaponsmith");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
@@ -553,37 +553,37 @@ public class BuildMenuController : MonoBehaviour
 			}
 			if (GUI.Button(new Rect(10,30,120,30), "Rank 1 Roadblock"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Roadblock") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Roadblock");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,70,120,30), "Rank 10 Roadblock"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 10 Roadblock") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 10 Roadblock");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,110,120,30), "Rank 1 Floating Docks"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Floating Docks") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Floating Docks");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,150,120,30), "Rank 1 Lighthouse"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Lighthouse") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Lighthouse");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,190,120,30), "Rank 1 Training Grounds"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Training Grounds") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Training Grounds");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,230,120,30), "Rank 1 Watchtower"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Watchtower") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Watchtower");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
@@ -610,13 +610,13 @@ public class BuildMenuController : MonoBehaviour
 			}
 			if (GUI.Button(new Rect(10,30,120,30), "Rank 1 Chapel"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Chapel") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Chapel");
 				this.buildConst = true;
 				this.canBuild = false;
 			}
 			if (GUI.Button(new Rect(10,70,120,30), "Rank 1 Trading Port"))
 			{
-				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Trading Port") as GameObject;
+				this.building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Trading Port");
 				this.buildConst = true;
 				this.canBuild = false;
 			}

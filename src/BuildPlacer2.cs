@@ -57,7 +57,7 @@ public class BuildPlacer2 : MonoBehaviour {
 			buildConst = false;
 			// The frame prefab is loaded here, but the finished building prefab was already stored
 			// in building by the menu button that set buildConst.
-			construction = Resources.Load<GameObject>("Prefabs/Construction Frame") as GameObject;
+			construction = Resources.Load<GameObject>("Prefabs/Construction Frame");
 			constDef = Instantiate (construction, position1, rotation1) as GameObject;
 			// buildHere starts the countdown that later swaps the frame for the building.
 			buildHere = true;
@@ -116,12 +116,12 @@ public class BuildPlacer2 : MonoBehaviour {
 						// Picking a building sets buildConst for Update to start the frame. It
 						// sets canBuild false so Update hides every menu on the next frame.
 						if (GUI.Button (new Rect (10, 30, 120, 30), "Build Exclusive")) {
-								building = Resources.Load<GameObject>("Prefabs/Complete Plots/Exclusives/Rank 1 Villa") as GameObject;
+								building = Resources.Load<GameObject>("Prefabs/Complete Plots/Exclusives/Rank 1 Villa");
 							buildConst = true;
 							canBuild = false;
 						}
 						if (GUI.Button (new Rect (10, 70, 120, 30), "Build Linked")) {
-								building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Housing/Rank 1 House") as GameObject;
+								building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Housing/Rank 1 House");
 							buildConst = true;
 							canBuild = false;
 						}
@@ -175,44 +175,44 @@ public class BuildPlacer2 : MonoBehaviour {
 								showHomes = false;
 						}
 						if (GUI.Button (new Rect (10, 30, 120, 30), "Rank 1 Cottage")) {
-							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Housing/Rank 1 Cottage") as GameObject;
+							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Housing/Rank 1 Cottage");
 							buildConst = true;
 							canBuild = false;
 						}
 						if (GUI.Button (new Rect (10, 70, 120, 30), "Rank 5 Cottage")) {
-							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Housing/Rank 5 Cottage") as GameObject;
+							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Housing/Rank 5 Cottage");
 							buildConst = true;
 							canBuild = false;
 						}
 						if (GUI.Button (new Rect (10, 110, 120, 30), "Rank 5 House")) {
-							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Housing/Rank 5 House") as GameObject;
+							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Housing/Rank 5 House");
 							buildConst = true;
 							canBuild = false;
 						}
 						if (GUI.Button (new Rect (10, 150, 120, 30), "Rank 7 House")) {
-							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Housing/Rank 7 House") as GameObject;
+							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Housing/Rank 7 House");
 							buildConst = true;
 							canBuild = false;
 						}
 						if (GUI.Button (new Rect (10, 190, 120, 30), "R1 Apartment Bldg")) {
 							// The trailing dot in this path is part of the resource name and has
 							// to match the asset name exactly for Resources.Load to find it.
-							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Housing/Rank 1 Apartment Bldg.") as GameObject;
+							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Housing/Rank 1 Apartment Bldg.");
 							buildConst = true;
 							canBuild = false;
 						}
 						if (GUI.Button (new Rect (10, 230, 120, 30), "R5 Apartment Bldg")) {
-							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Housing/Rank 5 Apartment Bldg.") as GameObject;
+							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Housing/Rank 5 Apartment Bldg.");
 							buildConst = true;
 							canBuild = false;
 						}
 						if (GUI.Button (new Rect (10, 270, 120, 30), "Rank 1 Tenement")) {
-							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Housing/Rank 1 Tenement") as GameObject;
+							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Housing/Rank 1 Tenement");
 							buildConst = true;
 							canBuild = false;
 						}
 						if (GUI.Button (new Rect (10, 310, 120, 30), "Rank 3 Tenement")) {
-							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Housing/Rank 3 Tenement") as GameObject;
+							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Housing/Rank 3 Tenement");
 							buildConst = true;
 							canBuild = false;
 						}
@@ -240,28 +240,28 @@ public class BuildPlacer2 : MonoBehaviour {
 								showHarvest = false;
 						}
 						if (GUI.Button (new Rect (10, 30, 120, 30), "Rank 1 Farm")) {
-							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Farm") as GameObject;
+							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Farm");
 							buildConst = true;
 							canBuild = false;
 						}
 						if (GUI.Button (new Rect (10, 70, 120, 30), "R1 Hunting Camp")) {
-							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Hunting Camp") as GameObject;
+							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Hunting Camp");
 							buildConst = true;
 							canBuild = false;
 						}
 						if (GUI.Button (new Rect (10, 110, 120, 30), "R5 Hunting Camp")) {
-							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Harvesting/Rank 5 Hunting Camp") as GameObject;
+							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Harvesting/Rank 5 Hunting Camp");
 							buildConst = true;
 							canBuild = false;
 						}
 						if (GUI.Button (new Rect (10, 150, 120, 30), "R1 Fishing Pier")) {
-							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Fishing Pier") as GameObject;
+							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Fishing Pier");
 							buildConst = true;
 							canBuild = false;
 						}
 				if (GUI.Button (new Rect (10, 190, 120, 30), "Rank 1 Pasture")) {
 							
-					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Pasture") as GameObject;
+					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Pasture");
 					buildConst = true;
 							canBuild = false;
 						}
@@ -290,29 +290,29 @@ public class BuildPlacer2 : MonoBehaviour {
 						}
 						
 						if (GUI.Button (new Rect (10, 30, 120, 30), "Rank 1 Bank")) {
-							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Processing/Rank 1 Bank") as GameObject;
+							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Processing/Rank 1 Bank");
 							buildConst = true;
 							canBuild = false;
 						}
 						// The button label says Rank 5, but the prefab loaded is the Rank 1 asset.
 						// Only the path decides what gets built.
 						if (GUI.Button (new Rect (10, 70, 120, 30), "Rank 5 Bakery")) {
-							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Processing/Rank 1 Bakery") as GameObject;
+							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Processing/Rank 1 Bakery");
 							buildConst = true;
 							canBuild = false;
 						}
 						if (GUI.Button (new Rect (10, 110, 120, 30), "Rank 5 Brickmaker")) {
-							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Processing/Rank 1 Brickmaker") as GameObject;
+							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Processing/Rank 1 Brickmaker");
 							buildConst = true;
 							canBuild = false;
 						}
 						if (GUI.Button (new Rect (10, 150, 120, 30), "Rank 5 Kennel")) {
-							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Processing/Rank 1 Kennel") as GameObject;
+							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Processing/Rank 1 Kennel");
 							buildConst = true;
 							canBuild = false;
 						}
 						if (GUI.Button (new Rect (10, 190, 120, 30), "Rank 5 Stables")) {
-							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Processing/Rank 1 Stables") as GameObject;
+							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Processing/Rank 1 Stables");
 							buildConst = true;
 							canBuild = false;
 						}
@@ -340,12 +340,12 @@ public class BuildPlacer2 : MonoBehaviour {
 								showDefense = false;
 						}
 						if (GUI.Button (new Rect (10, 30, 120, 30), "Rank 1 Roadblock")) {
-							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Defense/Rank 1 Roadblock") as GameObject;
+							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Defense/Rank 1 Roadblock");
 							buildConst = true;
 							canBuild = false;
 						}
 						if (GUI.Button (new Rect (10, 70, 120, 30), "Rank 10 Roadblock")) {
-							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Defense/Rank 10 Roadblock") as GameObject;
+							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Defense/Rank 10 Roadblock");
 							buildConst = true;
 							canBuild = false;
 						}
@@ -372,7 +372,7 @@ public class BuildPlacer2 : MonoBehaviour {
 								showHappy = false;
 						}
 						if (GUI.Button (new Rect (10, 30, 120, 30), "Rank 1 Church")) {
-							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Happy/Rank 1 Church") as GameObject;
+							building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Happy/Rank 1 Church");
 							buildConst = true;
 							canBuild = false;
 						}

@@ -282,8 +282,8 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
                 // Exclusive is a terrain build, so it fills tBuilding and bTerrain rather than
                 // building.
-                tBuilding = Resources.Load<GameObject>("Prefabs/Complete Plots/Exclusives/Rank 2 Orchards") as GameObject;
-                bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Exclusives/Rank 1 Orchards Trees") as GameObject;
+                tBuilding = Resources.Load<GameObject>("Prefabs/Complete Plots/Exclusives/Rank 2 Orchards");
+                bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Exclusives/Rank 1 Orchards Trees");
 
                 buildTer = true;
                 canBuild = false;
@@ -292,7 +292,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
             // Loads the same prefab as Rank 1 Tackhouse in the Processing menu.
             if (GUI.Button(new Rect(10, 70, 120, 30), "Build Linked")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tackhouse") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tackhouse");
 
                 buildConst = true;
                 canBuild = false;
@@ -351,7 +351,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 30, 120, 30), "Rank 1 Cottage")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Cottage") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Cottage");
 
                 buildConst = true;
                 canBuild = false;
@@ -359,7 +359,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 70, 120, 30), "Rank 5 Cottage")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Cottage") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Cottage");
 
                 buildConst = true;
                 canBuild = false;
@@ -367,7 +367,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 110, 120, 30), "Rank 1 House")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 House") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 House");
 
                 buildConst = true;
                 canBuild = false;
@@ -375,7 +375,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 150, 120, 30), "Rank 5 House")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 House") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 House");
 
                 buildConst = true;
                 canBuild = false;
@@ -383,7 +383,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 190, 120, 30), "Rank 7 House")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 7 House") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 7 House");
 
                 buildConst = true;
                 canBuild = false;
@@ -393,7 +393,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
                 // The prefab name ends with a period, and the Resources path must match it
                 // exactly.
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Apartment Bldg.") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Apartment Bldg.");
 
                 buildConst = true;
                 canBuild = false;
@@ -401,7 +401,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 270, 120, 30), "R5 Apartment Bldg")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Apartment Bldg.") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Apartment Bldg.");
 
                 buildConst = true;
                 canBuild = false;
@@ -409,7 +409,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 310, 120, 30), "Rank 1 Tenement")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tenement") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tenement");
 
                 buildConst = true;
                 canBuild = false;
@@ -417,7 +417,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 350, 120, 30), "Rank 3 Tenement")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 3 Tenement") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 3 Tenement");
 
                 buildConst = true;
                 canBuild = false;
@@ -449,7 +449,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 30, 120, 30), "Rank 1 Farm")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Farm") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Farm");
 
                 buildConst = true;
                 canBuild = false;
@@ -457,7 +457,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 70, 120, 30), "R1 Fishing Pier")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishing Pier") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishing Pier");
 
                 buildConst = true;
                 canBuild = false;
@@ -465,7 +465,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 110, 120, 30), "R1 Hunting Camp")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Hunting Camp") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Hunting Camp");
 
                 buildConst = true;
                 canBuild = false;
@@ -473,7 +473,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 150, 120, 30), "R5 Hunting Camp")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Hunting Camp") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Hunting Camp");
 
                 buildConst = true;
                 canBuild = false;
@@ -483,8 +483,8 @@ public class BuildinMapInnCourt : MonoBehaviour {
             // (buildTer).
             if (GUI.Button(new Rect(10, 190, 120, 30), "Rank 1 Pasture")) {
 
-                tBuilding = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Pasture") as GameObject;
-                bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 PastureGrass") as GameObject;
+                tBuilding = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Pasture");
+                bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 PastureGrass");
 
                 buildTer = true;
                 canBuild = false;
@@ -492,8 +492,8 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 230, 120, 30), "Rank 1 Quarry")) {
 
-                tBuilding = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Quarry") as GameObject;
-                bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 QuarryTerrain") as GameObject;
+                tBuilding = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Quarry");
+                bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 QuarryTerrain");
 
                 buildTer = true;
                 canBuild = false;
@@ -525,7 +525,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 30, 120, 30), "Rank 1 Bakery")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bakery") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bakery");
 
                 buildConst = true;
                 canBuild = false;
@@ -533,7 +533,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 70, 120, 30), "Rank 1 Bank")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bank") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bank");
 
                 buildConst = true;
                 canBuild = false;
@@ -541,7 +541,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 110, 120, 30), "Rank 1 Brickmaker")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Brickmaker") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Brickmaker");
 
                 buildConst = true;
                 canBuild = false;
@@ -549,7 +549,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 150, 120, 30), "Rank 1 Butcher Shop")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Butcher Shop") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Butcher Shop");
 
                 buildConst = true;
                 canBuild = false;
@@ -557,7 +557,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 190, 120, 30), "Rank 1 Grocer")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Grocer") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Grocer");
 
                 buildConst = true;
                 canBuild = false;
@@ -565,7 +565,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 230, 120, 30), "Rank 1 Jewelcutter")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Jewelcutter") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Jewelcutter");
 
                 buildConst = true;
                 canBuild = false;
@@ -573,7 +573,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 270, 120, 30), "Rank 1 Kennel")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Kennel") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Kennel");
 
                 buildConst = true;
                 canBuild = false;
@@ -582,7 +582,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
             if (GUI.Button(new Rect(10, 310, 120, 30), "Rank 1 Stable")) {
 
                 // The label says Stable, but the prefab path uses Stables.
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Stables") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Stables");
 
                 buildConst = true;
                 canBuild = false;
@@ -590,7 +590,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 350, 120, 30), "Rank 1 Tackhouse")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tackhouse") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tackhouse");
 
                 buildConst = true;
                 canBuild = false;
@@ -598,7 +598,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 390, 120, 30), "Rank 1 Fishery")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishery") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishery");
 
                 buildConst = true;
                 canBuild = false;
@@ -606,7 +606,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 430, 120, 30), "Rank 1 Weaponsmith")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Weaponsmith") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Weaponsmith");
 
                 buildConst = true;
                 canBuild = false;
@@ -637,7 +637,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 30, 120, 30), "Rank 1 Roadblock")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Roadblock") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Roadblock");
 
                 buildConst = true;
                 canBuild = false;
@@ -645,7 +645,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 70, 120, 30), "Rank 10 Roadblock")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 10 Roadblock") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 10 Roadblock");
 
                 buildConst = true;
                 canBuild = false;
@@ -653,7 +653,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 110, 120, 30), "Rank 1 Floating Docks")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Floating Docks") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Floating Docks");
 
                 buildConst = true;
                 canBuild = false;
@@ -661,7 +661,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 150, 120, 30), "Rank 1 Lighthouse")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Lighthouse") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Lighthouse");
 
                 buildConst = true;
                 canBuild = false;
@@ -669,7 +669,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 190, 120, 30), "Rank 1 Training Grounds")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Training Grounds") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Training Grounds");
 
                 buildConst = true;
                 canBuild = false;
@@ -677,7 +677,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 230, 120, 30), "Rank 1 Watchtower")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Watchtower") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Watchtower");
 
                 buildConst = true;
                 canBuild = false;
@@ -709,7 +709,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 30, 120, 30), "Rank 1 Chapel")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Chapel") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Chapel");
 
                 buildConst = true;
                 canBuild = false;
@@ -717,7 +717,7 @@ public class BuildinMapInnCourt : MonoBehaviour {
 
             if (GUI.Button(new Rect(10, 70, 120, 30), "Rank 1 Trading Port")) {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Trading Port") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Trading Port");
 
                 buildConst = true;
                 canBuild = false;

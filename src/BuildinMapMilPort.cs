@@ -304,7 +304,7 @@ public class BuildinMapMilPort : MonoBehaviour
                 // Each build button only picks the prefab and raises buildConst. The construction
                 // starts in the next Update. canBuild is also set false here so the menus close on
                 // that frame.
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Exclusives/Rank 1 Floating Docks") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Exclusives/Rank 1 Floating Docks");
                 buildConst = true;
                 canBuild = false;
 
@@ -313,7 +313,7 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 70, 120, 30), "Build Linked")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Lighthouse") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Lighthouse");
                 // Both buttons set canBuild to false, and Update does not test canBuild before
                 // acting on buildConst or buildTer. If two build buttons fire before Update runs,
                 // the later prefab wins, since building is overwritten.
@@ -388,7 +388,7 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 30, 120, 30), "Rank 1 Cottage")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Cottage") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Cottage");
                 buildConst = true;
                 canBuild = false;
 
@@ -397,7 +397,7 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 70, 120, 30), "Rank 5 Cottage")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Cottage") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Cottage");
                 buildConst = true;
                 canBuild = false;
             }
@@ -405,7 +405,7 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 110, 120, 30), "Rank 1 House")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 House") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 House");
                 buildConst = true;
                 canBuild = false;
             }
@@ -413,14 +413,14 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 150, 120, 30), "Rank 5 House")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 House") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 House");
                 buildConst = true;
                 canBuild = false;
             }
             if ((GUI.Button(new Rect(10, 190, 120, 30), "Rank 7 House")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 7 House") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 7 House");
                 buildConst = true;
                 canBuild = false;
             }
@@ -428,7 +428,7 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 230, 120, 30), "R1 Apartment Bldg")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Apartment Bldg.") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Apartment Bldg.");
                 buildConst = true;
                 canBuild = false;
             }
@@ -436,7 +436,7 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 270, 120, 30), "R5 Apartment Bldg")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Apartment Bldg.") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Apartment Bldg.");
                 buildConst = true;
                 canBuild = false;
             }
@@ -444,7 +444,7 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 310, 120, 30), "Rank 1 Tenement")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tenement") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tenement");
                 buildConst = true;
                 canBuild = false;
             }
@@ -452,7 +452,7 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 350, 120, 30), "Rank 3 Tenement")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 3 Tenement") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 3 Tenement");
                 buildConst = true;
                 canBuild = false;
             }
@@ -493,27 +493,27 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 30, 120, 30), "Rank 1 Farm")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Farm") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Farm");
                 buildConst = true;
                 canBuild = false;
             }
 
             if ((GUI.Button(new Rect(10, 70, 120, 30), "R1 Fishing Pier")))
             {
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishing Pier") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishing Pier");
                 buildConst = true;
                 canBuild = false;
             }
 
             if ((GUI.Button(new Rect(10, 110, 120, 30), "R1 Hunting Camp")))
             {
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Hunting Camp") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Hunting Camp");
                 buildConst = true;
                 canBuild = false;
             }
             if ((GUI.Button(new Rect(10, 150, 120, 30), "R5 Hunting Camp")))
             {
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Hunting Camp") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Hunting Camp");
                 buildConst = true;
                 canBuild = false;
             }
@@ -523,8 +523,8 @@ public class BuildinMapMilPort : MonoBehaviour
 
                 // Two prefabs are loaded here, one for the building and one for its ground tile.
                 // Both must exist at these paths, or Instantiate fails at the end of the build.
-                tBuilding = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Pasture") as GameObject;
-                bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 PastureGrass") as GameObject;
+                tBuilding = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Pasture");
+                bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 PastureGrass");
                 
                 // This raises buildTer instead of buildConst, so the build ends by placing the
                 // ground tile plus the building and not the building field.
@@ -535,8 +535,8 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 230, 120, 30), "Rank 1 Quarry")))
             {
 
-                tBuilding = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Quarry") as GameObject;
-                bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 QuarryTerrain") as GameObject;
+                tBuilding = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Quarry");
+                bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 QuarryTerrain");
                 
                 buildTer = true;
                 canBuild = false;
@@ -578,7 +578,7 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 30, 120, 30), "Rank 1 Bakery")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bakery") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bakery");
                 buildConst = true;
                 canBuild = false;
             }
@@ -586,14 +586,14 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 70, 120, 30), "Rank 1 Bank")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bank") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bank");
                 buildConst = true;
                 canBuild = false;
             }
             if ((GUI.Button(new Rect(10, 110, 120, 30), "Rank 1 Brickmaker")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Brickmaker") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Brickmaker");
                 buildConst = true;
                 canBuild = false;
             }
@@ -601,7 +601,7 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 150, 120, 30), "Rank 1 Butcher Shop")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Butcher Shop") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Butcher Shop");
                 buildConst = true;
                 canBuild = false;
             }
@@ -609,7 +609,7 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 190, 120, 30), "Rank 1 Grocer")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Grocer") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Grocer");
                 buildConst = true;
                 canBuild = false;
             }
@@ -617,14 +617,14 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 230, 120, 30), "Rank 1 Jewelcutter")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Jewelcutter") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Jewelcutter");
                 buildConst = true;
                 canBuild = false;
             }
             if ((GUI.Button(new Rect(10, 270, 120, 30), "Rank 1 Kennel")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Kennel") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Kennel");
                 buildConst = true;
                 canBuild = false;
             }
@@ -632,7 +632,7 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 310, 120, 30), "Rank 1 Stable")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Stables") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Stables");
                 buildConst = true;
                 canBuild = false;
             }
@@ -640,7 +640,7 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 350, 120, 30), "Rank 1 Tackhouse")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tackhouse") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tackhouse");
                 buildConst = true;
                 canBuild = false;
             }
@@ -648,7 +648,7 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 390, 120, 30), "Rank 1 Fishery")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishery") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishery");
                 buildConst = true;
                 canBuild = false;
             }
@@ -656,7 +656,7 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 430, 120, 30), "Rank 1 Weaponsmith")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Weaponsmith") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Weaponsmith");
                 buildConst = true;
                 canBuild = false;
             }
@@ -697,7 +697,7 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 30, 120, 30), "Rank 1 Roadblock")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Roadblock") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Roadblock");
                 buildConst = true;
                 canBuild = false;
             }
@@ -705,7 +705,7 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 70, 120, 30), "Rank 10 Roadblock")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 10 Roadblock") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 10 Roadblock");
                 buildConst = true;
                 canBuild = false;
             }
@@ -713,7 +713,7 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 110, 120, 30), "Rank 1 Floating Docks")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Floating Docks") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Floating Docks");
                 buildConst = true;
                 canBuild = false;
             }
@@ -721,7 +721,7 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 150, 120, 30), "Rank 1 Lighthouse")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Lighthouse") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Lighthouse");
                 buildConst = true;
                 canBuild = false;
             }
@@ -729,7 +729,7 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 190, 120, 30), "Rank 1 Training Grounds")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Training Grounds") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Training Grounds");
                 buildConst = true;
                 canBuild = false;
             }
@@ -737,7 +737,7 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 230, 120, 30), "Rank 1 Watchtower")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Watchtower") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Watchtower");
                 buildConst = true;
                 canBuild = false;
             }
@@ -778,7 +778,7 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 30, 120, 30), "Rank 1 Chapel")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Chapel") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Chapel");
                 buildConst = true;
                 canBuild = false;
             }
@@ -786,7 +786,7 @@ public class BuildinMapMilPort : MonoBehaviour
             if ((GUI.Button(new Rect(10, 70, 120, 30), "Rank 1 Trading Port")))
             {
 
-                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Trading Port") as GameObject;
+                building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Trading Port");
                 buildConst = true;
                 canBuild = false;
             }

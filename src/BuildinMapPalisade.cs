@@ -212,12 +212,12 @@ public class BuildinMapPalisade : MonoBehaviour {
 		//Placeables
 			//Terrain Based Palisade
 			if (GUI.Button (new Rect (10,30,120,30), "Build Exclusive")) {
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Exclusives/Rank 1 Abatis") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Exclusives/Rank 1 Abatis");
 				buildConst = true;
 				canBuild = false;
 			}
 			if (GUI.Button (new Rect (10,70,120,30), "Build Linked")) {
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Happy/Rank 1 Roadblock") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Happy/Rank 1 Roadblock");
 				buildConst = true;
 				canBuild = false;
 			}
@@ -261,47 +261,47 @@ public class BuildinMapPalisade : MonoBehaviour {
 			if (GUI.Button (new Rect (10,30,120,30), "Rank 1 Cottage")) {
 				// Each entry stores the prefab and raises buildConst. Update then starts
 				// construction on its next frame.
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Housing/Rank 1 Cottage") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Housing/Rank 1 Cottage");
 				buildConst = true;
 				canBuild = false;
 			}
 			if (GUI.Button (new Rect (10,70,120,30), "Rank 5 Cottage")) {
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Housing/Rank 5 Cottage") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Housing/Rank 5 Cottage");
 				buildConst = true;
 				canBuild = false;
 			}
 			if (GUI.Button (new Rect (10,110,120,30), "Rank 1 House")) {
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Housing/Rank 1 House") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Housing/Rank 1 House");
 				buildConst = true;
 				canBuild = false;
 			}
 			if (GUI.Button (new Rect (10,150,120,30), "Rank 5 House")) {
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Housing/Rank 5 House") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Housing/Rank 5 House");
 				buildConst = true;
 				canBuild = false;
 			} 
 			if (GUI.Button (new Rect (10,190,120,30), "Rank 7 House")) {
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Housing/Rank 7 House") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Housing/Rank 7 House");
 				buildConst = true;
 				canBuild = false;
 			}
 			if (GUI.Button (new Rect (10,230,120,30), "R1 Apartment Bldg")) {
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Housing/Rank 1 Apartment Bldg.") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Housing/Rank 1 Apartment Bldg.");
 				buildConst = true;
 				canBuild = false;
 			}
 			if (GUI.Button (new Rect (10,270,120,30), "R5 Apartment Bldg")) {
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Housing/Rank 5 Apartment Bldg.") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Housing/Rank 5 Apartment Bldg.");
 				buildConst = true;
 				canBuild = false;
 			}
 			if (GUI.Button (new Rect (10,310,120,30), "Rank 1 Tenement")) {
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Housing/Rank 1 Tenement") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Housing/Rank 1 Tenement");
 				buildConst = true;
 				canBuild = false;
 			}
 			if (GUI.Button (new Rect (10,350,120,30), "Rank 3 Tenement")) {
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Housing/Rank 3 Tenement") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Housing/Rank 3 Tenement");
 				buildConst = true;
 				canBuild = false;
 			}
@@ -324,36 +324,36 @@ public class BuildinMapPalisade : MonoBehaviour {
 			if (GUI.Button (new Rect (125, 10, 20, 20), "X"))
 				showHarvest = false;
 			if (GUI.Button (new Rect (10,30,120,30), "Rank 1 Farm")) {
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Farm") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Farm");
 				buildConst = true;
 				canBuild = false;
 			}
 			if (GUI.Button (new Rect (10,70,120,30), "R1 Fishing Pier")) {
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Fishing Pier") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Fishing Pier");
 				buildConst = true;
 				canBuild = false;
 			}
 			if (GUI.Button (new Rect (10,110,120,30), "R1 Hunting Camp")) {
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Hunting Camp") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Hunting Camp");
 				buildConst = true;
 				canBuild = false;
 			}
 			if (GUI.Button (new Rect (10,150,120,30), "R5 Hunting Camp")) {
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Harvesting/Rank 5 Hunting Camp") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Harvesting/Rank 5 Hunting Camp");
 				buildConst = true;
 				canBuild = false;
 			} 
 			if (GUI.Button (new Rect (10,190,120,30), "Rank 1 Pasture")) {
 				// Ground-based entries fill both tBuilding and bTerrain and take the buildTer
 				// path, which spawns both objects at the end.
-				tBuilding = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Pasture") as GameObject;
-				bTerrain = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Harvesting/Rank 1 PastureGrass") as GameObject;
+				tBuilding = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Pasture");
+				bTerrain = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Harvesting/Rank 1 PastureGrass");
 				buildTer = true;
 				canBuild = false;
 			}
 			if (GUI.Button (new Rect (10,230,120,30), "Rank 1 Quarry")) {
-				tBuilding = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Quarry") as GameObject;
-				bTerrain = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Harvesting/Rank 1 QuarryTerrain") as GameObject;
+				tBuilding = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Harvesting/Rank 1 Quarry");
+				bTerrain = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Harvesting/Rank 1 QuarryTerrain");
 				buildTer = true;
 				canBuild = false;
 			}
@@ -376,49 +376,49 @@ public class BuildinMapPalisade : MonoBehaviour {
 			if (GUI.Button (new Rect (125, 10, 20, 20), "X"))
 				showProcess = false;
 			if (GUI.Button (new Rect (10,30,120,30), "Rank 1 Bakery")) {
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Processing/Rank 1 Bakery") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Processing/Rank 1 Bakery");
 				buildConst = true;
 				canBuild = false;
 			}
 			if (GUI.Button (new Rect (10,70,120,30), "Rank 5 Bank")) {
 				// The button labels and the prefab paths do not always name the same rank. The
 				// path decides what gets built.
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Processing/Rank 1 Bank") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Processing/Rank 1 Bank");
 				buildConst = true;
 				canBuild = false;
 			}
 			if (GUI.Button (new Rect (10,110,120,30), "Rank 5 Brickmaker")) {
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Processing/Rank 1 Brickmaker") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Processing/Rank 1 Brickmaker");
 				buildConst = true;
 				canBuild = false;
 			}
 			if (GUI.Button (new Rect (10,150,120,30), "Rank 5 Butcher Shop")) {
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Processing/Rank 1 Butcher Shop") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Processing/Rank 1 Butcher Shop");
 				buildConst = true;
 				canBuild = false;
 			} 
 			if (GUI.Button (new Rect (10,190,120,30), "Rank 1 Grocer")) {
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Processing/Rank 1 Grocer") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Processing/Rank 1 Grocer");
 				buildConst = true;
 				canBuild = false;
 			}
 			if (GUI.Button (new Rect (10,230,120,30), "Rank 1 Jewelcutter")) {
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Processing/Rank 1 Jewelcutter") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Processing/Rank 1 Jewelcutter");
 				buildConst = true;
 				canBuild = false;
 			}
 			if (GUI.Button (new Rect (10,270,120,30), "Rank 1 Kennel")) {
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Processing/Rank 1 Kennel") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Processing/Rank 1 Kennel");
 				buildConst = true;
 				canBuild = false;
 			}
 			if (GUI.Button (new Rect (10,310,120,30), "Rank 1 Stable")) {
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Processing/Rank 1 Stables") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Processing/Rank 1 Stables");
 				buildConst = true;
 				canBuild = false;
 			}
 			if (GUI.Button (new Rect (10,350,120,30), "Rank 1 Tackhouse")) {
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Processing/Rank 1 Tackhouse") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Processing/Rank 1 Tackhouse");
 				buildConst = true;
 				canBuild = false;
 			}
@@ -441,7 +441,7 @@ public class BuildinMapPalisade : MonoBehaviour {
 			if (GUI.Button (new Rect (125, 10, 20, 20), "X"))
 				showDefense = false;
 			if (GUI.Button (new Rect (10,30,120,30), "Rank 10 Roadblock")) {
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Defense/Rank 10 Roadblock") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Defense/Rank 10 Roadblock");
 				buildConst = true;
 				canBuild = false;
 			}
@@ -464,7 +464,7 @@ public class BuildinMapPalisade : MonoBehaviour {
 			if (GUI.Button (new Rect (125, 10, 20, 20), "X"))
 				showHappy = false;
 			if (GUI.Button (new Rect (10,30,120,30), "Rank 1 Chapel")) {
-				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Happy/Rank 1 Chapel") as GameObject;
+				building = Resources.Load<GameObject> ("Prefabs/Complete Plots/Linked Happy/Rank 1 Chapel");
 				buildConst = true;
 				canBuild = false;
 			}

@@ -77,7 +77,7 @@ public class BuildingHighlight : MonoBehaviour
 		if (ocPlayer != null && ocPlayer.activeSelf)
 		{
 			lookCam = ocPlayer.transform.Find("OVRPlayerController1/OVRCameraRig").gameObject;
-			label = (GameObject) lookCam.transform.Find("buildingText").gameObject;
+			label = lookCam.transform.Find("buildingText").gameObject;
 		}
 		//make sure the name is right
 		if (buildingName == null)

@@ -42,8 +42,8 @@ public class CentralCommonsDeskManager : MonoBehaviour
         int height = Screen.height;
         int left = 8;
         int top = 20;
-        GUI.BeginGroup(new Rect((float) left, (float) top, (float) num, (float) num2));
-        GUI.Box(new Rect(0f, 0f, (float) num, (float) num2), "Manage Central Commons");
+        GUI.BeginGroup(new Rect(left, top, num, num2));
+        GUI.Box(new Rect(0f, 0f, num, num2), "Manage Central Commons");
         if (GUI.Button(new Rect(125f, 10f, 20f, 20f), "X"))
         {
             sitDesk = false;

@@ -158,6 +158,6 @@ public class ConstructionBuilder2 : MonoBehaviour
 	}
 	public virtual void Awake ()
 	{
-		rotation2.eulerAngles = new Vector3 ( (float)0,(float) 0, (float)0);
+		rotation2.eulerAngles = new Vector3 (0, 0, 0);
 	}
 }

@@ -296,7 +296,7 @@ public class ConstructionController4 : MonoBehaviour
 				// Resources.Load reads from a Resources folder by path without extension. It
 				// returns null if nothing is found there, and that null would then be passed to
 				// Instantiate.
-				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Exclusives/Rank 1 Heliograph Tower") as GameObject; //The object you want to build
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Exclusives/Rank 1 Heliograph Tower"); //The object you want to build
 				buildConst = true;
 				// Clearing canBuild here makes Update close every menu on the next frame.
 				canBuild = false;
@@ -307,7 +307,7 @@ public class ConstructionController4 : MonoBehaviour
 			if (GUI.Button (new Rect (10,70,120,30),"Build Linked")) {
 				
 				
-				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Watchtower") as GameObject; //The object you want to build
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Watchtower"); //The object you want to build
 				buildConst = true;
 				canBuild = false;
 				
@@ -400,7 +400,7 @@ public class ConstructionController4 : MonoBehaviour
 		
 		if (GUI.Button (new Rect (10,30,120,30),"Rank 1 Cottage")) {
 				
-				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Cottage") as GameObject; //The object you want to build
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Cottage"); //The object you want to build
 				
 				buildConst = true;
 				
@@ -412,7 +412,7 @@ public class ConstructionController4 : MonoBehaviour
 		
 		if (GUI.Button (new Rect (10,70,120,30),"Rank 5 Cottage")) {
 				
-				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Cottage") as GameObject; //The object you want to build
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Cottage"); //The object you want to build
 				
 				buildConst = true;
 				
@@ -424,7 +424,7 @@ public class ConstructionController4 : MonoBehaviour
 		
 		if (GUI.Button (new Rect (10,110,120,30),"Rank 1 House")) {
 				
-				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 House") as GameObject; //The object you want to build
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 House"); //The object you want to build
 				
 				buildConst = true;
 				
@@ -436,7 +436,7 @@ public class ConstructionController4 : MonoBehaviour
 		
 		if (GUI.Button (new Rect (10,150,120,30),"Rank 5 House")) {
 				
-				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 House") as GameObject; //The object you want to build
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 House"); //The object you want to build
 				
 				buildConst = true;
 				
@@ -448,7 +448,7 @@ public class ConstructionController4 : MonoBehaviour
 		
 		if(GUI.Button (new Rect (10,190,120,30),"Rank 7 House")) {
 				
-				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 7 House") as GameObject; //The object you want to build
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 7 House"); //The object you want to build
 				
 				buildConst = true;
 				
@@ -460,7 +460,7 @@ public class ConstructionController4 : MonoBehaviour
 		
 		if(GUI.Button (new Rect (10,230,120,30),"R1 Apartment Bldg")) {
 				
-				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Apartment Bldg.") as GameObject; //The object you want to build
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Apartment Bldg."); //The object you want to build
 				
 				buildConst = true;
 				
@@ -472,7 +472,7 @@ public class ConstructionController4 : MonoBehaviour
 		
 		if(GUI.Button (new Rect (10,270,120,30),"R5 Apartment Bldg")) {
 				
-				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Apartment Bldg.") as GameObject; //The object you want to build
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Apartment Bldg."); //The object you want to build
 				
 				buildConst = true;
 				
@@ -484,7 +484,7 @@ public class ConstructionController4 : MonoBehaviour
 		
 		if(GUI.Button (new Rect (10,310,120,30),"Rank 1 Tenement")) {
 				
-				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tenement") as GameObject; //The object you want to build
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tenement"); //The object you want to build
 				
 				buildConst = true;
 				
@@ -496,7 +496,7 @@ public class ConstructionController4 : MonoBehaviour
 		
 		if(GUI.Button (new Rect (10,350,120,30),"Rank 3 Tenement")) {
 				
-				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 3 Tenement") as GameObject; //The object you want to build
+				building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 3 Tenement"); //The object you want to build
 				
 				buildConst = true;
 				
@@ -555,7 +555,7 @@ public class ConstructionController4 : MonoBehaviour
 		
 			if (GUI.Button (new Rect (10,30,120,30),"Rank 1 Farm")) {
 					
-					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Farm") as GameObject; //The object you want to build
+					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Farm"); //The object you want to build
 					buildConst = true;
 					canBuild = false;
 				
@@ -565,7 +565,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			if (GUI.Button (new Rect (10,70,120,30),"R1 Fishing Pier")) {
 					
-					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishing Pier") as GameObject; //The object you want to build
+					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishing Pier"); //The object you want to build
 					buildConst = true;
 					canBuild = false;
 				
@@ -575,7 +575,7 @@ public class ConstructionController4 : MonoBehaviour
 					
 			if (GUI.Button (new Rect (10,110,120,30),"R1 Hunting Camp")) {
 					
-					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Hunting Camp") as GameObject; //The object you want to build
+					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Hunting Camp"); //The object you want to build
 					buildConst = true;
 					canBuild = false;
 				
@@ -585,7 +585,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			if (GUI.Button (new Rect (10,150,120,30),"R5 Hunting Camp")) {
 					
-					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Hunting Camp") as GameObject; //The object you want to build
+					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Hunting Camp"); //The object you want to build
 					buildConst = true;
 					canBuild = false;
 				
@@ -598,8 +598,8 @@ public class ConstructionController4 : MonoBehaviour
 					// Pasture and Quarry fill tBuilding and bTerrain and raise buildTer instead of
 					// buildConst, so they run through the buildThere branch that spawns both
 					// pieces.
-					tBuilding = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Pasture") as GameObject; //The object you want to build
-					bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 PastureGrass") as GameObject; //The object you want to build
+					tBuilding = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Pasture"); //The object you want to build
+					bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 PastureGrass"); //The object you want to build
 					buildTer = true;
 					canBuild = false;
 				
@@ -609,8 +609,8 @@ public class ConstructionController4 : MonoBehaviour
 			
 			if (GUI.Button (new Rect (10,230,120,30),"Rank 1 Quarry")) {
 					
-					tBuilding = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Quarry") as GameObject; //The object you want to build
-					bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 QuarryTerrain") as GameObject; //The object you want to build
+					tBuilding = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Quarry"); //The object you want to build
+					bTerrain = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 QuarryTerrain"); //The object you want to build
 					buildTer = true;
 					canBuild = false;
 				
@@ -668,7 +668,7 @@ public class ConstructionController4 : MonoBehaviour
 						
 			if (GUI.Button (new Rect (10,30,120,30),"Rank 1 Bakery")) {
 					
-					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bakery") as GameObject; //The object you want to build
+					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bakery"); //The object you want to build
 					buildConst = true;
 					canBuild = false;
 				
@@ -678,7 +678,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			if (GUI.Button (new Rect (10,70,120,30),"Rank 1 Bank")) {
 					
-					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bank") as GameObject; //The object you want to build
+					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bank"); //The object you want to build
 					buildConst = true;
 					canBuild = false;
 				
@@ -688,7 +688,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			if (GUI.Button (new Rect (10,110,120,30),"Rank 1 Brickmaker")) {
 					
-					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Brickmaker") as GameObject; //The object you want to build
+					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Brickmaker"); //The object you want to build
 					buildConst = true;
 					canBuild = false;
 				
@@ -698,7 +698,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			if (GUI.Button (new Rect (10,150,120,30),"Rank 1 Butcher Shop")) {
 					
-					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Butcher Shop") as GameObject; //The object you want to build
+					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Butcher Shop"); //The object you want to build
 					buildConst = true;
 					canBuild = false;
 				
@@ -708,7 +708,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			if (GUI.Button (new Rect (10,190,120,30),"Rank 1 Grocer")) {
 					
-					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Grocer") as GameObject; //The object you want to build
+					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Grocer"); //The object you want to build
 					buildConst = true;
 					canBuild = false;
 				
@@ -718,7 +718,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			if (GUI.Button (new Rect (10,230,120,30),"Rank 1 Jewelcutter")) {
 					
-					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Jewelcutter") as GameObject; //The object you want to build
+					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Jewelcutter"); //The object you want to build
 					buildConst = true;
 					canBuild = false;
 				
@@ -728,7 +728,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			if (GUI.Button (new Rect (10,270,120,30),"Rank 1 Kennel")) {
 					
-					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Kennel") as GameObject; //The object you want to build
+					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Kennel"); //The object you want to build
 					buildConst = true;
 					canBuild = false;
 				
@@ -738,7 +738,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			if (GUI.Button (new Rect (10,310,120,30),"Rank 1 Stable")) {
 					
-					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Stables") as GameObject; //The object you want to build
+					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Stables"); //The object you want to build
 					buildConst = true;
 					canBuild = false;
 				
@@ -748,7 +748,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			if (GUI.Button (new Rect (10,350,120,30),"Rank 1 Tackhouse")) {
 					
-					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tackhouse") as GameObject; //The object you want to build
+					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tackhouse"); //The object you want to build
 					buildConst = true;
 					canBuild = false;
 				
@@ -758,7 +758,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			if (GUI.Button (new Rect (10,390,120,30),"Rank 1 Fishery")) {
 					
-					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishery") as GameObject; //The object you want to build
+					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishery"); //The object you want to build
 					buildConst = true;
 					canBuild = false;
 				
@@ -768,7 +768,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			if (GUI.Button (new Rect (10,430,120,30),"Rank 1 Weaponsmith")) {
 					
-					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Weaponsmith") as GameObject; //The object you want to build
+					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Weaponsmith"); //The object you want to build
 					buildConst = true;
 					canBuild = false;
 				
@@ -827,7 +827,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			if (GUI.Button (new Rect (10,30,120,30),"Rank 1 Roadblock")) {
 					
-					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Roadblock") as GameObject; //The object you want to build
+					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Roadblock"); //The object you want to build
 					buildConst = true;
 					canBuild = false;
 				
@@ -837,7 +837,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			if (GUI.Button (new Rect (10,70,120,30),"Rank 10 Roadblock")) {
 					
-					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 10 Roadblock") as GameObject; //The object you want to build
+					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 10 Roadblock"); //The object you want to build
 					buildConst = true;
 					canBuild = false;
 				
@@ -847,7 +847,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			if (GUI.Button (new Rect (10,110,120,30),"Rank 1 Floating Docks")) {
 					
-					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Floating Docks") as GameObject; //The object you want to build
+					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Floating Docks"); //The object you want to build
 					buildConst = true;
 					canBuild = false;
 				
@@ -857,7 +857,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			if (GUI.Button (new Rect (10,150,120,30),"Rank 1 Lighthouse")) {
 					
-					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Lighthouse") as GameObject; //The object you want to build
+					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Lighthouse"); //The object you want to build
 					buildConst = true;
 					canBuild = false;
 				
@@ -867,7 +867,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			if (GUI.Button (new Rect (10,190,120,30),"Rank 1 Training Grounds")) {
 					
-					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Training Grounds") as GameObject; //The object you want to build
+					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Training Grounds"); //The object you want to build
 					buildConst = true;
 					canBuild = false;
 				
@@ -877,7 +877,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			if (GUI.Button (new Rect (10,230,120,30),"Rank 1 Watchtower")) {
 					
-					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Watchtower") as GameObject; //The object you want to build
+					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Watchtower"); //The object you want to build
 					buildConst = true;
 					canBuild = false;
 				
@@ -934,7 +934,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			if (GUI.Button (new Rect (10,30,120,30),"Rank 1 Chapel")) {
 					
-					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Chapel") as GameObject; //The object you want to build
+					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Chapel"); //The object you want to build
 					buildConst = true;
 					canBuild = false;
 				
@@ -944,7 +944,7 @@ public class ConstructionController4 : MonoBehaviour
 			
 			if (GUI.Button (new Rect (10,70,120,30),"Rank 1 Trading Port")) {
 					
-					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Trading Port") as GameObject; //The object you want to build
+					building = Resources.Load<GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Trading Port"); //The object you want to build
 					buildConst = true;
 					canBuild = false;
 				

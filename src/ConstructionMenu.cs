@@ -38,8 +38,8 @@ public class ConstructionMenu : UnityEngine.MonoBehaviour
     public UnityEngine.GameObject tBuilding;
     public UnityEngine.GameObject terrainStill;
     public UnityEngine.GameObject terrainBuild;
-    public UnityEngine.Vector2 pos = new UnityEngine.Vector2((float)20, (float)10);
-    public UnityEngine.Vector2 size = new UnityEngine.Vector2((float)150, (float)30);
+    public UnityEngine.Vector2 pos = new UnityEngine.Vector2(20, 10);
+    public UnityEngine.Vector2 size = new UnityEngine.Vector2(150, 30);
     public UnityEngine.Texture2D constBarEmpty;
     public UnityEngine.Texture2D constBarFull;
     public object dConst1;
@@ -237,52 +237,52 @@ public class ConstructionMenu : UnityEngine.MonoBehaviour
             // and locY1 = (1080 - 310) / 2 = 385.
             int locX1 = (screenwidth1 - sizeX1) / 2;
             int locY1 = (screenheight1 - sizeY1) / 2;
-            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)locX1, (float)locY1, (float)sizeX1, (float)sizeY1));
-            UnityEngine.GUI.Box(new UnityEngine.Rect((float)0, (float)0, (float)sizeX1, (float)sizeY1), "Build Something!");
+            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(locX1, locY1, sizeX1, sizeY1));
+            UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, sizeX1, sizeY1), "Build Something!");
             // The close box sits at x 125 with width 20, so it ends at 145, inside the 150-wide
             // group.
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)125, (float)10, (float)20, (float)20), "X"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(125, 10, 20, 20), "X"))
             {
                 buttonReady = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)30, (float)120, (float)30), "Build Exclusive"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 30, 120, 30), "Build Exclusive"))
             {
                 // The loaded prefab is stored in building and is instantiated only at the end of
                 // the countdown. A later click before then replaces it.
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Exclusives/Rank 1 Abattoir"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Exclusives/Rank 1 Abattoir");
                 buildConst = true;
                 // Clearing canBuild here makes the next Update close every menu.
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)70, (float)120, (float)30), "Build Linked"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 70, 120, 30), "Build Linked"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Butcher Shop"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Butcher Shop");
                 buildConst = true;
                 canBuild = false;
             }
             // Category buttons switch menus by hiding this one and raising the submenu's flag.
             // Their Back buttons reverse this.
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)110, (float)120, (float)30), "Linked Housing"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 110, 120, 30), "Linked Housing"))
             {
                 showHomes = true;
                 buttonReady = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)150, (float)120, (float)30), "Linked Harvesting"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 150, 120, 30), "Linked Harvesting"))
             {
                 showHarvest = true;
                 buttonReady = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)190, (float)120, (float)30), "Linked Processing"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 190, 120, 30), "Linked Processing"))
             {
                 showProcess = true;
                 buttonReady = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)230, (float)120, (float)30), "Linked Defense"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 230, 120, 30), "Linked Defense"))
             {
                 showDefense = true;
                 buttonReady = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)270, (float)120, (float)30), "Linked Happiness"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 270, 120, 30), "Linked Happiness"))
             {
                 showHappy = true;
                 buttonReady = false;
@@ -299,69 +299,69 @@ public class ConstructionMenu : UnityEngine.MonoBehaviour
             int screenheight2 = UnityEngine.Screen.height;
             int locX2 = (screenwidth2 - sizeX2) / 2;
             int locY2 = (screenheight2 - sizeY2) / 2;
-            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)locX2, (float)locY2, (float)sizeX2, (float)sizeY2));
-            UnityEngine.GUI.Box(new UnityEngine.Rect((float)0, (float)0, (float)sizeX2, (float)sizeY2), "Linked Housing");
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)125, (float)10, (float)20, (float)20), "X"))
+            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(locX2, locY2, sizeX2, sizeY2));
+            UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, sizeX2, sizeY2), "Linked Housing");
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(125, 10, 20, 20), "X"))
             {
                 showHomes = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)30, (float)120, (float)30), "Rank 1 Cottage"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 30, 120, 30), "Rank 1 Cottage"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Cottage"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Cottage");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)70, (float)120, (float)30), "Rank 5 Cottage"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 70, 120, 30), "Rank 5 Cottage"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Cottage"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Cottage");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)110, (float)120, (float)30), "Rank 1 House"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 110, 120, 30), "Rank 1 House"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 House"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 House");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)150, (float)120, (float)30), "Rank 5 House"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 150, 120, 30), "Rank 5 House"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 House"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 House");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)190, (float)120, (float)30), "Rank 7 House"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 190, 120, 30), "Rank 7 House"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 7 House"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 7 House");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)230, (float)120, (float)30), "R1 Apartment Bldg"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 230, 120, 30), "R1 Apartment Bldg"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Apartment Bldg."));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Apartment Bldg.");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)270, (float)120, (float)30), "R5 Apartment Bldg"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 270, 120, 30), "R5 Apartment Bldg"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Apartment Bldg."));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Apartment Bldg.");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)310, (float)120, (float)30), "Rank 1 Tenement"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 310, 120, 30), "Rank 1 Tenement"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tenement"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tenement");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)350, (float)120, (float)30), "Rank 3 Tenement"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 350, 120, 30), "Rank 3 Tenement"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 3 Tenement"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 3 Tenement");
                 buildConst = true;
                 canBuild = false;
             }
             // Back reopens the top menu by setting buttonReady. This works only while canBuild is
             // still true, because Update clears buttonReady otherwise.
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)390, (float)120, (float)30), "Back"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 390, 120, 30), "Back"))
             {
                 showHomes = false;
                 buttonReady = true;
@@ -376,53 +376,53 @@ public class ConstructionMenu : UnityEngine.MonoBehaviour
             int screenheight3 = UnityEngine.Screen.height;
             int locX3 = (screenwidth3 - sizeX3) / 2;
             int locY3 = (screenheight3 - sizeY3) / 2;
-            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)locX3, (float)locY3, (float)sizeX3, (float)sizeY3));
-            UnityEngine.GUI.Box(new UnityEngine.Rect((float)0, (float)0, (float)sizeX3, (float)sizeY3), "Linked Rank 1");
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)125, (float)10, (float)20, (float)20), "X"))
+            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(locX3, locY3, sizeX3, sizeY3));
+            UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, sizeX3, sizeY3), "Linked Rank 1");
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(125, 10, 20, 20), "X"))
             {
                 showHarvest = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)30, (float)120, (float)30), "Rank 1 Farm"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 30, 120, 30), "Rank 1 Farm"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Farm"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Farm");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)70, (float)120, (float)30), "R1 Fishing Pier"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 70, 120, 30), "R1 Fishing Pier"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishing Pier"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishing Pier");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)110, (float)120, (float)30), "R1 Hunting Camp"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 110, 120, 30), "R1 Hunting Camp"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Hunting Camp"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Hunting Camp");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)150, (float)120, (float)30), "R5 Hunting Camp"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 150, 120, 30), "R5 Hunting Camp"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Hunting Camp"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 5 Hunting Camp");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)190, (float)120, (float)30), "Rank 1 Pasture"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 190, 120, 30), "Rank 1 Pasture"))
             {
                 // The pasture and quarry entries fill tBuilding and bTerrain and raise buildTer
                 // instead of buildConst. This sends them down the two-prefab path.
-                tBuilding = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Pasture"));
-                bTerrain = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 PastureGrass"));
+                tBuilding = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Pasture");
+                bTerrain = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 PastureGrass");
                 buildTer = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)230, (float)120, (float)30), "Rank 1 Quarry"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 230, 120, 30), "Rank 1 Quarry"))
             {
-                tBuilding = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Quarry"));
-                bTerrain = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 QuarryTerrain"));
+                tBuilding = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Quarry");
+                bTerrain = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 QuarryTerrain");
                 buildTer = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)270, (float)120, (float)30), "Back"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 270, 120, 30), "Back"))
             {
                 showHarvest = false;
                 buttonReady = true;
@@ -438,79 +438,79 @@ public class ConstructionMenu : UnityEngine.MonoBehaviour
             int screenheight4 = UnityEngine.Screen.height;
             int locX4 = (screenwidth4 - sizeX4) / 2;
             int locY4 = (screenheight4 - sizeY4) / 2;
-            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)locX4, (float)locY4, (float)sizeX4, (float)sizeY4));
-            UnityEngine.GUI.Box(new UnityEngine.Rect((float)0, (float)0, (float)sizeX4, (float)sizeY4), "Linked Rank 1");
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)125, (float)10, (float)20, (float)20), "X"))
+            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(locX4, locY4, sizeX4, sizeY4));
+            UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, sizeX4, sizeY4), "Linked Rank 1");
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(125, 10, 20, 20), "X"))
             {
                 showProcess = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)30, (float)120, (float)30), "Rank 1 Bakery"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 30, 120, 30), "Rank 1 Bakery"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bakery"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bakery");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)70, (float)120, (float)30), "Rank 1 Bank"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 70, 120, 30), "Rank 1 Bank"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bank"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Bank");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)110, (float)120, (float)30), "Rank 1 Brickmaker"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 110, 120, 30), "Rank 1 Brickmaker"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Brickmaker"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Brickmaker");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)150, (float)120, (float)30), "Rank 1 Butcher Shop"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 150, 120, 30), "Rank 1 Butcher Shop"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Butcher Shop"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Butcher Shop");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)190, (float)120, (float)30), "Rank 1 Grocer"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 190, 120, 30), "Rank 1 Grocer"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Grocer"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Grocer");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)230, (float)120, (float)30), "Rank 1 Jewelcutter"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 230, 120, 30), "Rank 1 Jewelcutter"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Jewelcutter"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Jewelcutter");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)270, (float)120, (float)30), "Rank 1 Kennel"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 270, 120, 30), "Rank 1 Kennel"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Kennel"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Kennel");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)310, (float)120, (float)30), "Rank 1 Stable"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 310, 120, 30), "Rank 1 Stable"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Stables"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Stables");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)350, (float)120, (float)30), "Rank 1 Tackhouse"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 350, 120, 30), "Rank 1 Tackhouse"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tackhouse"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Tackhouse");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)390, (float)120, (float)30), "Rank 1 Fishery"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 390, 120, 30), "Rank 1 Fishery"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishery"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Fishery");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)430, (float)120, (float)30), "Rank 1 Weaponsmith"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 430, 120, 30), "Rank 1 Weaponsmith"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Weaponsmith"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Weaponsmith");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)470, (float)120, (float)30), "Back"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 470, 120, 30), "Back"))
             {
                 showProcess = false;
                 buttonReady = true;
@@ -525,49 +525,49 @@ public class ConstructionMenu : UnityEngine.MonoBehaviour
             int screenheight5 = UnityEngine.Screen.height;
             int locX5 = (screenwidth5 - sizeX5) / 2;
             int locY5 = (screenheight5 - sizeY5) / 2;
-            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)locX5, (float)locY5, (float)sizeX5, (float)sizeY5));
-            UnityEngine.GUI.Box(new UnityEngine.Rect((float)0, (float)0, (float)sizeX5, (float)sizeY5), "Linked Rank 1 Defensive");
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)125, (float)10, (float)20, (float)20), "X"))
+            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(locX5, locY5, sizeX5, sizeY5));
+            UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, sizeX5, sizeY5), "Linked Rank 1 Defensive");
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(125, 10, 20, 20), "X"))
             {
                 showDefense = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)30, (float)120, (float)30), "Rank 1 Roadblock"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 30, 120, 30), "Rank 1 Roadblock"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Roadblock"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Roadblock");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)70, (float)120, (float)30), "Rank 10 Roadblock"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 70, 120, 30), "Rank 10 Roadblock"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 10 Roadblock"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 10 Roadblock");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)110, (float)120, (float)30), "Rank 1 Floating Docks"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 110, 120, 30), "Rank 1 Floating Docks"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Floating Docks"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Floating Docks");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)150, (float)120, (float)30), "Rank 1 Lighthouse"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 150, 120, 30), "Rank 1 Lighthouse"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Lighthouse"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Lighthouse");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)190, (float)120, (float)30), "Rank 1 Training Grounds"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 190, 120, 30), "Rank 1 Training Grounds"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Training Grounds"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Training Grounds");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)230, (float)120, (float)30), "Rank 1 Watchtower"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 230, 120, 30), "Rank 1 Watchtower"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Watchtower"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Watchtower");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)270, (float)120, (float)30), "Back"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 270, 120, 30), "Back"))
             {
                 showDefense = false;
                 buttonReady = true;
@@ -583,25 +583,25 @@ public class ConstructionMenu : UnityEngine.MonoBehaviour
             int screenheight6 = UnityEngine.Screen.height;
             int locX6 = (screenwidth6 - sizeX6) / 2;
             int locY6 = (screenheight6 - sizeY6) / 2;
-            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect((float)locX6, (float)locY6, (float)sizeX6, (float)sizeY6));
-            UnityEngine.GUI.Box(new UnityEngine.Rect((float)0, (float)0, (float)sizeX6, (float)sizeY6), "Linked Rank 1 Happiness");
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)125, (float)10, (float)20, (float)20), "X"))
+            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(locX6, locY6, sizeX6, sizeY6));
+            UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, sizeX6, sizeY6), "Linked Rank 1 Happiness");
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(125, 10, 20, 20), "X"))
             {
                 showHappy = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)30, (float)120, (float)30), "Rank 1 Chapel"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 30, 120, 30), "Rank 1 Chapel"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Chapel"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Chapel");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)70, (float)120, (float)30), "Rank 1 Trading Port"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 70, 120, 30), "Rank 1 Trading Port"))
             {
-                building = ((UnityEngine.GameObject)UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Trading Port"));
+                building = UnityEngine.Resources.Load<UnityEngine.GameObject>("Prefabs/Complete Plots/Linked Rank 1/Rank 1 Trading Port");
                 buildConst = true;
                 canBuild = false;
             }
-            if (UnityEngine.GUI.Button(new UnityEngine.Rect((float)10, (float)110, (float)120, (float)30), "Back"))
+            if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 110, 120, 30), "Back"))
             {
                 showHappy = false;
                 buttonReady = true;
@@ -614,7 +614,7 @@ public class ConstructionMenu : UnityEngine.MonoBehaviour
         if (buildHere || buildThere)
         {
             UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(UnityEngine.Screen.width - size.x - 15, pos.y + 110, size.x + 30, size.y + 15));
-            UnityEngine.GUI.Box(new UnityEngine.Rect((float)0, (float)0, size.x + 30, size.y + 15), "Constructing Building");
+            UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, size.x + 30, size.y + 15), "Constructing Building");
             UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(pos.x, pos.y + 10, size.x, size.y), constBarEmpty);
             // The filled width is proportional to the remaining time, so the bar shrinks as
             // construction proceeds. At myTimer 30 the width is 150 × 30 / 60 = 75.

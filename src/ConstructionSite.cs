@@ -111,7 +111,7 @@ void Update () {
 	if (buildConst)
 	{
 		buildConst = false;
-		construction1 = Resources.Load<GameObject>("Prefabs/Construction Frame 1") as GameObject;  
+		construction1 = Resources.Load<GameObject>("Prefabs/Construction Frame 1");  
 		constDef1 = Instantiate(construction1, position1, rotation1) as GameObject;
 		buildHere = true;
 		nowBuilding = true;
@@ -130,28 +130,28 @@ void Update () {
     if (prevTimer > 48 && myTimer <= 48)
     	{
     	Destroy(constDef1);
-		construction2 = Resources.Load<GameObject>("Prefabs/Construction Frame 2") as GameObject; 
+		construction2 = Resources.Load<GameObject>("Prefabs/Construction Frame 2"); 
 		constDef2 = Instantiate(construction2, position1, rotation1) as GameObject;
    		}
 
     if (prevTimer > 36 && myTimer <= 36)
     	{
     	Destroy(constDef2);
-		construction3 = Resources.Load<GameObject>("Prefabs/Construction Frame 3") as GameObject;
+		construction3 = Resources.Load<GameObject>("Prefabs/Construction Frame 3");
 		constDef3 = Instantiate(construction3, position1, rotation1) as GameObject;
   		}
 
     if (prevTimer > 24 && myTimer <= 24)
     	{
 		Destroy(constDef3);
-		construction4 = Resources.Load<GameObject>("Prefabs/Construction Frame 4") as GameObject;
+		construction4 = Resources.Load<GameObject>("Prefabs/Construction Frame 4");
 		constDef4 = Instantiate(construction4, position1, rotation1) as GameObject;
     	}
 
     if (prevTimer > 12 && myTimer <= 12)
     	{
 		Destroy(constDef4);
-		construction5 = Resources.Load<GameObject>("Prefabs/Construction Frame 5") as GameObject;
+		construction5 = Resources.Load<GameObject>("Prefabs/Construction Frame 5");
 		constDef5 = Instantiate(construction5, position1, rotation1) as GameObject;	
     	}
 
@@ -180,7 +180,7 @@ void Update () {
 	if (buildTer)
 	{
 		buildTer = false;
-		construction1 = Resources.Load<GameObject>("Prefabs/Construction Frame 1") as GameObject;  
+		construction1 = Resources.Load<GameObject>("Prefabs/Construction Frame 1");  
 		constDef1 = Instantiate(construction1, position1, rotation1) as GameObject;
 		buildThere = true;
 		nowBuilding = true;
@@ -198,28 +198,28 @@ void Update () {
     if (prevTimer > 48 && myTimer <= 48)
     	{
     	Destroy(constDef1);
-		construction2 = Resources.Load<GameObject>("Prefabs/Construction Frame 2") as GameObject;  
+		construction2 = Resources.Load<GameObject>("Prefabs/Construction Frame 2");  
 		constDef2 = Instantiate(construction2, position1, rotation1) as GameObject;
    		}
 
     if (prevTimer > 36 && myTimer <= 36)
     	{
     	Destroy(constDef2);
-		construction3 = Resources.Load<GameObject>("Prefabs/Construction Frame 3") as GameObject; 
+		construction3 = Resources.Load<GameObject>("Prefabs/Construction Frame 3"); 
 		constDef3 = Instantiate(construction3, position1, rotation1) as GameObject;
 		}
 
     if (prevTimer > 24 && myTimer <= 24)
     	{
 		Destroy(constDef3);
-		construction4 = Resources.Load<GameObject>("Prefabs/Construction Frame 4") as GameObject;
+		construction4 = Resources.Load<GameObject>("Prefabs/Construction Frame 4");
 		constDef4 = Instantiate(construction4, position1, rotation1) as GameObject;	
     	}
 
     if (prevTimer > 12 && myTimer <= 12)
     	{
 		Destroy(constDef4);
-		construction5 = Resources.Load<GameObject>("Prefabs/Construction Frame 5") as GameObject;
+		construction5 = Resources.Load<GameObject>("Prefabs/Construction Frame 5");
 		constDef5 = Instantiate(construction5, position1, rotation1) as GameObject;
 		}
 

@@ -37,7 +37,7 @@ public class FastConstructionBuilder : MonoBehaviour
 	
 	public FastConstructionBuilder ()
 	{
-		fastTimer = (float)5;
+		fastTimer = 5;
 		myTimer = 60;
 		rotation2 = Quaternion.identity;
 	}
@@ -223,6 +223,6 @@ public class FastConstructionBuilder : MonoBehaviour
 	}
 	public virtual void Awake ()
 	{
-		rotation2.eulerAngles = new Vector3 ( (float)0,(float) 0, (float)0);
+		rotation2.eulerAngles = new Vector3 (0, 0, 0);
 	}
 }

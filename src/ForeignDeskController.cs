@@ -13,7 +13,7 @@ public class ForeignDeskController : MonoBehaviour {
 	public GameObject playerCam;
 	public GameObject parentBuilding;
 	public int dID = 0;
-	public string districtURL = (string)null;
+	public string districtURL = null;
 	private static GameObject sharedForeignDesk;
 	
 	public virtual void  OnMouseDown (){
@@ -21,20 +21,20 @@ public class ForeignDeskController : MonoBehaviour {
 		// Reads the district number from the HoldJsIDs component on the root object of this
 		// hierarchy. For example, a dID of 7 gives ".../set_did/7".
 		this.dID = System.Convert.ToInt32(((HoldJsIDs)(this.parentBuilding.GetComponent(typeof(HoldJsIDs)))).dID);
-		this.districtURL = (string)"http://game.example/set_did/" + this.dID;
+		this.districtURL = "http://game.example/set_did/" + this.dID;
 	}
 	
 	public virtual void  Start (){
-		this.parentBuilding = (GameObject)((Transform)((Transform)this.transform.parent).root).gameObject;
+		this.parentBuilding = this.transform.parent.root.gameObject;
 		// GameObject.Find only returns active objects, so the desk must be looked up before the
 		// next line deactivates it.
-		this.foreignDesk = (GameObject)GameObject.Find("Foreign Desk");
+		this.foreignDesk = GameObject.Find("Foreign Desk");
 		if (this.foreignDesk == null) this.foreignDesk = sharedForeignDesk; else sharedForeignDesk = this.foreignDesk;
 		this.foreignDesk.SetActive(false);
 		this.deskScript = (ForeignDeskCamSwitch)this.foreignDesk.GetComponent(typeof(ForeignDeskCamSwitch));
-		this.uniDesk = (GameObject)this.deskScript.foreignDeskCam1;
+		this.uniDesk = this.deskScript.foreignDeskCam1;
 		this.uniDesk.SetActive(false);
-		this.playerCam = (GameObject)GameObject.Find("Player Camera");
+		this.playerCam = GameObject.Find("Player Camera");
 	}
 	
 	public virtual void  OnGUI (){
@@ -51,7 +51,7 @@ public class ForeignDeskController : MonoBehaviour {
 		// = 505.
 		int winL = (fullW - winW) / 2;
 		int winT = (fullH - winH) / 2;
-		GUI.BeginGroup(new Rect((float)winL, (float)winT, (float)winW, (float)winH));
+		GUI.BeginGroup(new Rect(winL, winT, winW, winH));
 		GUI.Box(new Rect(0, 0, winW, winH), "Manage District");
 		if (GUI.Button(new Rect(125, 10, 20, 20), "X")) {
 			this.sitDesk = false;
@@ -63,8 +63,8 @@ public class ForeignDeskController : MonoBehaviour {
 			this.deskScript.deskCam = true;
 			this.deskScript.clicked = true;
 			// Passes the player camera's position and rotation at the moment of the click.
-			this.deskScript.playerPos = (Vector3)((Transform)this.playerCam.transform).position;
-			this.deskScript.playerRot = (Quaternion)((Transform)this.playerCam.transform).rotation;
+			this.deskScript.playerPos = this.playerCam.transform.position;
+			this.deskScript.playerRot = this.playerCam.transform.rotation;
 			this.deskScript.districtURL = this.districtURL;
 		}
 		GUI.EndGroup();

@@ -13,7 +13,7 @@ public class InnerWallsDeskController : MonoBehaviour {
 	public GameObject playerCam;
 	public GameObject parentBuilding;
 	public int dID = 0;
-	public string districtURL = (string)null;
+	public string districtURL = null;
 	private static GameObject sharedInnWallsDesk;
 	
 	public virtual void  OnMouseDown (){
@@ -21,25 +21,25 @@ public class InnerWallsDeskController : MonoBehaviour {
 		// Reads the district number from the HoldJsIDs component on the root object of this
 		// hierarchy. For example, a dID of 7 gives ".../set_did/7".
 		this.dID = System.Convert.ToInt32(((HoldJsIDs)(this.parentBuilding.GetComponent(typeof(HoldJsIDs)))).dID);
-		this.districtURL = (string)"http://game.example/set_did/" + this.dID;
+		this.districtURL = "http://game.example/set_did/" + this.dID;
 	}
 	
 	public virtual void  Start (){
-		this.parentBuilding = (GameObject)((Transform)((Transform)this.transform.parent).root).gameObject;
+		this.parentBuilding = this.transform.parent.root.gameObject;
 		// GameObject.Find only returns active objects, so the desk must be looked up before the
 		// next line deactivates it.
-		this.innWallsDesk = (GameObject)GameObject.Find("InnWalls Desk");
+		this.innWallsDesk = GameObject.Find("InnWalls Desk");
 		if (this.innWallsDesk == null) this.innWallsDesk = sharedInnWallsDesk; else sharedInnWallsDesk = this.innWallsDesk;
 		this.innWallsDesk.SetActive(false);
-		this.uniDesk = (GameObject)GameObject.Find("Walls_Towers DeskCam");
+		this.uniDesk = GameObject.Find("Walls_Towers DeskCam");
 		if (this.uniDesk == null) this.uniDesk = SharedDeskObjects.FindInactive("Walls_Towers DeskCam");
 		this.deskScript = (InnWallsDeskCamSwitch)this.innWallsDesk.GetComponent(typeof(InnWallsDeskCamSwitch));
 		// When already set, this desk camera is the object that Sit at Desk later activates.
 		if (this.deskScript.innWallsDeskCam1 != null) {
-			this.uniDesk = (GameObject)this.deskScript.innWallsDeskCam1;
+			this.uniDesk = this.deskScript.innWallsDeskCam1;
 		}
 		this.uniDesk.SetActive(false);
-		this.playerCam = (GameObject)GameObject.Find("Player Camera");
+		this.playerCam = GameObject.Find("Player Camera");
 	}
 	
 	public virtual void  OnGUI (){
@@ -56,7 +56,7 @@ public class InnerWallsDeskController : MonoBehaviour {
 		// = 505.
 		int winL = (fullW - winW) / 2;
 		int winT = (fullH - winH) / 2;
-		GUI.BeginGroup(new Rect((float)winL, (float)winT, (float)winW, (float)winH));
+		GUI.BeginGroup(new Rect(winL, winT, winW, winH));
 		GUI.Box(new Rect(0, 0, winW, winH), "Manage Inner Walls");
 		if (GUI.Button(new Rect(125, 10, 20, 20), "X")) {
 			this.sitDesk = false;
@@ -68,8 +68,8 @@ public class InnerWallsDeskController : MonoBehaviour {
 			this.deskScript.deskCam = true;
 			this.deskScript.clicked = true;
 			// Passes the player camera's position and rotation at the moment of the click.
-			this.deskScript.playerPos = (Vector3)((Transform)this.playerCam.transform).position;
-			this.deskScript.playerRot = (Quaternion)((Transform)this.playerCam.transform).rotation;
+			this.deskScript.playerPos = this.playerCam.transform.position;
+			this.deskScript.playerRot = this.playerCam.transform.rotation;
 			this.deskScript.districtURL = this.districtURL;
 		}
 		GUI.EndGroup();

@@ -50,7 +50,7 @@ public class MilPortDeskCamSwitch : UnityEngine.MonoBehaviour
 		milPortDeskCam1.SetActive(true);
 		// The Unity object check also fails for a destroyed camera. While clicked holds, the
 		// camera is re-pinned each frame and myTimer stays off.
-		if((bool)(UnityEngine.Object)milPortDeskCam1 && clicked == true)
+		if((bool)milPortDeskCam1 && clicked == true)
 		{
 			playerCam.transform.position = milPortDeskCam1.transform.position;
 			playerCam.transform.rotation = milPortDeskCam1.transform.rotation;

@@ -56,7 +56,7 @@ public class MilitiaCompDeskCamSwitch : UnityEngine.MonoBehaviour
 		militiaCompDeskCam1.SetActive(true);
 		// The Unity bool check is false for a destroyed camera. While clicked, the camera is
 		// re-pinned every frame and myTimer is held off.
-		if((bool)(UnityEngine.Object)militiaCompDeskCam1 && clicked == true)
+		if((bool)militiaCompDeskCam1 && clicked == true)
 		{
 			playerCam.transform.position = militiaCompDeskCam1.transform.position;
 			playerCam.transform.rotation = militiaCompDeskCam1.transform.rotation;

@@ -56,7 +56,7 @@ public class MinesDeskCamSwitch : UnityEngine.MonoBehaviour
 		minesDeskCam1.SetActive(true);
 		// A destroyed camera fails this Unity check. While clicked, the player camera copies the
 		// desk camera each frame and myTimer stays disabled.
-		if((bool)(UnityEngine.Object)minesDeskCam1 && clicked == true)
+		if((bool)minesDeskCam1 && clicked == true)
 		{
 			playerCam.transform.position = minesDeskCam1.transform.position;
 			playerCam.transform.rotation = minesDeskCam1.transform.rotation;

@@ -56,7 +56,7 @@ public class MktPlcDeskCamSwitch : UnityEngine.MonoBehaviour
 		mktPlcDeskCam1.SetActive(true);
 		// The Unity null check also rejects a destroyed camera. While clicked, the view is
 		// re-pinned each frame with myTimer off.
-		if((bool)(UnityEngine.Object)mktPlcDeskCam1 && clicked == true)
+		if((bool)mktPlcDeskCam1 && clicked == true)
 		{
 			playerCam.transform.position = mktPlcDeskCam1.transform.position;
 			playerCam.transform.rotation = mktPlcDeskCam1.transform.rotation;

@@ -53,7 +53,7 @@ public class MonumentDeskCamSwitch : UnityEngine.MonoBehaviour
 		monumentDeskCam1.SetActive(true);
 		// False for a destroyed camera. While clicked, the player camera copies the desk camera
 		// each frame and myTimer is disabled.
-		if((bool)(UnityEngine.Object)monumentDeskCam1 && clicked == true)
+		if((bool)monumentDeskCam1 && clicked == true)
 		{
 			playerCam.transform.position = monumentDeskCam1.transform.position;
 			playerCam.transform.rotation = monumentDeskCam1.transform.rotation;

@@ -57,7 +57,7 @@ public class OutWallsDeskCamSwitch : UnityEngine.MonoBehaviour
 		outWallsDeskCam1.SetActive(true);
 		// The Unity bool check rejects a destroyed camera. While clicked, the view is re-pinned
 		// each frame and myTimer is off.
-		if((bool)(UnityEngine.Object)outWallsDeskCam1 && clicked == true)
+		if((bool)outWallsDeskCam1 && clicked == true)
 		{
 			playerCam.transform.position = outWallsDeskCam1.transform.position;
 			playerCam.transform.rotation = outWallsDeskCam1.transform.rotation;

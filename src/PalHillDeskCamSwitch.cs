@@ -52,7 +52,7 @@ public class PalHillDeskCamSwitch : UnityEngine.MonoBehaviour
 		palHillDeskCam1.SetActive(true);
 		// A destroyed camera fails this check. While clicked, the player camera tracks the desk
 		// camera each frame and myTimer stays disabled.
-		if((bool)(UnityEngine.Object)palHillDeskCam1 && clicked == true)
+		if((bool)palHillDeskCam1 && clicked == true)
 		{
 			playerCam.transform.position = palHillDeskCam1.transform.position;
 			playerCam.transform.rotation = palHillDeskCam1.transform.rotation;

@@ -17,7 +17,7 @@ public class TestNoBuild : MonoBehaviour {
 
 
     public virtual void Start () {
-        buildThis = (GameObject) (Instantiate(linked, position1, rotation1) as GameObject);
+        buildThis = Instantiate(linked, position1, rotation1) as GameObject;
         // Find skips inactive objects, so this must run before triggerCube is deactivated.
         triggerCube = GameObject.Find("triggerCube");
     }

@@ -64,9 +64,9 @@ public class ToGuntowerTop : MonoBehaviour
             // Centres the panel; for example a 1280 by 720 screen gives left 575 and top 320.
             int left = (width - num) / 2;
             int top = (height - num2) / 2;
-            GUI.BeginGroup(new Rect((float) left, (float) top, (float) num, (float) num2));
-            GUI.Box(new Rect(0f, 0f, (float) num, (float) num2), "Use Door");
-            if (GUI.Button(new Rect((float) (num - 20), 20f, 20f, 20f), "X"))
+            GUI.BeginGroup(new Rect(left, top, num, num2));
+            GUI.Box(new Rect(0f, 0f, num, num2), "Use Door");
+            if (GUI.Button(new Rect(num - 20, 20f, 20f, 20f), "X"))
             {
                 openButton = false;
             }
