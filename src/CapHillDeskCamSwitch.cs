@@ -88,8 +88,6 @@ public virtual void OnGUI()
 	// clipped at the right edge.
 	int width = 130;
 	int height = 190;
-	int w = Screen.width;
-	int h = Screen.height;
 	int x = 8;
 	int y = 20;
 		

@@ -88,8 +88,6 @@ public virtual void OnGUI()
  	
 	int width = 150;
 	int height = 190;
-	int w = Screen.width;
-	int h = Screen.height;
 	int x = 1;
 	int y = 20;
 		

@@ -86,8 +86,6 @@ public virtual void OnGUI()
 	// The group is only 130 wide, so the 150-wide buttons are clipped.
 	int width = 130;
 	int height = 190;
-	int w = Screen.width;
-	int h = Screen.height;
 	int x = 8;
 	int y = 20;
 		

@@ -84,8 +84,6 @@ using System;
 	public virtual void OnGUI(){
 	   int menuWidth = 130;
 	   int menuHeight = 190;
-	   int screenWidth = Screen.width;
-	   int screenHeight = Screen.height;
 	   int menuPositionX = 8;
 	   int menuPositionY = 20;
 

@@ -92,7 +92,6 @@ public class FishingOutpostDeskCamSwitch : MonoBehaviour{
 		// The buttons at x=10 with a width of 150 extend past the 130-wide group, so their right
 		// edges are clipped.
 		int w  = 130, h = 190;
-		int ScreenW = Screen.width, ScreenH = Screen.height;
 		int X = 8, Y= 20;
 		
 		if(fullMenu ==true){

@@ -38,8 +38,6 @@ public class FishingOutpostDeskManager : MonoBehaviour
             num = 150;
         }
         int num2 = 70;
-        int width = Screen.width;
-        int height = Screen.height;
         int left = 8;
         int top = 20;
         GUI.BeginGroup(new Rect(left, top, num, num2));

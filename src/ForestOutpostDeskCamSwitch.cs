@@ -88,7 +88,6 @@ public class ForestOutpostDeskCamSwitch : MonoBehaviour{
 		// The group is 130 wide, so the 150-wide first button is clipped to 120 pixels of visible
 		// width.
 		int w  = 130, h = 190;
-		int ScreenW = Screen.width, ScreenH = Screen.height;
 		int X = 8, Y= 20;
 		
 		if(fullMenu ==true){

@@ -82,7 +82,6 @@ public class GrandPromDeskCamSwitch : MonoBehaviour{
 	}
 	public virtual void OnGUI(){
 		int w  = 130, h = 190;
-		int ScreenW = Screen.width, ScreenH = Screen.height;
 		int X = 8, Y= 20;
 		
 		if(fullMenu ==true){

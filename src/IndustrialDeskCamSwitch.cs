@@ -86,7 +86,6 @@ public class IndustrialDeskCamSwitch : MonoBehaviour{
 		// The group is 150 wide at X=1 here, so the 150-wide button starting at x=10 loses only 10
 		// pixels.
 		int w  = 150, h = 190;
-		int ScreenW = Screen.width, ScreenH = Screen.height;
 		int X = 1, Y= 20;
 		
 		if(fullMenu ==true){

@@ -90,8 +90,6 @@ using UnityEngine;
 	public void OnGUI () {
 		int a = 130; //box size width
 		int b = 190; //box size height
-		int g = Screen.width;
-		int r = Screen.height;
 		int t = 8; //pos horiz (from left)
 		int v = 20; //pos vert (from top)
 		

@@ -85,8 +85,6 @@ using UnityEngine;
 	public void OnGUI () {
 		int a = 150; //box size width
 		int b = 190; //box size height
-		int g = Screen.width;
-		int r = Screen.height;
 		int t = 1; //pos horiz (from left)
 		int v = 20; //pos vert (from top)
 		

@@ -80,8 +80,6 @@ public class MilPortDeskCamSwitch : UnityEngine.MonoBehaviour
 	{
 		int w = 150;
 		int h = 190;
-		int x = UnityEngine.Screen.width ;
-		int y = UnityEngine.Screen.height;
 		int left = 1;
 		int top = 20;
 		// Button rects are relative to this group at (1, 20). Rows sit 40 px apart: tops 30, 70,

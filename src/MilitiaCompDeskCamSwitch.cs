@@ -85,8 +85,6 @@ public class MilitiaCompDeskCamSwitch : UnityEngine.MonoBehaviour
 	{
 		int w = 150;
 		int h = 190;
-		int x = UnityEngine.Screen.width ;
-		int y = UnityEngine.Screen.height;
 		int left = 1;
 		int top = 20;
 		if(fullMenu == true)

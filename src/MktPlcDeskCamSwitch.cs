@@ -85,8 +85,6 @@ public class MktPlcDeskCamSwitch : UnityEngine.MonoBehaviour
 	{
 		int w = 130;
 		int h = 190;
-		int x = UnityEngine.Screen.width ;
-		int y = UnityEngine.Screen.height;
 		int left = 8;
 		int top = 20;
 		if(fullMenu == true)

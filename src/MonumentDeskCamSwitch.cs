@@ -82,8 +82,6 @@ public class MonumentDeskCamSwitch : UnityEngine.MonoBehaviour
 	{
 		int w = 130;
 		int h = 190;
-		int x = UnityEngine.Screen.width ;
-		int y = UnityEngine.Screen.height;
 		int left = 8;
 		int top = 20;
 		if(fullMenu == true)

@@ -81,8 +81,6 @@ public class PalHillDeskCamSwitch : UnityEngine.MonoBehaviour
 	{
 		int w = 130;
 		int h = 190;
-		int x = UnityEngine.Screen.width ;
-		int y = UnityEngine.Screen.height;
 		int left = 8;
 		int top = 20;
 		if(fullMenu == true)

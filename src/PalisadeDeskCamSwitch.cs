@@ -83,8 +83,6 @@ public class PalisadeDeskCamSwitch : MonoBehaviour {
 
 		int x = 150;
 		int y = 190;
-		int w = Screen.width;
-		int h = Screen.height;
 		int marginX = 1; // a little more than 1 will give it a smooth white border
 		int marginY = 20; // same with Y
 

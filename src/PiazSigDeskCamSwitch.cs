@@ -82,8 +82,6 @@ public class PiazSigDeskCamSwitch : MonoBehaviour {
 
 		int x = 130;
 		int y = 190;
-		int w = Screen.width;
-		int h = Screen.height;
 		int marginX = 8; // a little more than 1 will give it a smooth white border
 		int marginY = 20; // same with Y
 

@@ -84,8 +84,6 @@ public class PlazaDeskCamSwitch : MonoBehaviour {
 
 		int x = 130;
 		int y = 190;
-		int w = Screen.width;
-		int h = Screen.height;
 		int marginX = 8; // a little more than 1 will give it a smooth white border
 		int marginY = 20; // same with Y
 

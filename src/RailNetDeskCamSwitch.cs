@@ -102,8 +102,6 @@ public class RailNetDeskCamSwitch : MonoBehaviour
     {
         int menuWidth = 130;
         int menuHeight = 190;
-        int screenWidth = Screen.width;
-        int screenHeight = Screen.height;
         int menuposX = 8;
         int menuposY = 20;
 

@@ -102,8 +102,6 @@ public class RangeTowDeskCamSwitch : MonoBehaviour
     {
         int menuWidth = 150;
         int menuHeight = 190;
-        int screenWidth = Screen.width;
-        int screenHeight = Screen.height;
         int menuposX = 1;
         int menuposY = 20;
 

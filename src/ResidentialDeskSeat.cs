@@ -39,8 +39,6 @@ public class ResidentialDeskSeat : MonoBehaviour {
 
 		int myHeight = 70;
 		
-		int screenW = Screen.width;
-		int screenH = Screen.height;
 
 		int leftX = 8;
 		int topY = 20;

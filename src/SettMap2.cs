@@ -191,8 +191,6 @@ public class SettMap2 : MonoBehaviour {
 		{			
 		//----Rank Selection Menu-------------------------------------------------
 			int w = 150, h = 180;
-			// x is unused because each panel sits at left = 0.
-			var x = Screen.width;
 			var y = Screen.height;
 			var left = 0;
     		var top = y-h-10;
@@ -243,7 +241,6 @@ public class SettMap2 : MonoBehaviour {
 			
 			var w = 150;
 			var h = 340;
-			var x = Screen.width;
 			var y = Screen.height;
 			var left = 0;
     		var top = y-h-10;
@@ -356,7 +353,6 @@ public class SettMap2 : MonoBehaviour {
 		{
 			var w = 150;
 			var h = 340;
-			var x = Screen.width;
 			var y = Screen.height;
 			var left = 0;
     		var top = y-h-10;
@@ -466,7 +462,6 @@ public class SettMap2 : MonoBehaviour {
 		if(showRank3)
 		{
 			int w = 150, h = 340;
-			var x = Screen.width;
 			var y = Screen.height;
 			var left = 0;
     		var top = y-h-10;
@@ -575,7 +570,6 @@ public class SettMap2 : MonoBehaviour {
 		if(showRank4)
 		{
 			int w = 150, h = 340;
-			var x = Screen.width;
 			var y = Screen.height;
 			var left = 0;
     		var top = y-h-10;

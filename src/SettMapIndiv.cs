@@ -88,7 +88,6 @@ public class SettMapIndiv : MonoBehaviour
 		{
 			int rightSide = 150;
 			int bottomSide = 180;
-			int rightAlign = (Screen.width);
 			int bottomAlign = (Screen.height);
 			int leftMargin = (0);
 			// This anchors the group at the left edge, 10 px above the bottom of the screen. For
@@ -149,7 +148,6 @@ public class SettMapIndiv : MonoBehaviour
 		{
 			int rightSide = 150;
 			int bottomSide = 240;
-			int rightAlign = (Screen.width);
 			int bottomAlign = (Screen.height);
 			int leftMargin = (0);
 			// Rank panels are 240 px high to fit five districts plus Back and Close. For example,
@@ -214,7 +212,6 @@ public class SettMapIndiv : MonoBehaviour
 		{
 			int rightSide = 150;
 			int bottomSide = 240;
-			int rightAlign = (Screen.width);
 			int bottomAlign = (Screen.height);
 			int leftMargin = (0);
 			int bottomMargin = (bottomAlign-bottomSide-10);
@@ -273,7 +270,6 @@ public class SettMapIndiv : MonoBehaviour
 		{
 			int rightSide = 150;
 			int bottomSide = 240;
-			int rightAlign = (Screen.width);
 			int bottomAlign = (Screen.height);
 			int leftMargin = (0);
 			int bottomMargin = (bottomAlign-bottomSide-10);
@@ -332,7 +328,6 @@ public class SettMapIndiv : MonoBehaviour
 		{
 			int rightSide = 150;
 			int bottomSide = 240;
-			int rightAlign = (Screen.width);
 			int bottomAlign = (Screen.height);
 			int leftMargin = (0);
 			int bottomMargin = (bottomAlign-bottomSide-10);

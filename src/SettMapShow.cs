@@ -367,7 +367,6 @@ public class SettMapShow : MonoBehaviour {
 			int h = 480;
 			
 			//Full Screen Dimensions
-			int resx = Screen.width;
 			int resy = Screen.height;
 			
 			//Starting position of button and size
@@ -515,7 +514,6 @@ public class SettMapShow : MonoBehaviour {
 			int h = 240;
 			
 			//Full Screen Dimensions
-			int resx = Screen.width;
 			int resy = Screen.height;
 			
 			//Starting position of button and size
@@ -655,7 +653,6 @@ public class SettMapShow : MonoBehaviour {
 			int h = 240;
 			
 			//Full Screen Dimensions
-			int resx = Screen.width;
 			int resy = Screen.height;
 			
 			//Starting position of button and size
@@ -776,7 +773,6 @@ public class SettMapShow : MonoBehaviour {
 			int h = 240;
 			
 			//Full Screen Dimensions
-			int resx = Screen.width;
 			int resy = Screen.height;
 			
 			//Starting position of button and size
@@ -901,7 +897,6 @@ public class SettMapShow : MonoBehaviour {
 			int h = 240;
 			
 			//Full Screen Dimensions
-			int resx = Screen.width;
 			int resy = Screen.height;
 			
 			//Starting position of button and size
@@ -1021,7 +1016,6 @@ public class SettMapShow : MonoBehaviour {
 			int h = 240;
 			
 			//Full Screen Dimensions
-			int resx = Screen.width;
 			int resy = Screen.height;
 			
 			//Starting position of button and size
@@ -1145,7 +1139,6 @@ public class SettMapShow : MonoBehaviour {
 			int h = 240;
 			
 			//Full Screen Dimensions
-			int resx = Screen.width;
 			int resy = Screen.height;
 			
 			//Starting position of button and size
@@ -1265,7 +1258,6 @@ public class SettMapShow : MonoBehaviour {
 			int h = 240;
 			
 			//Full Screen Dimensions
-			int resx = Screen.width;
 			int resy = Screen.height;
 			
 			//Starting position of button and size
@@ -1388,7 +1380,6 @@ public class SettMapShow : MonoBehaviour {
 			int h = 240;
 			
 			//Full Screen Dimensions
-			int resx = Screen.width;
 			int resy = Screen.height;
 			
 			//Starting position of button and size
@@ -1508,7 +1499,6 @@ public class SettMapShow : MonoBehaviour {
 			int h = 240;
 			
 			//Full Screen Dimensions
-			int resx = Screen.width;
 			int resy = Screen.height;
 			
 			//Starting position of button and size
@@ -1629,7 +1619,6 @@ public class SettMapShow : MonoBehaviour {
 			int h = 240;
 			
 			//Full Screen Dimensions
-			int resx = Screen.width;
 			int resy = Screen.height;
 			
 			//Starting position of button and size
@@ -1749,7 +1738,6 @@ public class SettMapShow : MonoBehaviour {
 			int h = 240;
 			
 			//Full Screen Dimensions
-			int resx = Screen.width;
 			int resy = Screen.height;
 			
 			//Starting position of button and size
@@ -1869,7 +1857,6 @@ public class SettMapShow : MonoBehaviour {
 			int h = 240;
 			
 			//Full Screen Dimensions
-			int resx = Screen.width;
 			int resy = Screen.height;
 			
 			//Starting position of button and size
@@ -1991,7 +1978,6 @@ public class SettMapShow : MonoBehaviour {
 			int h = 240;
 			
 			//Full Screen Dimensions
-			int resx = Screen.width;
 			int resy = Screen.height;
 			
 			//Starting position of button and size

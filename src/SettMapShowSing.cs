@@ -235,7 +235,6 @@ public class SettMapShowSing : MonoBehaviour
 			// Every panel is anchored to the bottom-left corner with a 10 pixel margin. For
 			// example, on a 1080 pixel tall screen, the rank list starts at y = 1080 - 480 - 10 =
 			// 590 and a district panel starts at 1080 - 240 - 10 = 830.
-			int gridWidth = Screen.width;
 			int gridHeight = Screen.height;
 			int posX = 0;
 			// On a screen shorter than calcHeight + 10 (490 pixels for this list), posY is
@@ -350,7 +349,6 @@ public class SettMapShowSing : MonoBehaviour
 			int calcWidth = 150;
 			int calcHeight = 240;
 			 
-			int gridWidth = Screen.width;
 			int gridHeight = Screen.height;
 			int posX = 0;
 			int posY = gridHeight - calcHeight - 10;
@@ -426,7 +424,6 @@ public class SettMapShowSing : MonoBehaviour
 			int calcWidth = 150;
 			int calcHeight = 240;
 			 
-			int gridWidth = Screen.width;
 			int gridHeight = Screen.height;
 			int posX = 0;
 			int posY = gridHeight - calcHeight - 10;
@@ -487,7 +484,6 @@ public class SettMapShowSing : MonoBehaviour
 			int calcWidth = 150;
 			int calcHeight = 240;
 			 
-			int gridWidth = Screen.width;
 			int gridHeight = Screen.height;
 			int posX = 0;
 			int posY = gridHeight - calcHeight - 10;
@@ -548,7 +544,6 @@ public class SettMapShowSing : MonoBehaviour
 			int calcWidth = 150;
 			int calcHeight = 240;
 			 
-			int gridWidth = Screen.width;
 			int gridHeight = Screen.height;
 			int posX = 0;
 			int posY = gridHeight - calcHeight - 10;
@@ -607,7 +602,6 @@ public class SettMapShowSing : MonoBehaviour
 			int calcWidth = 150;
 			int calcHeight = 240;
 			 
-			int gridWidth = Screen.width;
 			int gridHeight = Screen.height;
 			int posX = 0;
 			int posY = gridHeight - calcHeight - 10;
@@ -666,7 +660,6 @@ public class SettMapShowSing : MonoBehaviour
 			int calcWidth = 150;
 			int calcHeight = 240;
 			 
-			int gridWidth = Screen.width;
 			int gridHeight = Screen.height;
 			int posX = 0;
 			int posY = gridHeight - calcHeight - 10;
@@ -725,7 +718,6 @@ public class SettMapShowSing : MonoBehaviour
 			int calcWidth = 150;
 			int calcHeight = 240;
 			 
-			int gridWidth = Screen.width;
 			int gridHeight = Screen.height;
 			int posX = 0;
 			int posY = gridHeight - calcHeight - 10;
@@ -783,7 +775,6 @@ public class SettMapShowSing : MonoBehaviour
 			int calcWidth = 150;
 			int calcHeight = 240;
 			 
-			int gridWidth = Screen.width;
 			int gridHeight = Screen.height;
 			int posX = 0;
 			int posY = gridHeight - calcHeight - 10;
@@ -842,7 +833,6 @@ public class SettMapShowSing : MonoBehaviour
 			int calcWidth = 150;
 			int calcHeight = 240;
 			 
-			int gridWidth = Screen.width;
 			int gridHeight = Screen.height;
 			int posX = 0;
 			int posY = gridHeight - calcHeight - 10;
@@ -902,7 +892,6 @@ public class SettMapShowSing : MonoBehaviour
 			int calcWidth = 150;
 			int calcHeight = 240;
 			 
-			int gridWidth = Screen.width;
 			int gridHeight = Screen.height;
 			int posX = 0;
 			int posY = gridHeight - calcHeight - 10;
@@ -964,7 +953,6 @@ public class SettMapShowSing : MonoBehaviour
 			int calcWidth = 150;
 			int calcHeight = 240;
 			 
-			int gridWidth = Screen.width;
 			int gridHeight = Screen.height;
 			int posX = 0;
 			int posY = gridHeight - calcHeight - 10;
@@ -1023,7 +1011,6 @@ public class SettMapShowSing : MonoBehaviour
 			int calcWidth = 150;
 			int calcHeight = 240;
 			 
-			int gridWidth = Screen.width;
 			int gridHeight = Screen.height;
 			int posX = 0;
 			int posY = gridHeight - calcHeight - 10;
@@ -1082,7 +1069,6 @@ public class SettMapShowSing : MonoBehaviour
 			int calcWidth = 150;
 			int calcHeight = 240;
 			 
-			int gridWidth = Screen.width;
 			int gridHeight = Screen.height;
 			int posX = 0;
 			int posY = gridHeight - calcHeight - 10;

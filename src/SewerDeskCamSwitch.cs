@@ -100,8 +100,6 @@ public class SewerDeskCamSwitch : MonoBehaviour
     {
         int menuWidth = 150;
         int menuHeight = 190;
-        int screenWidth = Screen.width;
-        int screenHeight = Screen.height;
         int menuposX = 1;
         int menuposY = 20;
 

@@ -101,8 +101,6 @@ public class ShipyardDeskCamSwitch : MonoBehaviour
     {
         int menuWidth = 130;
         int menuHeight = 190;
-        int screenWidth = Screen.width;
-        int screenHeight = Screen.height;
         int menuposX = 8;
         int menuposY = 20;
 

@@ -92,8 +92,6 @@ public class SiegeWorksDeskCamSwitch : MonoBehaviour {
 		var sWidth = 150;
 		var sHeight = 190;
 		
-		var screenWidth = Screen.width;
-		var screenHeight = Screen.height;
 	
 		var marginLeft = 1;
 		var marginTop = 20;

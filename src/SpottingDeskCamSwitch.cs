@@ -89,8 +89,6 @@ public class SpottingDeskCamSwitch : MonoBehaviour {
 		var sWidth = 150;
 		var sHeight = 190;
 		
-		var screenWidth = Screen.width;
-		var screenHeight = Screen.height;
 	
 		var marginLeft = 1;
 		var marginTop = 20;

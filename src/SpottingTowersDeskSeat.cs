@@ -53,8 +53,6 @@ public class SpottingTowersDeskSeat : MonoBehaviour {
 
 		int myHeight = 70;
 		
-		int screenW = Screen.width;
-		int screenH = Screen.height;
 
 		int leftX = 8;
 		int topY = 20;

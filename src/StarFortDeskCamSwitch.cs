@@ -88,8 +88,6 @@ public class StarFortDeskCamSwitch : MonoBehaviour {
 		var sWidth = 130;
 		var sHeight = 190;
 		
-		var screenWidth = Screen.width;
-		var screenHeight = Screen.height;
 	
 		var marginLeft = 8;
 		var marginTop = 20;

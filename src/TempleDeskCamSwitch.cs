@@ -92,14 +92,12 @@ public class TempleDeskCamSwitch : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// centerX and centerY are not used. Button rects are relative to the group at (8, 20), which
-	/// is 130 x 190, so a 150-wide button is clipped at the group edge.
+	/// Button rects are relative to the group at (8, 20), which is 130 x 190, so a 150-wide button is
+	/// clipped at the group edge.
 	/// </summary>
 	public virtual void OnGUI(){
 		int w = 130;
 		int h = 190;
-		int centerX=Screen.width;
-		int centerY=Screen.height;
 		int xPos = 8;
 		int yPos = 20;
 		

@@ -90,8 +90,6 @@ public class UniversityDeskCamSwitch : MonoBehaviour {
 	public virtual void OnGUI(){
 		int w = 130;
 		int h = 190;
-		int centerX=Screen.width;
-		int centerY=Screen.height;
 		int xPos = 8;
 		int yPos = 20;
 		

@@ -38,8 +38,6 @@ public class CanalDeskCamSwitch2 : UnityEngine.MonoBehaviour
         // high, so the last one ends at 180, inside the box.
         int width = 150;
         int height = 190;
-        int sw = UnityEngine.Screen.width;
-        int sh = UnityEngine.Screen.height;
         int posLeft = 1;
         int posTop = 20;
         // fullMenu and bruneView act as two modes. Entering the page view clears one and sets the
@@ -499,8 +497,6 @@ public class AcropolisDeskCamSwitch : UnityEngine.MonoBehaviour
     {
         int width = 130;
         int height = 190;
-        int sw = UnityEngine.Screen.width;
-        int sh = UnityEngine.Screen.height;
         int posLeft = 8;
         int posTop = 20;
         if (fullMenu)
@@ -648,8 +644,6 @@ public class ArtTowDeskCamSwitch : UnityEngine.MonoBehaviour
     {
         int width = 130;
         int height = 190;
-        int sw = UnityEngine.Screen.width;
-        int sh = UnityEngine.Screen.height;
         int posLeft = 8;
         int posTop = 20;
         if (fullMenu)
@@ -790,8 +784,6 @@ public class AveHillDeskCamSwitch : UnityEngine.MonoBehaviour
     {
         int width = 130;
         int height = 190;
-        int sw = UnityEngine.Screen.width;
-        int sh = UnityEngine.Screen.height;
         int posLeft = 8;
         int posTop = 20;
         if (fullMenu)
@@ -939,8 +931,6 @@ public class BankingDeskCamSwitch : UnityEngine.MonoBehaviour
     {
         int width = 130;
         int height = 190;
-        int sw = UnityEngine.Screen.width;
-        int sh = UnityEngine.Screen.height;
         int posLeft = 8;
         int posTop = 20;
         if (fullMenu)
@@ -1084,8 +1074,6 @@ public class BlvdDeskCamSwitch : UnityEngine.MonoBehaviour
     {
         int width = 150;
         int height = 190;
-        int sw = UnityEngine.Screen.width;
-        int sh = UnityEngine.Screen.height;
         int posLeft = 1;
         int posTop = 20;
         if (fullMenu)
