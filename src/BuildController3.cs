@@ -235,14 +235,14 @@ public class BuildController3 : MonoBehaviour
     {
         if (buttonReady)
         {
-            var num1 = 150;
-            var num2 = 310;
-            var width1 = Screen.width;
-            var height1 = Screen.height;
-            var num3 = (width1 - num1) / 2;
-            var num4 = (height1 - num2) / 2;
-            GUI.BeginGroup(new Rect(num3, num4, num1, num2));
-            GUI.Box(new Rect(0.0f, 0.0f, num1, num2), "Build Something!");
+            var width = 150;
+            var height = 310;
+            var screenWidth = Screen.width;
+            var screenHeight = Screen.height;
+            var left = (screenWidth - width) / 2;
+            var top = (screenHeight - height) / 2;
+            GUI.BeginGroup(new Rect(left, top, width, height));
+            GUI.Box(new Rect(0.0f, 0.0f, width, height), "Build Something!");
             if (GUI.Button(new Rect(125f, 10f, 20f, 20f), "X"))
                 buttonReady = false;
             // A direct build choice: it sets the prefab and raises the one-frame request. canBuild
@@ -292,14 +292,14 @@ public class BuildController3 : MonoBehaviour
         // 390+30, inside 430.
         if (showHomes)
         {
-            var num5 = 150;
-            var num6 = 430;
-            var width2 = Screen.width;
-            var height2 = Screen.height;
-            var num7 = (width2 - num5) / 2;
-            var num8 = (height2 - num6) / 2;
-            GUI.BeginGroup(new Rect(num7, num8, num5, num6));
-            GUI.Box(new Rect(0.0f, 0.0f, num5, num6), "Linked Housing");
+            var width = 150;
+            var height = 430;
+            var screenWidth = Screen.width;
+            var screenHeight = Screen.height;
+            var left = (screenWidth - width) / 2;
+            var top = (screenHeight - height) / 2;
+            GUI.BeginGroup(new Rect(left, top, width, height));
+            GUI.Box(new Rect(0.0f, 0.0f, width, height), "Linked Housing");
             if (GUI.Button(new Rect(125f, 10f, 20f, 20f), "X"))
                 showHomes = false;
             if (GUI.Button(new Rect(10f, 30f, 120f, 30f), "Rank 1 Cottage"))
@@ -366,14 +366,14 @@ public class BuildController3 : MonoBehaviour
         }
         if (showHarvest)
         {
-            var num9 = 150;
-            var num10 = 310;
-            var width3 = Screen.width;
-            var height3 = Screen.height;
-            var num11 = (width3 - num9) / 2;
-            var num12 = (height3 - num10) / 2;
-            GUI.BeginGroup(new Rect(num11, num12, num9, num10));
-            GUI.Box(new Rect(0.0f, 0.0f, num9, num10), "Linked Rank 1");
+            var width = 150;
+            var height = 310;
+            var screenWidth = Screen.width;
+            var screenHeight = Screen.height;
+            var left = (screenWidth - width) / 2;
+            var top = (screenHeight - height) / 2;
+            GUI.BeginGroup(new Rect(left, top, width, height));
+            GUI.Box(new Rect(0.0f, 0.0f, width, height), "Linked Rank 1");
             if (GUI.Button(new Rect(125f, 10f, 20f, 20f), "X"))
                 showHarvest = false;
             if (GUI.Button(new Rect(10f, 30f, 120f, 30f), "Rank 1 Farm"))
@@ -426,14 +426,14 @@ public class BuildController3 : MonoBehaviour
         // 11 choices plus Back end at 470+30, inside the 510 height.
         if (showProcess)
         {
-            var num13 = 150;
-            var num14 = 510;
-            var width4 = Screen.width;
-            var height4 = Screen.height;
-            var num15 = (width4 - num13) / 2;
-            var num16 = (height4 - num14) / 2;
-            GUI.BeginGroup(new Rect(num15, num16, num13, num14));
-            GUI.Box(new Rect(0.0f, 0.0f, num13, num14), "Linked Rank 1");
+            var width = 150;
+            var height = 510;
+            var screenWidth = Screen.width;
+            var screenHeight = Screen.height;
+            var left = (screenWidth - width) / 2;
+            var top = (screenHeight - height) / 2;
+            GUI.BeginGroup(new Rect(left, top, width, height));
+            GUI.Box(new Rect(0.0f, 0.0f, width, height), "Linked Rank 1");
             if (GUI.Button(new Rect(125f, 10f, 20f, 20f), "X"))
                 showProcess = false;
             if (GUI.Button(new Rect(10f, 30f, 120f, 30f), "Rank 1 Bakery"))
@@ -512,14 +512,14 @@ public class BuildController3 : MonoBehaviour
         }
         if (showDefense)
         {
-            var num17 = 150;
-            var num18 = 310;
-            var width5 = Screen.width;
-            var height5 = Screen.height;
-            var num19 = (width5 - num17) / 2;
-            var num20 = (height5 - num18) / 2;
-            GUI.BeginGroup(new Rect(num19, num20, num17, num18));
-            GUI.Box(new Rect(0.0f, 0.0f, num17, num18), "Linked Rank 1 Defensive");
+            var width = 150;
+            var height = 310;
+            var screenWidth = Screen.width;
+            var screenHeight = Screen.height;
+            var left = (screenWidth - width) / 2;
+            var top = (screenHeight - height) / 2;
+            GUI.BeginGroup(new Rect(left, top, width, height));
+            GUI.Box(new Rect(0.0f, 0.0f, width, height), "Linked Rank 1 Defensive");
             if (GUI.Button(new Rect(125f, 10f, 20f, 20f), "X"))
                 showDefense = false;
             if (GUI.Button(new Rect(10f, 30f, 120f, 30f), "Rank 1 Roadblock"))
@@ -567,14 +567,14 @@ public class BuildController3 : MonoBehaviour
         }
         if (showHappy)
         {
-            var num21 = 150;
-            var num22 = 150;
-            var width6 = Screen.width;
-            var height6 = Screen.height;
-            var num23 = (width6 - num21) / 2;
-            var num24 = (height6 - num22) / 2;
-            GUI.BeginGroup(new Rect(num23, num24, num21, num22));
-            GUI.Box(new Rect(0.0f, 0.0f, num21, num22), "Linked Rank 1 Happiness");
+            var width = 150;
+            var height = 150;
+            var screenWidth = Screen.width;
+            var screenHeight = Screen.height;
+            var left = (screenWidth - width) / 2;
+            var top = (screenHeight - height) / 2;
+            GUI.BeginGroup(new Rect(left, top, width, height));
+            GUI.Box(new Rect(0.0f, 0.0f, width, height), "Linked Rank 1 Happiness");
             if (GUI.Button(new Rect(125f, 10f, 20f, 20f), "X"))
                 showHappy = false;
             if (GUI.Button(new Rect(10f, 30f, 120f, 30f), "Rank 1 Chapel"))

@@ -134,20 +134,20 @@ void OnGUI ()
 	// submenu clears buttonReady, and Back sets it again, so normally one panel shows at a time.
 	if(buttonReady == true)
 		{
-		int midSW = 150;
-	int midSH = 310;
+		int width = 150;
+	int height = 310;
 	
-	int gWidth = Screen.width;
-	int gHeight = Screen.height;
+	int screenWidth = Screen.width;
+	int screenHeight = Screen.height;
 	
 	// This centres the panel. On a 1920x1080 screen a 150x310 panel starts at x = (1920-150)/2 =
 	// 885 and y = (1080-310)/2 = 385.
-	int iWidth = (gWidth-midSW)/2;
-	int iHeight = (gHeight-midSH)/2;
+	int left = (screenWidth-width)/2;
+	int top = (screenHeight-height)/2;
 	
 	// Rects inside the group are relative to its top-left corner.
-	GUI.BeginGroup(new Rect(iWidth, iHeight, midSW, midSH));
-	GUI.Box(new Rect (0, 0, midSW, midSH), "Build Something!");
+	GUI.BeginGroup(new Rect(left, top, width, height));
+	GUI.Box(new Rect (0, 0, width, height), "Build Something!");
 	// The close button spans x 125 to 145, inside the 150 wide panel.
 	if (GUI.Button (new Rect(125, 10, 20, 20), "X"))
     {
@@ -200,19 +200,19 @@ void OnGUI ()
 	
 	if(showHomes == true)
 		{
-		int midSW = 150;
+		int width = 150;
 	// Panel heights follow the 40 px button step. Here the Back button sits at y 350 and is 30
 	// tall, and a 10 px margin gives 390.
-	int midSH = 390;
+	int height = 390;
 	
-	int gWidth = Screen.width;
-	int gHeight = Screen.height;
+	int screenWidth = Screen.width;
+	int screenHeight = Screen.height;
 	
-	int iWidth = (gWidth-midSW)/2;
-	int iHeight = (gHeight-midSH)/2;
+	int left = (screenWidth-width)/2;
+	int top = (screenHeight-height)/2;
 	
-	GUI.BeginGroup(new Rect(iWidth, iHeight, midSW, midSH));
-	GUI.Box(new Rect (0, 0, midSW, midSH), "Linked Homes");
+	GUI.BeginGroup(new Rect(left, top, width, height));
+	GUI.Box(new Rect (0, 0, width, height), "Linked Homes");
 	if (GUI.Button (new Rect(125, 10, 20, 20), "X"))
     {
 	showHomes = false;
@@ -280,17 +280,17 @@ void OnGUI ()
 	
 	if(showHarvest == true)
 		{
-		int midSW = 150;
-	int midSH = 270;
+		int width = 150;
+	int height = 270;
 	
-	int gWidth = Screen.width;
-	int gHeight = Screen.height;
+	int screenWidth = Screen.width;
+	int screenHeight = Screen.height;
 	
-	int iWidth = (gWidth-midSW)/2;
-	int iHeight = (gHeight-midSH)/2;
+	int left = (screenWidth-width)/2;
+	int top = (screenHeight-height)/2;
 	
-	GUI.BeginGroup(new Rect(iWidth, iHeight, midSW, midSH));
-	GUI.Box(new Rect (0, 0, midSW, midSH), "Linked Harvesting");
+	GUI.BeginGroup(new Rect(left, top, width, height));
+	GUI.Box(new Rect (0, 0, width, height), "Linked Harvesting");
 	if (GUI.Button (new Rect(125, 10, 20, 20), "X"))
     {
 	showHarvest = false;
@@ -339,17 +339,17 @@ void OnGUI ()
 	
 	if(showProcess == true)
 		{
-		int midSW = 150;
-	int midSH = 270;
+		int width = 150;
+	int height = 270;
 	
-	int gWidth = Screen.width;
-	int gHeight = Screen.height;
+	int screenWidth = Screen.width;
+	int screenHeight = Screen.height;
 	
-	int iWidth = (gWidth-midSW)/2;
-	int iHeight = (gHeight-midSH)/2;
+	int left = (screenWidth-width)/2;
+	int top = (screenHeight-height)/2;
 	
-	GUI.BeginGroup(new Rect(iWidth, iHeight, midSW, midSH));
-	GUI.Box(new Rect (0, 0, midSW, midSH), "Linked Processing");
+	GUI.BeginGroup(new Rect(left, top, width, height));
+	GUI.Box(new Rect (0, 0, width, height), "Linked Processing");
 	if (GUI.Button (new Rect(125, 10, 20, 20), "X"))
     {
 	showProcess = false;
@@ -398,17 +398,17 @@ void OnGUI ()
 	
 	if(showDefense == true)
 		{
-		int midSW = 150;
-	int midSH = 150;
+		int width = 150;
+	int height = 150;
 	
-	int gWidth = Screen.width;
-	int gHeight = Screen.height;
+	int screenWidth = Screen.width;
+	int screenHeight = Screen.height;
 	
-	int iWidth = (gWidth-midSW)/2;
-	int iHeight = (gHeight-midSH)/2;
+	int left = (screenWidth-width)/2;
+	int top = (screenHeight-height)/2;
 	
-	GUI.BeginGroup(new Rect(iWidth, iHeight, midSW, midSH));
-	GUI.Box(new Rect (0, 0, midSW, midSH), "Linked Defensive");
+	GUI.BeginGroup(new Rect(left, top, width, height));
+	GUI.Box(new Rect (0, 0, width, height), "Linked Defensive");
 	if (GUI.Button (new Rect(125, 10, 20, 20), "X"))
     {
 	showDefense = false;
@@ -438,17 +438,17 @@ void OnGUI ()
 	
 	if(showHappy == true)
 		{
-		int midSW = 150;
-	int midSH = 110;
+		int width = 150;
+	int height = 110;
 	
-	int gWidth = Screen.width;
-	int gHeight = Screen.height;
+	int screenWidth = Screen.width;
+	int screenHeight = Screen.height;
 	
-	int iWidth = (gWidth-midSW)/2;
-	int iHeight = (gHeight-midSH)/2;
+	int left = (screenWidth-width)/2;
+	int top = (screenHeight-height)/2;
 	
-	GUI.BeginGroup(new Rect(iWidth, iHeight, midSW, midSH));
-	GUI.Box(new Rect (0, 0, midSW, midSH), "Linked Happiness");
+	GUI.BeginGroup(new Rect(left, top, width, height));
+	GUI.Box(new Rect (0, 0, width, height), "Linked Happiness");
 	if (GUI.Button (new Rect(125, 10, 20, 20), "X"))
     {
 	showHappy = false;

@@ -117,11 +117,11 @@ public class BuildMenu2 : MonoBehaviour
             int screenHeight = Screen.height;
             // Integer centring, for example (800 - 150) / 2 = 325. On a screen narrower than the
             // panel the offset goes negative and the panel is clipped.
-            int x = (screenWidth - myWidth1) / 2;
-            int y = (screenHeight - myHeight1) / 2;
+            int left = (screenWidth - myWidth1) / 2;
+            int top = (screenHeight - myHeight1) / 2;
 
             // Button rects below are relative to this group, not to the screen.
-            GUI.BeginGroup(new Rect(x, y, myWidth1, myHeight1));
+            GUI.BeginGroup(new Rect(left, top, myWidth1, myHeight1));
             GUI.Box(new Rect(0, 0, myWidth1, myHeight1), "Build Something!");
 
             // Closes only the main panel. The lot can be clicked again to reopen it.
@@ -188,10 +188,10 @@ public class BuildMenu2 : MonoBehaviour
             int myHeight2 = 430;
             int screenWidth = Screen.width;
             int screenHeight = Screen.height;
-            int a = (screenWidth - myWidth2) / 2;
-            int b = (screenHeight - myHeight2) / 2;
+            int left = (screenWidth - myWidth2) / 2;
+            int top = (screenHeight - myHeight2) / 2;
 
-            GUI.BeginGroup(new Rect(a, b, myWidth2, myHeight2));
+            GUI.BeginGroup(new Rect(left, top, myWidth2, myHeight2));
             GUI.Box(new Rect(0, 0, myWidth2, myHeight2), "Linked Homes");
 
             // In a category panel, X closes everything without returning to the main panel, while
@@ -271,10 +271,10 @@ public class BuildMenu2 : MonoBehaviour
             int myHeight3 = 310;
             int screenWidth = Screen.width;
             int screenHeight = Screen.height;
-            int c = (screenWidth - myWidth3) / 2;
-            int d = (screenHeight - myHeight3) / 2;
+            int left = (screenWidth - myWidth3) / 2;
+            int top = (screenHeight - myHeight3) / 2;
 
-            GUI.BeginGroup(new Rect(c, d, myWidth3, myHeight3));
+            GUI.BeginGroup(new Rect(left, top, myWidth3, myHeight3));
             GUI.Box(new Rect(0, 0, myWidth3, myHeight3), "Linked Harvesting");
 
             if (GUI.Button(new Rect(125, 10, 20, 20), "X"))
@@ -339,10 +339,10 @@ public class BuildMenu2 : MonoBehaviour
             int myHeight4 = 270;
             int screenWidth = Screen.width;
             int screenHeight = Screen.height;
-            int e = (screenWidth - myWidth4) / 2;
-            int f = (screenHeight - myHeight4) / 2;
+            int left = (screenWidth - myWidth4) / 2;
+            int top = (screenHeight - myHeight4) / 2;
 
-            GUI.BeginGroup(new Rect(e, f, myWidth4, myHeight4));
+            GUI.BeginGroup(new Rect(left, top, myWidth4, myHeight4));
             GUI.Box(new Rect(0, 0, myWidth4, myHeight4), "Linked Processing");
 
             if (GUI.Button(new Rect(125, 10, 20, 20), "X"))
@@ -395,10 +395,10 @@ public class BuildMenu2 : MonoBehaviour
             int myHeight5 = 150;
             int screenWidth = Screen.width;
             int screenHeight = Screen.height;
-            int g = (screenWidth - myWidth5) / 2;
-            int h = (screenHeight - myHeight5) / 2;
+            int left = (screenWidth - myWidth5) / 2;
+            int top = (screenHeight - myHeight5) / 2;
 
-            GUI.BeginGroup(new Rect(g, h, myWidth5, myHeight5));
+            GUI.BeginGroup(new Rect(left, top, myWidth5, myHeight5));
             GUI.Box(new Rect(0, 0, myWidth5, myHeight5), "Linked Defensive");
 
             if (GUI.Button(new Rect(125, 10, 20, 20), "X"))
@@ -435,10 +435,10 @@ public class BuildMenu2 : MonoBehaviour
             int screenHeight = Screen.height;
             // These g and h are separate from the defence block's variables because each is scoped
             // to its own if block.
-            int g = (screenWidth - myWidth6) / 2;
-            int h = (screenHeight - myHeight6) / 2;
+            int left = (screenWidth - myWidth6) / 2;
+            int top = (screenHeight - myHeight6) / 2;
 
-            GUI.BeginGroup(new Rect(g, h, myWidth6, myHeight6));
+            GUI.BeginGroup(new Rect(left, top, myWidth6, myHeight6));
             GUI.Box(new Rect(0, 0, myWidth6, myHeight6), "Linked Happiness");
 
             if (GUI.Button(new Rect(125, 10, 20, 20), "X"))

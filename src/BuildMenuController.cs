@@ -244,14 +244,14 @@ public class BuildMenuController : MonoBehaviour
 		//GUI for initial options, when click on a structure from Main Menu
 		if (this.buttonReady)
 		{
-			int px = 150;
-			int py = 310;
-			int cx = Screen.width;
-			int cy = Screen.height;
-			int integer1 = (cx - px) / 2;
-			int integer2 = (cy - py) / 2;
-			GUI.BeginGroup(new Rect(integer1, integer2, px, py));
-			GUI.Box(new Rect(0,0, px, py), "Build Something!");
+			int width = 150;
+			int height = 310;
+			int screenWidth = Screen.width;
+			int screenHeight = Screen.height;
+			int left = (screenWidth - width) / 2;
+			int top = (screenHeight - height) / 2;
+			GUI.BeginGroup(new Rect(left, top, width, height));
+			GUI.Box(new Rect(0,0, width, height), "Build Something!");
 			// The close button sits inside the 150-wide group: 125 + 20 leaves a 5 pixel margin on
 			// the right.
 			if (GUI.Button(new Rect(125,10,20,20), "X"))
@@ -305,16 +305,16 @@ public class BuildMenuController : MonoBehaviour
 		//GUI for second set of options when viewing Linked Housing
 		if (this.showHomes)
 		{
-			int px = 150;
+			int width = 150;
 			// The panel height is 30 + 40 per button + 10 padding. Here that is 10 options plus
 			// Back: 30 + 10 × 40 + ... so Back ends at 420, and 430 leaves 10 pixels below it.
-			int py = 430;
-			int cx = Screen.width;
-			int cy = Screen.height;
-			int integer1 = (cx - px) / 2;
-			int integer2 = (cy - py) / 2;
-			GUI.BeginGroup(new Rect(integer1, integer2, px, py));
-			GUI.Box(new Rect(0,0, px, py), "Linked Housing");
+			int height = 430;
+			int screenWidth = Screen.width;
+			int screenHeight = Screen.height;
+			int left = (screenWidth - width) / 2;
+			int top = (screenHeight - height) / 2;
+			GUI.BeginGroup(new Rect(left, top, width, height));
+			GUI.Box(new Rect(0,0, width, height), "Linked Housing");
 			if (GUI.Button(new Rect(125,10,20,20), "X"))
 			{
 				this.showHomes = false;
@@ -384,14 +384,14 @@ public class BuildMenuController : MonoBehaviour
 		//GUI for second set of options when viewing Linked Harvesting
 		if (this.showHarvest)
 		{
-			int px = 150;
-			int py = 310;
-			int cx = Screen.width;
-			int cy = Screen.height;
-			int integer1 = (cx - px) / 2;
-			int integer2 = (cy - py) / 2;
-			GUI.BeginGroup(new Rect(integer1, integer2, px, py));
-			GUI.Box(new Rect(0,0, px, py), "Linked Rank 1");
+			int width = 150;
+			int height = 310;
+			int screenWidth = Screen.width;
+			int screenHeight = Screen.height;
+			int left = (screenWidth - width) / 2;
+			int top = (screenHeight - height) / 2;
+			GUI.BeginGroup(new Rect(left, top, width, height));
+			GUI.Box(new Rect(0,0, width, height), "Linked Rank 1");
 			if (GUI.Button(new Rect(125,10,20,20), "X"))
 			{
 				this.showHarvest = false;
@@ -447,16 +447,16 @@ public class BuildMenuController : MonoBehaviour
 		//GUI for second set of options when viewing Linked Processing
 		if (this.showProcess)
 		{
-			int px = 150;
+			int width = 150;
 			// With 12 buttons, this panel is 510 high and is taller than a screen under 510
 			// pixels. The centring offset then becomes negative.
-			int py = 510;
-			int cx = Screen.width;
-			int cy = Screen.height;
-			int integer1 = (cx - px) / 2;
-			int integer2 = (cy - py) / 2;
-			GUI.BeginGroup(new Rect(integer1, integer2, px, py));
-			GUI.Box(new Rect(0,0, px, py), "Linked Rank 1");
+			int height = 510;
+			int screenWidth = Screen.width;
+			int screenHeight = Screen.height;
+			int left = (screenWidth - width) / 2;
+			int top = (screenHeight - height) / 2;
+			GUI.BeginGroup(new Rect(left, top, width, height));
+			GUI.Box(new Rect(0,0, width, height), "Linked Rank 1");
 			if (GUI.Button(new Rect(125,10,20,20), "X"))
 			{
 				this.showProcess = false;
@@ -539,14 +539,14 @@ public class BuildMenuController : MonoBehaviour
 		//GUI for displaying Linked Defense
 		if (this.showDefense)
 		{
-			int px = 150;
-			int py = 310;
-			int cx = Screen.width;
-			int cy = Screen.height;
-			int integer1 = (cx - px) / 2;
-			int integer2 = (cy - py) / 2;
-			GUI.BeginGroup(new Rect(integer1, integer2, px, py));
-			GUI.Box(new Rect(0,0, px, py), "Linked Rank 1 Defensive");
+			int width = 150;
+			int height = 310;
+			int screenWidth = Screen.width;
+			int screenHeight = Screen.height;
+			int left = (screenWidth - width) / 2;
+			int top = (screenHeight - height) / 2;
+			GUI.BeginGroup(new Rect(left, top, width, height));
+			GUI.Box(new Rect(0,0, width, height), "Linked Rank 1 Defensive");
 			if (GUI.Button(new Rect(125,10,20,20), "X"))
 			{
 				this.showDefense = false;
@@ -596,14 +596,14 @@ public class BuildMenuController : MonoBehaviour
 		}
 		if (this.showHappy)
 		{
-			int px = 150;
-			int py = 150;
-			int cx = Screen.width;
-			int cy = Screen.height;
-			int integer1 = (cx - px) / 2;
-			int integer2 = (cy - py) / 2;
-			GUI.BeginGroup(new Rect(integer1, integer2, px, py));
-			GUI.Box(new Rect(0,0, px, py), "Linked Rank 1 Happiness");
+			int width = 150;
+			int height = 150;
+			int screenWidth = Screen.width;
+			int screenHeight = Screen.height;
+			int left = (screenWidth - width) / 2;
+			int top = (screenHeight - height) / 2;
+			GUI.BeginGroup(new Rect(left, top, width, height));
+			GUI.Box(new Rect(0,0, width, height), "Linked Rank 1 Happiness");
 			if (GUI.Button(new Rect(125,10,20,20), "X"))
 			{
 				this.showHappy = false;

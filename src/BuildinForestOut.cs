@@ -211,9 +211,9 @@ public class BuildinForestOut : MonoBehaviour {
 			
 			// This centres the menu. For example, on a 1024x768 screen with w = 150 and h = 310,
 			// the menu is at (437, 229).
-			int xCenter = (screenWidth - w) / 2;
-			int yCenter = (screenHeight - h) / 2;
-			GUI.BeginGroup(new Rect(xCenter,yCenter,w,h));
+			int left = (screenWidth - w) / 2;
+			int top = (screenHeight - h) / 2;
+			GUI.BeginGroup(new Rect(left,top,w,h));
 				GUI.Box (new Rect (0,0,w,h), "Build Something!");
 			
 				// The "X" button closes only this menu. The other menu flags are left as they are.
@@ -275,9 +275,9 @@ public class BuildinForestOut : MonoBehaviour {
 			
 			int screenHeight = Screen.height;
 			
-			int xCenter = (screenWidth - w) / 2;
-			int yCenter = (screenHeight - h) / 2;
-			GUI.BeginGroup(new Rect(xCenter,yCenter,w,h));
+			int left = (screenWidth - w) / 2;
+			int top = (screenHeight - h) / 2;
+			GUI.BeginGroup(new Rect(left,top,w,h));
 				GUI.Box (new Rect (0,0,w,h), "Linked Housing");
 			
 				if (GUI.Button (new Rect (125, 10, 20, 20), "X")) showHomes = false;
@@ -342,9 +342,9 @@ public class BuildinForestOut : MonoBehaviour {
 			
 			int screenHeight = Screen.height;
 			
-			int xCenter = (screenWidth - w) / 2;
-			int yCenter = (screenHeight - h) / 2;
-			GUI.BeginGroup(new Rect(xCenter,yCenter,w,h));
+			int left = (screenWidth - w) / 2;
+			int top = (screenHeight - h) / 2;
+			GUI.BeginGroup(new Rect(left,top,w,h));
 				GUI.Box (new Rect (0,0,w,h), "Linked Rank 1");
 			
 				if (GUI.Button (new Rect (125, 10, 20, 20), "X")) showHarvest = false;
@@ -392,9 +392,9 @@ public class BuildinForestOut : MonoBehaviour {
 			
 			int screenHeight = Screen.height;
 			
-			int xCenter = (screenWidth - w) / 2;
-			int yCenter = (screenHeight - h) / 2;
-			GUI.BeginGroup(new Rect(xCenter,yCenter,w,h));
+			int left = (screenWidth - w) / 2;
+			int top = (screenHeight - h) / 2;
+			GUI.BeginGroup(new Rect(left,top,w,h));
 				GUI.Box (new Rect (0,0,w,h), "Linked Rank 1");
 			
 				if (GUI.Button (new Rect (125, 10, 20, 20), "X")) showProcess = false;
@@ -469,9 +469,9 @@ public class BuildinForestOut : MonoBehaviour {
 			
 			int screenHeight = Screen.height;
 			
-			int xCenter = (screenWidth - w) / 2;
-			int yCenter = (screenHeight - h) / 2;
-			GUI.BeginGroup(new Rect(xCenter,yCenter,w,h));
+			int left = (screenWidth - w) / 2;
+			int top = (screenHeight - h) / 2;
+			GUI.BeginGroup(new Rect(left,top,w,h));
 				GUI.Box (new Rect (0,0,w,h), "Linked Rank 1 Defensive");
 			
 				if (GUI.Button (new Rect (125, 10, 20, 20), "X")) showDefense = false;
@@ -522,9 +522,9 @@ public class BuildinForestOut : MonoBehaviour {
 			
 			int screenHeight = Screen.height;
 			
-			int xCenter = (screenWidth - w) / 2;
-			int yCenter = (screenHeight - h) / 2;
-			GUI.BeginGroup(new Rect(xCenter,yCenter,w,h));
+			int left = (screenWidth - w) / 2;
+			int top = (screenHeight - h) / 2;
+			GUI.BeginGroup(new Rect(left,top,w,h));
 				GUI.Box (new Rect (0,0,w,h), "Linked Rank 1 Happiness");
 			
 				if (GUI.Button (new Rect (125, 10, 20, 20), "X")) showHappy = false;

@@ -204,17 +204,17 @@ public class BuildinMapCanal : MonoBehaviour {
 	// 1080 screen the corner sits at (885, 385).
 	if (buttonReady) {
 			
-			int w = 150;
-			int h = 310;
+			int width = 150;
+			int height = 310;
 
-			int centerWidth = Screen.width;
-			int centerHeight = Screen.height;
-			int centerX = (centerWidth - w) / 2;
-			int centerY = (centerHeight - h) / 2;
+			int screenWidth = Screen.width;
+			int screenHeight = Screen.height;
+			int left = (screenWidth - width) / 2;
+			int top = (screenHeight - height) / 2;
 	
-	        GUI.BeginGroup (new Rect (centerX, centerY, w, h));
+	        GUI.BeginGroup (new Rect (left, top, width, height));
 			
-			GUI.Box (new Rect (0,0, w,h), "Build Something!");
+			GUI.Box (new Rect (0,0, width,height), "Build Something!");
 			if (GUI.Button (new Rect (125, 10, 20, 20), "X")) {
 				buttonReady = false;
 			}
@@ -268,17 +268,17 @@ public class BuildinMapCanal : MonoBehaviour {
 		
 		if (showHomes == true) {
 			
-			var ho = 150;
-			var kee = 430;
+			var width = 150;
+			var height = 430;
 
-			int whe = Screen.width;
-			int heh = Screen.height;
-			int hwhe = (whe - ho) / 2;
-			int keh = (heh - kee) / 2;
+			int screenWidth = Screen.width;
+			int screenHeight = Screen.height;
+			int left = (screenWidth - width) / 2;
+			int top = (screenHeight - height) / 2;
 	
-	        GUI.BeginGroup (new Rect (hwhe, keh, ho, kee));
+	        GUI.BeginGroup (new Rect (left, top, width, height));
 			
-			GUI.Box (new Rect (0,0, ho,kee), "Linked Housing");
+			GUI.Box (new Rect (0,0, width,height), "Linked Housing");
 			if (GUI.Button (new Rect (125, 10, 20, 20), "X")) {
 				// The X button only closes this submenu without reopening the main menu, unlike
 				// Back.
@@ -345,17 +345,17 @@ public class BuildinMapCanal : MonoBehaviour {
 		/////////////////////////////
 		if (showHarvest == true) {
 			
-			var har = 150;
-			var hki = 310;
+			var width = 150;
+			var height = 310;
 
-			int hwh = Screen.width;
-			int hhe = Screen.height;
-			int hmem = (hwh - har) / 2;
-			int hkem = (hhe - hki) / 2;
+			int screenWidth = Screen.width;
+			int screenHeight = Screen.height;
+			int left = (screenWidth - width) / 2;
+			int top = (screenHeight - height) / 2;
 	
-	        GUI.BeginGroup (new Rect (hmem, hkem, har, hki));
+	        GUI.BeginGroup (new Rect (left, top, width, height));
 			
-			GUI.Box (new Rect (0,0, har, hki), "Linked Rank 1");
+			GUI.Box (new Rect (0,0, width, height), "Linked Rank 1");
 			if (GUI.Button (new Rect (125, 10, 20, 20), "X")) {
 				showHarvest = false;
 			}
@@ -405,17 +405,17 @@ public class BuildinMapCanal : MonoBehaviour {
 		
 		if (showProcess == true) {
 
-			var pro = 150;
-			var pio = 510;
+			var width = 150;
+			var height = 510;
 
-			int powh = Screen.width;
-			int phme = Screen.height;
-			int pmem = (powh - pro) / 2;
-			int pkem = (phme - pio) / 2;
+			int screenWidth = Screen.width;
+			int screenHeight = Screen.height;
+			int left = (screenWidth - width) / 2;
+			int top = (screenHeight - height) / 2;
 	
-	        GUI.BeginGroup (new Rect (pmem, pkem, pro, pio));
+	        GUI.BeginGroup (new Rect (left, top, width, height));
 			
-			GUI.Box (new Rect (0,0, pro, pio), "Linked Rank 1");
+			GUI.Box (new Rect (0,0, width, height), "Linked Rank 1");
 			if (GUI.Button (new Rect (125, 10, 20, 20), "X")) {
 				showProcess = false;
 			}
@@ -500,17 +500,17 @@ public class BuildinMapCanal : MonoBehaviour {
 		/////////////////////////////
 		if (showDefense == true) {
 			
-			var dsf = 150;
-			var dep = 310;
+			var width = 150;
+			var height = 310;
 
-			int dwh = Screen.width;
-			int ddh = Screen.height;
-			int dwhf = (dwh - dsf) / 2;
-			int ddhf = (ddh - dep) / 2;
+			int screenWidth = Screen.width;
+			int screenHeight = Screen.height;
+			int left = (screenWidth - width) / 2;
+			int top = (screenHeight - height) / 2;
 	
-	        GUI.BeginGroup (new Rect (dwhf, ddhf, dsf, dep));
+	        GUI.BeginGroup (new Rect (left, top, width, height));
 			
-			GUI.Box (new Rect (0,0, dsf, dep), "Linked Rank 1 Defensive");
+			GUI.Box (new Rect (0,0, width, height), "Linked Rank 1 Defensive");
 			if (GUI.Button (new Rect (125, 10, 20, 20), "X")) {
 				showDefense = false;
 			}
@@ -558,17 +558,17 @@ public class BuildinMapCanal : MonoBehaviour {
 		/////////////////////////////
 		if (showHappy == true) {
 			
-			var hph = 150;
-			var hpl = 150;
+			var width = 150;
+			var height = 150;
 
-			int hpwh = Screen.width;
-			int hphe = Screen.height;
-			int hpmem = (hpwh - hph) / 2;
-			int hpkem = (hphe - hpl) / 2;
+			int screenWidth = Screen.width;
+			int screenHeight = Screen.height;
+			int left = (screenWidth - width) / 2;
+			int top = (screenHeight - height) / 2;
 	
-	        GUI.BeginGroup (new Rect (hpmem, hpkem, hph, hpl));
+	        GUI.BeginGroup (new Rect (left, top, width, height));
 			
-			GUI.Box (new Rect (0,0, hph, hpl), "Linked Rank 1 Happiness");
+			GUI.Box (new Rect (0,0, width, height), "Linked Rank 1 Happiness");
 			if (GUI.Button (new Rect (125, 10, 20, 20), "X")) {
 				showHappy = false;
 			}

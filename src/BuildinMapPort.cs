@@ -256,19 +256,19 @@ public class BuildinMapPort : MonoBehaviour {
 	
 		if (buttonReady == true)
 		{
-		int walletWidth = 150;
-		int walletHeight = 310;
+		int width = 150;
+		int height = 310;
 			
 		// calculate drawing position for box, centered on the viewport
-		int walletX = Screen.width;
-		int walletY = Screen.height;
+		int screenWidth = Screen.width;
+		int screenHeight = Screen.height;
 		// Centers the box on the screen. For example, a 1920 by 1080 screen with a 150 by 310 box
 		// gives (1920-150)/2 = 885 and (1080-310)/2 = 385.
-		int walletW = ( walletX - walletWidth  ) / 2;
-		int walletH = ( walletY - walletHeight ) / 2;
+		int left = ( screenWidth - width  ) / 2;
+		int top = ( screenHeight - height ) / 2;
 			
-		GUI.BeginGroup(new Rect(walletW , walletH , walletWidth , walletHeight ));
-		GUI.Box(new Rect(0 , 0 , walletWidth , walletHeight ) , "Build Something!");
+		GUI.BeginGroup(new Rect(left , top , width , height ));
+		GUI.Box(new Rect(0 , 0 , width , height ) , "Build Something!");
 			
 		// The X button only clears this menu's flag. It does not reopen the main menu, unlike
 		// Back.
@@ -327,19 +327,19 @@ public class BuildinMapPort : MonoBehaviour {
 		
 		if (showHomes == true)
 		{
-		int walletWidth2 = 150;
-		int walletHeight2 = 430;
+		int width2 = 150;
+		int height2 = 430;
 			
 		// calculate drawing position for box, centered on the viewport
-		int walletX2 = Screen.width;
-		int walletY2 = Screen.height;
+		int screenWidth2 = Screen.width;
+		int screenHeight2 = Screen.height;
 		// This menu is taller, at 430, to fit nine building buttons and Back at 40-pixel steps
 		// from y = 30.
-		int walletW2 = ( walletX2 - walletWidth2  ) / 2;
-		int walletH2 = ( walletY2 - walletHeight2 ) / 2;
+		int left2 = ( screenWidth2 - width2  ) / 2;
+		int top2 = ( screenHeight2 - height2 ) / 2;
 			
-		GUI.BeginGroup(new Rect(walletW2 , walletH2 , walletWidth2 , walletHeight2 ));
-		GUI.Box(new Rect(0 , 0 , walletWidth2 , walletHeight2 ) , "Linked Housing");
+		GUI.BeginGroup(new Rect(left2 , top2 , width2 , height2 ));
+		GUI.Box(new Rect(0 , 0 , width2 , height2 ) , "Linked Housing");
 			
 		if (GUI.Button(new Rect(125 , 10 , 20 , 20 ) , "X" ))
 		{
@@ -422,17 +422,17 @@ public class BuildinMapPort : MonoBehaviour {
 		
 				if (showHarvest == true)
 		{
-		int walletWidth3 = 150;
-		int walletHeight3 = 310;
+		int width3 = 150;
+		int height3 = 310;
 			
 		// calculate drawing position for box, centered on the viewport
-		int walletX3 = Screen.width;
-		int walletY3 = Screen.height;
-		int walletW3 = ( walletX3 - walletWidth3  ) / 2;
-		int walletH3 = ( walletY3 - walletHeight3 ) / 2;
+		int screenWidth3 = Screen.width;
+		int screenHeight3 = Screen.height;
+		int left3 = ( screenWidth3 - width3  ) / 2;
+		int top3 = ( screenHeight3 - height3 ) / 2;
 			
-		GUI.BeginGroup(new Rect(walletW3 , walletH3 , walletWidth3 , walletHeight3 ));
-		GUI.Box(new Rect(0 , 0 , walletWidth3 , walletHeight3 ) , "Linked Rank 1");
+		GUI.BeginGroup(new Rect(left3 , top3 , width3 , height3 ));
+		GUI.Box(new Rect(0 , 0 , width3 , height3 ) , "Linked Rank 1");
 			
 		if (GUI.Button(new Rect(125 , 10 , 20 , 20 ) , "X" ))
 		{
@@ -497,19 +497,19 @@ public class BuildinMapPort : MonoBehaviour {
 		
 		if (showProcess == true)
 		{
-		int walletWidth4 = 150;
+		int width4 = 150;
 		// This menu's height is 510, which fits eleven buttons plus Back, with Back's 30-pixel
 		// button at y = 470.
-		int walletHeight4 = 510;
+		int height4 = 510;
 			
 		// calculate drawing position for box, centered on the viewport
-		int walletX4 = Screen.width;
-		int walletY4 = Screen.height;
-		int walletW4 = ( walletX4 - walletWidth4  ) / 2;
-		int walletH4 = ( walletY4 - walletHeight4 ) / 2;
+		int screenWidth4 = Screen.width;
+		int screenHeight4 = Screen.height;
+		int left4 = ( screenWidth4 - width4  ) / 2;
+		int top4 = ( screenHeight4 - height4 ) / 2;
 			
-		GUI.BeginGroup(new Rect(walletW4 , walletH4 , walletWidth4 , walletHeight4 ));
-		GUI.Box(new Rect(0 , 0 , walletWidth4 , walletHeight4 ) , "Linked Rank 1");
+		GUI.BeginGroup(new Rect(left4 , top4 , width4 , height4 ));
+		GUI.Box(new Rect(0 , 0 , width4 , height4 ) , "Linked Rank 1");
 			
 		if (GUI.Button(new Rect(125 , 10 , 20 , 20 ) , "X" ))
 		{
@@ -604,17 +604,17 @@ public class BuildinMapPort : MonoBehaviour {
 		
 		if (showDefense == true)
 		{
-			int walletWidth5 = 150;
-			int walletHeight5 = 310;
+			int width5 = 150;
+			int height5 = 310;
 				
 			// calculate drawing position for box, centered on the viewport
-			int walletX5 = Screen.width;
-			int walletY5 = Screen.height;
-			int walletW5 = ( walletX5 - walletWidth5  ) / 2;
-			int walletH5 = ( walletY5 - walletHeight5 ) / 2;
+			int screenWidth5 = Screen.width;
+			int screenHeight5 = Screen.height;
+			int left5 = ( screenWidth5 - width5  ) / 2;
+			int top5 = ( screenHeight5 - height5 ) / 2;
 				
-			GUI.BeginGroup(new Rect(walletW5 , walletH5 , walletWidth5 , walletHeight5 ));
-			GUI.Box(new Rect(0 , 0 , walletWidth5 , walletHeight5 ) , "Linked Rank 1 Defensive");
+			GUI.BeginGroup(new Rect(left5 , top5 , width5 , height5 ));
+			GUI.Box(new Rect(0 , 0 , width5 , height5 ) , "Linked Rank 1 Defensive");
 				
 			if (GUI.Button(new Rect(125 , 10 , 20 , 20 ) , "X" ))
 			{
@@ -674,17 +674,17 @@ public class BuildinMapPort : MonoBehaviour {
 	
 			if (showHappy == true)
 		{
-			int walletWidth6 = 150;
-			int walletHeight6 = 150;
+			int width6 = 150;
+			int height6 = 150;
 				
 			// calculate drawing position for box, centered on the viewport
-			int walletX6 = Screen.width;
-			int walletY6 = Screen.height;
-			int walletW6 = ( walletX6 - walletWidth6  ) / 2;
-			int walletH6 = ( walletY6 - walletHeight6 ) / 2;
+			int screenWidth6 = Screen.width;
+			int screenHeight6 = Screen.height;
+			int left6 = ( screenWidth6 - width6  ) / 2;
+			int top6 = ( screenHeight6 - height6 ) / 2;
 				
-			GUI.BeginGroup(new Rect(walletW6 , walletH6 , walletWidth6 , walletHeight6 ));
-			GUI.Box(new Rect(0 , 0 , walletWidth6 , walletHeight6 ) , "Linked Rank 1 Happiness");
+			GUI.BeginGroup(new Rect(left6 , top6 , width6 , height6 ));
+			GUI.Box(new Rect(0 , 0 , width6 , height6 ) , "Linked Rank 1 Happiness");
 				
 			if (GUI.Button(new Rect(125 , 10 , 20 , 20 ) , "X" ))
 			{

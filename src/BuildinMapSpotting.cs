@@ -248,17 +248,17 @@ public class BuildinMapSpotting : MonoBehaviour {
 	{
 	if(buttonReady)
 		{
-			int wW1 = 150;
-		int hW1 = 310;
-		int X1  = Screen.width;
-		int Y1  = Screen.height;
+			int width = 150;
+		int height = 310;
+		int screenWidth  = Screen.width;
+		int screenHeight  = Screen.height;
 		// This centres the window on screen. For example, on a 1920 by 1080 screen with a 150 by
 		// 310 window, the group starts at (885, 385).
-		int pW1 = (X1-wW1)/2;
-		int pH1 = (Y1-hW1)/2;
+		int left = (screenWidth-width)/2;
+		int top = (screenHeight-height)/2;
 		
-			GUI.BeginGroup(new Rect(pW1,pH1,wW1,hW1));
-			GUI.Box(new Rect (0,0,wW1,hW1), "Build Something!");
+			GUI.BeginGroup(new Rect(left,top,width,height));
+			GUI.Box(new Rect (0,0,width,height), "Build Something!");
 			
 					
 			if(GUI.Button(new Rect(125,10,20,20), "X"))
@@ -321,16 +321,16 @@ public class BuildinMapSpotting : MonoBehaviour {
 	
 	if(showHomes)
 	{
-		int wW1 = 150;
+		int width = 150;
 		// The height is 30 plus 40 for each of the ten buttons, including Back.
-		int hW1 = 430;
-		int X1  = Screen.width;
-		int Y1  = Screen.height;
-		int pW1 = (X1-wW1)/2;
-		int pH1 = (Y1-hW1)/2;
+		int height = 430;
+		int screenWidth  = Screen.width;
+		int screenHeight  = Screen.height;
+		int left = (screenWidth-width)/2;
+		int top = (screenHeight-height)/2;
 		
-			GUI.BeginGroup(new Rect(pW1,pH1,wW1,hW1));
-			GUI.Box(new Rect (0,0,wW1,hW1), "Linked Housing");
+			GUI.BeginGroup(new Rect(left,top,width,height));
+			GUI.Box(new Rect (0,0,width,height), "Linked Housing");
 			
 			if(GUI.Button(new Rect(125,10,20,20), "X"))
 					{
@@ -404,15 +404,15 @@ public class BuildinMapSpotting : MonoBehaviour {
 	
 	if(showHarvest)
 	{
-		int wW1 = 150;
-		int hW1 = 310;
-		int X1  = Screen.width;
-		int Y1  = Screen.height;
-		int pW1 = (X1-wW1)/2;
-		int pH1 = (Y1-hW1)/2;
+		int width = 150;
+		int height = 310;
+		int screenWidth  = Screen.width;
+		int screenHeight  = Screen.height;
+		int left = (screenWidth-width)/2;
+		int top = (screenHeight-height)/2;
 		
-			GUI.BeginGroup(new Rect(pW1,pH1,wW1,hW1));
-			GUI.Box(new Rect (0,0,wW1,hW1), "Linked Rank 1");
+			GUI.BeginGroup(new Rect(left,top,width,height));
+			GUI.Box(new Rect (0,0,width,height), "Linked Rank 1");
 			
 			if(GUI.Button(new Rect(125,10,20,20), "X"))
 					{
@@ -472,16 +472,16 @@ public class BuildinMapSpotting : MonoBehaviour {
 	
 	if(showProcess)
 	{
-		int wW1 = 150;
+		int width = 150;
 		// The height is 30 plus 40 for each of the twelve buttons, including Back.
-		int hW1 = 510;
-		int X1  = Screen.width;
-		int Y1  = Screen.height;
-		int pW1 = (X1-wW1)/2;
-		int pH1 = (Y1-hW1)/2;
+		int height = 510;
+		int screenWidth  = Screen.width;
+		int screenHeight  = Screen.height;
+		int left = (screenWidth-width)/2;
+		int top = (screenHeight-height)/2;
 		
-			GUI.BeginGroup(new Rect(pW1,pH1,wW1,hW1));
-			GUI.Box(new Rect (0,0,wW1,hW1), "Linked Rank 1");
+			GUI.BeginGroup(new Rect(left,top,width,height));
+			GUI.Box(new Rect (0,0,width,height), "Linked Rank 1");
 			
 			if(GUI.Button(new Rect(125,10,20,20), "X"))
 					{
@@ -569,15 +569,15 @@ public class BuildinMapSpotting : MonoBehaviour {
 	
 	if(showDefense)
 	{
-		int wW1 = 150;
-		int hW1 = 310;
-		int X1  = Screen.width;
-		int Y1  = Screen.height;
-		int pW1 = (X1-wW1)/2;
-		int pH1 = (Y1-hW1)/2;
+		int width = 150;
+		int height = 310;
+		int screenWidth  = Screen.width;
+		int screenHeight  = Screen.height;
+		int left = (screenWidth-width)/2;
+		int top = (screenHeight-height)/2;
 		
-			GUI.BeginGroup(new Rect(pW1,pH1,wW1,hW1));
-			GUI.Box(new Rect (0,0,wW1,hW1), "Linked Rank 1 Defensive");
+			GUI.BeginGroup(new Rect(left,top,width,height));
+			GUI.Box(new Rect (0,0,width,height), "Linked Rank 1 Defensive");
 			
 			if(GUI.Button(new Rect(125,10,20,20), "X"))
 					{
@@ -632,15 +632,15 @@ public class BuildinMapSpotting : MonoBehaviour {
 	
 	if(showHappy)
 	{
-		int wW1 = 150;
-		int hW1 = 150;
-		int X1  = Screen.width;
-		int Y1  = Screen.height;
-		int pW1 = (X1-wW1)/2;
-		int pH1 = (Y1-hW1)/2;
+		int width = 150;
+		int height = 150;
+		int screenWidth  = Screen.width;
+		int screenHeight  = Screen.height;
+		int left = (screenWidth-width)/2;
+		int top = (screenHeight-height)/2;
 		
-			GUI.BeginGroup(new Rect(pW1,pH1,wW1,hW1));
-			GUI.Box(new Rect (0,0,wW1,hW1), "Linked Rank 1 Happiness");
+			GUI.BeginGroup(new Rect(left,top,width,height));
+			GUI.Box(new Rect (0,0,width,height), "Linked Rank 1 Happiness");
 			
 			if(GUI.Button(new Rect(125,10,20,20), "X"))
 					{

@@ -252,11 +252,11 @@ public class BuildinMapTS : MonoBehaviour{
 			int sw = Screen.width, sh = Screen.height;
 	    	// Centers the menu box on screen. With a 1920 by 1080 screen and a 150 by 310 box, the
 	    	// origin is (885, 385). Integer division drops any half pixel.
-	    	int xa = (sw - x)/2;
-			int ya = (sh - y)/2;
+	    	int left = (sw - x)/2;
+			int top = (sh - y)/2;
 			// Button rects are relative to this group's origin. A button placed outside the x by y
 			// box is clipped and can't be clicked.
-			GUI.BeginGroup(new Rect(xa, ya, x, y));
+			GUI.BeginGroup(new Rect(left, top, x, y));
 				GUI.Box(new Rect(0,0,x,y), "Build Something!");
 					if(GUI.Button(new Rect(125,10,20,20), "X")){
 						buttonReady = false;
@@ -303,9 +303,9 @@ public class BuildinMapTS : MonoBehaviour{
 		if (showHomes){
 			int x = 150, y = 430;
 			int sw = Screen.width, sh = Screen.height;
-	        int xa = (sw - x)/2;
-	        int ya = (sh - y)/2;
-			GUI.BeginGroup(new Rect(xa, ya, x, y));
+	        int left = (sw - x)/2;
+	        int top = (sh - y)/2;
+			GUI.BeginGroup(new Rect(left, top, x, y));
 	        	GUI.Box(new Rect(0,0,x,y), "Linked Housing");
 					if(GUI.Button(new Rect(125,10,20,20), "X")){
 						showHomes = false;
@@ -373,9 +373,9 @@ public class BuildinMapTS : MonoBehaviour{
 	    if (showHarvest){
 			int x = 150, y = 310;
 			int sw = Screen.width, sh = Screen.height;
-	        int xa = (sw - x)/2;
-	        int ya = (sh - y)/2;
-			GUI.BeginGroup(new Rect(xa, ya, x, y));
+	        int left = (sw - x)/2;
+	        int top = (sh - y)/2;
+			GUI.BeginGroup(new Rect(left, top, x, y));
 	        	GUI.Box(new Rect(0,0,x,y), "Linked Rank 1");
 					if(GUI.Button(new Rect(125,10,20,20), "X")){
 						showHarvest = false;
@@ -429,9 +429,9 @@ public class BuildinMapTS : MonoBehaviour{
 		if (showProcess){
 			int x = 150, y = 510;
 			int sw = Screen.width, sh = Screen.height;
-	        int xa = (sw - x)/2;
-	        int ya = (sh - y)/2;
-			GUI.BeginGroup(new Rect(xa, ya, x, y));
+	        int left = (sw - x)/2;
+	        int top = (sh - y)/2;
+			GUI.BeginGroup(new Rect(left, top, x, y));
 	        	GUI.Box(new Rect(0,0,x,y), "Linked Rank 1");
 					if(GUI.Button(new Rect(125,10,20,20), "X")){
 						showProcess = false;
@@ -513,9 +513,9 @@ public class BuildinMapTS : MonoBehaviour{
 		if (showDefense){
 			int x = 150, y = 310;
 			int sw = Screen.width, sh = Screen.height;
-	        int xa = (sw - x)/2;
-	        int ya = (sh - y)/2;
-			GUI.BeginGroup(new Rect(xa, ya, x, y));
+	        int left = (sw - x)/2;
+	        int top = (sh - y)/2;
+			GUI.BeginGroup(new Rect(left, top, x, y));
 	        	GUI.Box(new Rect(0,0,x,y), "Linked Rank 1 Defensive");
 					if(GUI.Button(new Rect(125,10,20,20), "X")){
 						showDefense = false;
@@ -565,9 +565,9 @@ public class BuildinMapTS : MonoBehaviour{
 		if (showHappy){
 			int x = 150, y = 150;
 			int sw = Screen.width, sh = Screen.height;
-	        int xa = (sw - x)/2;
-	        int ya = (sh - y)/2;
-			GUI.BeginGroup(new Rect(xa, ya, x, y));
+	        int left = (sw - x)/2;
+	        int top = (sh - y)/2;
+			GUI.BeginGroup(new Rect(left, top, x, y));
 	        	GUI.Box(new Rect(0,0,x,y), "Linked Rank 1 Happiness");
 					if(GUI.Button(new Rect(125,10,20,20), "X")){
 						showHappy = false;

@@ -223,9 +223,9 @@ public class BuildingPlacer4 : MonoBehaviour
 			var h = 310;
 			var x = Screen.width;
 			var y = Screen.height;
-			var centerX = (x - w ) / 2;
-			var centerY = (y - h) / 2;
-			GUI.BeginGroup(new Rect(centerX, centerY, w, h));
+			var left = (x - w ) / 2;
+			var top = (y - h) / 2;
+			GUI.BeginGroup(new Rect(left, top, w, h));
 			GUI.Box(new Rect(0, 0, w, h), "Build Something!");
 			if(GUI.Button(new Rect(125, 10, 20, 20), "X"))
 				buttonReady = false;
@@ -277,9 +277,9 @@ public class BuildingPlacer4 : MonoBehaviour
 			var h = 430;
 			var x = Screen.width;
 			var y = Screen.height;
-			var centerX = (x - w ) / 2;
-			var centerY = (y - h) / 2;
-			GUI.BeginGroup(new Rect(centerX, centerY, w, h));
+			var left = (x - w ) / 2;
+			var top = (y - h) / 2;
+			GUI.BeginGroup(new Rect(left, top, w, h));
 			GUI.Box(new Rect(0, 0, w, h), "Linked Housing");
 			if(GUI.Button(new Rect(125, 10, 20, 20), "X"))
 				showHomes = false;
@@ -353,9 +353,9 @@ public class BuildingPlacer4 : MonoBehaviour
 			var h = 310;
 			var x = Screen.width;
 			var y = Screen.height;
-			var centerX = (x - w ) / 2;
-			var centerY = (y - h) / 2;
-			GUI.BeginGroup(new Rect(centerX, centerY, w, h));
+			var left = (x - w ) / 2;
+			var top = (y - h) / 2;
+			GUI.BeginGroup(new Rect(left, top, w, h));
 			GUI.Box(new Rect(0, 0, w, h), "Linked Rank 1");
 			if(GUI.Button(new Rect(125, 10, 20, 20), "X"))
 				showHarvest = false;
@@ -410,9 +410,9 @@ public class BuildingPlacer4 : MonoBehaviour
 			var h = 510;
 			var x = Screen.width;
 			var y = Screen.height;
-			var centerX = (x - w ) / 2;
-			var centerY = (y - h) / 2;
-			GUI.BeginGroup(new Rect(centerX, centerY, w, h));
+			var left = (x - w ) / 2;
+			var top = (y - h) / 2;
+			GUI.BeginGroup(new Rect(left, top, w, h));
 			GUI.Box(new Rect(0, 0, w, h), "Linked Rank 1");
 			if(GUI.Button(new Rect(125, 10, 20, 20), "X"))
 				showProcess = false;
@@ -496,9 +496,9 @@ public class BuildingPlacer4 : MonoBehaviour
 			var h = 310;
 			var x = Screen.width;
 			var y = Screen.height;
-			var centerX = (x - w ) / 2;
-			var centerY = (y - h) / 2;
-			GUI.BeginGroup(new Rect(centerX, centerY, w, h));
+			var left = (x - w ) / 2;
+			var top = (y - h) / 2;
+			GUI.BeginGroup(new Rect(left, top, w, h));
 			GUI.Box(new Rect(0, 0, w, h), "Linked Rank 1 Defensive");
 			if(GUI.Button(new Rect(125, 10, 20, 20), "X"))
 				showDefense = false;
@@ -551,9 +551,9 @@ public class BuildingPlacer4 : MonoBehaviour
 			var h = 150;
 			var x = Screen.width;
 			var y = Screen.height;
-			var centerX = (x - w ) / 2;
-			var centerY = (y - h) / 2;
-			GUI.BeginGroup(new Rect(centerX, centerY, w, h));
+			var left = (x - w ) / 2;
+			var top = (y - h) / 2;
+			GUI.BeginGroup(new Rect(left, top, w, h));
 			GUI.Box(new Rect(0, 0, w, h), "Linked Rank 1 Happiness");
 			if(GUI.Button(new Rect(125, 10, 20, 20), "X"))
 				showHappy = false;

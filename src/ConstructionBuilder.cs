@@ -361,19 +361,19 @@ public class ConstructionBuilder : MonoBehaviour
         
         if(showHomes == true)
         { 
-            var sizeXX = 150;
+            var sizeX2 = 150;
             // The height fits nine entries plus Back, with rows 40 pixels apart starting at 30.
-            var sizeYY = 430;
+            var sizeY2 = 430;
     
-            var screenWidthX = Screen.width;
-            var screenHeightX = Screen.height;
+            var screenWidth2 = Screen.width;
+            var screenHeight2 = Screen.height;
     
             // center position for the group
-            var posXX = (screenWidthX - sizeXX) / 2;
-            var posYY = (screenHeightX - sizeYY) / 2;
+            var posX2 = (screenWidth2 - sizeX2) / 2;
+            var posY2 = (screenHeight2 - sizeY2) / 2;
             
-            GUI.BeginGroup (new Rect (posXX,posYY,sizeXX,sizeYY));
-            GUI.Box (new Rect (0,0,sizeXX,sizeYY), "Linked Housing");
+            GUI.BeginGroup (new Rect (posX2,posY2,sizeX2,sizeY2));
+            GUI.Box (new Rect (0,0,sizeX2,sizeY2), "Linked Housing");
             
             // X for closing the menu options
             if(GUI.Button(new Rect(125, 10, 20, 20), "X"))
@@ -463,18 +463,18 @@ public class ConstructionBuilder : MonoBehaviour
         
         if(showHarvest == true)
         { 
-            var sizeXXX = 150;
-            var sizeYYY = 310;
+            var sizeX3 = 150;
+            var sizeY3 = 310;
     
-            var screenWidthXX = Screen.width;
-            var screenHeightXX = Screen.height;
+            var screenWidth3 = Screen.width;
+            var screenHeight3 = Screen.height;
     
             // center position for the group
-            var posXXX = (screenWidthXX - sizeXXX) / 2;
-            var posYYY = (screenHeightXX - sizeYYY) / 2;
+            var posX3 = (screenWidth3 - sizeX3) / 2;
+            var posY3 = (screenHeight3 - sizeY3) / 2;
             
-            GUI.BeginGroup (new Rect (posXXX,posYYY,sizeXXX,sizeYYY));
-            GUI.Box (new Rect (0,0,sizeXXX,sizeYYY), "Linked Rank 1");
+            GUI.BeginGroup (new Rect (posX3,posY3,sizeX3,sizeY3));
+            GUI.Box (new Rect (0,0,sizeX3,sizeY3), "Linked Rank 1");
             
             // X for closing the menu options
             if(GUI.Button(new Rect(125, 10, 20, 20), "X"))
@@ -544,19 +544,19 @@ public class ConstructionBuilder : MonoBehaviour
         
         if(showProcess == true)
         { 
-            var sizeXXXX = 150;
+            var sizeX4 = 150;
             // The height fits eleven entries plus Back.
-            var sizeYYYY = 510;
+            var sizeY4 = 510;
     
-            var screenWidthXXX = Screen.width;
-            var screenHeightXXX = Screen.height;
+            var screenWidth4 = Screen.width;
+            var screenHeight4 = Screen.height;
     
             // center position for the group
-            var posXXXX = (screenWidthXXX - sizeXXXX) / 2;
-            var posYYYY = (screenHeightXXX - sizeYYYY) / 2;
+            var posX4 = (screenWidth4 - sizeX4) / 2;
+            var posY4 = (screenHeight4 - sizeY4) / 2;
             
-            GUI.BeginGroup (new Rect (posXXXX,posYYYY,sizeXXXX,sizeYYYY));
-            GUI.Box (new Rect (0,0,sizeXXXX,sizeYYYY), "Linked Rank 1");
+            GUI.BeginGroup (new Rect (posX4,posY4,sizeX4,sizeY4));
+            GUI.Box (new Rect (0,0,sizeX4,sizeY4), "Linked Rank 1");
             
             // X for closing the menu options
             if(GUI.Button(new Rect(125, 10, 20, 20), "X"))
@@ -674,18 +674,18 @@ public class ConstructionBuilder : MonoBehaviour
         
         if(showDefense == true)
         { 
-            var sizeXXXXX = 150;
-            var sizeYYYYY = 310;
+            var sizeX5 = 150;
+            var sizeY5 = 310;
     
-            var screenWidthXXXX = Screen.width;
-            var screenHeightXXXX = Screen.height;
+            var screenWidth5 = Screen.width;
+            var screenHeight5 = Screen.height;
     
             // center position for the group
-            var posXXXXX = (screenWidthXXXX - sizeXXXXX) / 2;
-            var posYYYYY = (screenHeightXXXX - sizeYYYYY) / 2;
+            var posX5 = (screenWidth5 - sizeX5) / 2;
+            var posY5 = (screenHeight5 - sizeY5) / 2;
             
-            GUI.BeginGroup (new Rect (posXXXXX,posYYYYY,sizeXXXXX,sizeYYYYY));
-            GUI.Box (new Rect (0,0,sizeXXXXX,sizeYYYYY), "Linked Rank 1 Defensive");
+            GUI.BeginGroup (new Rect (posX5,posY5,sizeX5,sizeY5));
+            GUI.Box (new Rect (0,0,sizeX5,sizeY5), "Linked Rank 1 Defensive");
             
             // X for closing the menu options
             if(GUI.Button(new Rect(125, 10, 20, 20), "X"))
@@ -758,19 +758,19 @@ public class ConstructionBuilder : MonoBehaviour
         
         if(showHappy == true)
         { 
-            var sizeXXXXXX = 150;
+            var sizeX6 = 150;
             // The height fits two entries plus Back.
-            var sizeYYYYYY = 150;
+            var sizeY6 = 150;
     
-            var screenWidthXXXXX = Screen.width;
-            var screenHeightXXXXX = Screen.height;
+            var screenWidth6 = Screen.width;
+            var screenHeight6 = Screen.height;
     
             // center position for the group
-            var posXXXXXX = (screenWidthXXXXX - sizeXXXXXX) / 2;
-            var posYYYYYY = (screenHeightXXXXX - sizeYYYYYY) / 2;
+            var posX6 = (screenWidth6 - sizeX6) / 2;
+            var posY6 = (screenHeight6 - sizeY6) / 2;
             
-            GUI.BeginGroup (new Rect (posXXXXXX,posYYYYYY,sizeXXXXXX,sizeYYYYYY));
-            GUI.Box (new Rect (0,0,sizeXXXXXX,sizeYYYYYY), "Linked Rank 1 Happiness");
+            GUI.BeginGroup (new Rect (posX6,posY6,sizeX6,sizeY6));
+            GUI.Box (new Rect (0,0,sizeX6,sizeY6), "Linked Rank 1 Happiness");
             
             // X for closing the menu options
             if(GUI.Button(new Rect(125, 10, 20, 20), "X"))

@@ -281,15 +281,15 @@ public class ConstructionController : MonoBehaviour
 		{
 			int w = 150;
 			int h = 310;
-			int l = Screen.width;
-			int k = Screen.height;
-			// Centres the menu on screen. Example: a 1920x1080 screen with a 150x310 box gives x =
-			// 885 and z = 385.
-			int x = (l - w) / 2;
-			int z = (k - h) / 2;			
+			int screenWidth = Screen.width;
+			int screenHeight = Screen.height;
+			// Centres the menu on screen. Example: a 1920x1080 screen with a 150x310 box gives
+			// left = 885 and top = 385.
+			int left = (screenWidth - w) / 2;
+			int top = (screenHeight - h) / 2;			
 			// Every BeginGroup is matched by the EndGroup at the end of this block. Buttons that
 			// clear the flag only change state and never skip the EndGroup.
-			GUI.BeginGroup(new Rect(x, z, w, h));				// Centered half menu
+			GUI.BeginGroup(new Rect(left, top, w, h));				// Centered half menu
 			GUI.Box (new Rect (0,0, w,h), "Build Something!");	// x, y, width, height
 			// Stop main menu from displaying
 			if(GUI.Button(new Rect(125, 10, 20, 20), "X"))		// x, y, width, height
@@ -360,11 +360,11 @@ public class ConstructionController : MonoBehaviour
 			// The height fits 9 items and a Back button in 40 px rows starting at y 30: the last
 			// row at 390 plus 30 plus a 10 px margin gives 430.
 			int h = 430;
-			int l = Screen.width;
-			int k = Screen.height;
-			int x = (l - w) / 2;
-			int z = (k - h) / 2;
-			GUI.BeginGroup(new Rect(x, z, w, h));				// Centered half menu
+			int screenWidth = Screen.width;
+			int screenHeight = Screen.height;
+			int left = (screenWidth - w) / 2;
+			int top = (screenHeight - h) / 2;
+			GUI.BeginGroup(new Rect(left, top, w, h));				// Centered half menu
 			GUI.Box (new Rect (0,0, w,h), "Linked Housing");	// x, y, width, height
 			// Stop Home Menu from displaying
 			if(GUI.Button(new Rect(125, 10, 20, 20), "X"))		// x, y, width, height
@@ -451,11 +451,11 @@ public class ConstructionController : MonoBehaviour
 			// Harvest Menu (Industrial)
 			int w = 150;
 			int h = 310;
-			int l = Screen.width;
-			int k = Screen.height;
-			int x = (l - w) / 2;
-			int z = (k - h) / 2;
-			GUI.BeginGroup(new Rect(x, z, w, h));				// Centered half menu
+			int screenWidth = Screen.width;
+			int screenHeight = Screen.height;
+			int left = (screenWidth - w) / 2;
+			int top = (screenHeight - h) / 2;
+			GUI.BeginGroup(new Rect(left, top, w, h));				// Centered half menu
 			GUI.Box (new Rect (0,0, w,h), "Linked Rank 1");	// x, y, width, height
 			// Stop Harvest Menu from displaying
 			if(GUI.Button(new Rect(125, 10, 20, 20), "X"))		// x, y, width, height
@@ -524,11 +524,11 @@ public class ConstructionController : MonoBehaviour
 			// 12 rows of 40 px from y 30: the Back button at 470 plus 30 plus a 10 px margin gives
 			// 510.
 			int h = 510;
-			int l = Screen.width;
-			int k = Screen.height;
-			int x = (l - w) / 2;
-			int z = (k - h) / 2;
-			GUI.BeginGroup(new Rect(x, z, w, h));				// Centered half menu
+			int screenWidth = Screen.width;
+			int screenHeight = Screen.height;
+			int left = (screenWidth - w) / 2;
+			int top = (screenHeight - h) / 2;
+			GUI.BeginGroup(new Rect(left, top, w, h));				// Centered half menu
 			GUI.Box (new Rect (0,0, w,h), "Linked Rank 1");	// x, y, width, height
 			// Stop Process Menu from displaying
 			if(GUI.Button(new Rect(125, 10, 20, 20), "X"))		// x, y, width, height
@@ -628,11 +628,11 @@ public class ConstructionController : MonoBehaviour
 			// Defense Menu
 			int w = 150;
 			int h = 310;
-			int l = Screen.width;
-			int k = Screen.height;
-			int x = (l - w) / 2;
-			int z = (k - h) / 2;
-			GUI.BeginGroup(new Rect(x, z, w, h));				// Centered half menu
+			int screenWidth = Screen.width;
+			int screenHeight = Screen.height;
+			int left = (screenWidth - w) / 2;
+			int top = (screenHeight - h) / 2;
+			GUI.BeginGroup(new Rect(left, top, w, h));				// Centered half menu
 			GUI.Box (new Rect (0,0, w,h), "Linked Rank 1 Defensive");	// x, y, width, height
 			// Stop Defense Menu from displaying
 			if(GUI.Button(new Rect(125, 10, 20, 20), "X"))		// x, y, width, height
@@ -697,11 +697,11 @@ public class ConstructionController : MonoBehaviour
 			// The height fits two items and a Back button: rows at 30, 70 and 110, plus 30 and a
 			// 10 px margin, give 150.
 			int h = 150;
-			int l = Screen.width;
-			int k = Screen.height;
-			int x = (l - w) / 2;
-			int z = (k - h) / 2;
-			GUI.BeginGroup(new Rect(x, z, w, h));				// Centered half menu
+			int screenWidth = Screen.width;
+			int screenHeight = Screen.height;
+			int left = (screenWidth - w) / 2;
+			int top = (screenHeight - h) / 2;
+			GUI.BeginGroup(new Rect(left, top, w, h));				// Centered half menu
 			GUI.Box (new Rect (0,0, w,h), "Linked Rank 1 Happiness");	// x, y, width, height
 			// Stop Happiness Menu from displaying
 			if(GUI.Button(new Rect(125, 10, 20, 20), "X"))		// x, y, width, height

@@ -264,20 +264,20 @@ public class ConstructionController4 : MonoBehaviour
 	
 		if (buttonReady) {
 		
-			var w = 150; //Width of Pop Up
-			var h = 310; //Height of Pop Up
-			var pw= Screen.width;
-			var ph = Screen.height;
-			// Centres the box. For example, on a 1920x1080 screen x = (1920-150)/2 = 885 and y =
+			var width = 150; //Width of Pop Up
+			var height = 310; //Height of Pop Up
+			var screenWidth= Screen.width;
+			var screenHeight = Screen.height;
+			// Centres the box. For example, on a 1920x1080 screen left = (1920-150)/2 = 885 and top =
 			// (1080-310)/2 = 385. These are integer divisions, so an odd remainder is dropped.
-			var x = (pw-w)/2;
-			var y = (ph-h)/2;
+			var left = (screenWidth-width)/2;
+			var top = (screenHeight-height)/2;
 			
 			//Starts the GUI Group
-			GUI.BeginGroup (new Rect (x,y,w,h));
+			GUI.BeginGroup (new Rect (left,top,width,height));
 			
 			//Create the Pop-up Box
-			GUI.Box (new Rect (0,0,w,h),"Build Something!");
+			GUI.Box (new Rect (0,0,width,height),"Build Something!");
 			
 			//Close Pop Up
 			if (GUI.Button( new Rect (125,10,20,20), "X")) {
@@ -365,26 +365,26 @@ public class ConstructionController4 : MonoBehaviour
 		
 		if (showHomes) {
 		
-			var b = 150; //Width of Pop Up
+			var width = 150; //Width of Pop Up
 			
-			var gg = 430; //Height of Pop Up
+			var height = 430; //Height of Pop Up
 			
-			var scrW= Screen.width;
+			var screenWidth= Screen.width;
 			
-			var scrH = Screen.height;
+			var screenHeight = Screen.height;
 			
-			var qw = (scrW-b)/2;
+			var left = (screenWidth-width)/2;
 			
-			var qh = (scrH-gg)/2;
+			var top = (screenHeight-height)/2;
 			
 			//Start the GUI Group
 			
-			GUI.BeginGroup (new Rect (qw,qh,b,gg));
+			GUI.BeginGroup (new Rect (left,top,width,height));
 			
 			
 			//Create the Pop-up Box
 			
-			GUI.Box (new Rect (0,0,b,gg),"Linked Housing");
+			GUI.Box (new Rect (0,0,width,height),"Linked Housing");
 			
 			//Close Pop Up
 			
@@ -523,25 +523,25 @@ public class ConstructionController4 : MonoBehaviour
 		
 		if (showHarvest) {
 		
-			var g = 150; //Width of Pop Up
+			var width = 150; //Width of Pop Up
 			
-			var hh = 310; //Height of Pop Up
+			var height = 310; //Height of Pop Up
 			
-			var scrww= Screen.width;
+			var screenWidth= Screen.width;
 			
-			var scrhh = Screen.height;
+			var screenHeight = Screen.height;
 			
-			var qww = (scrww-g)/2;
+			var left = (screenWidth-width)/2;
 			
-			var qhh = (scrhh-hh)/2;
+			var top = (screenHeight-height)/2;
 			
 			//Start the GUI Group
 			
-			GUI.BeginGroup (new Rect (qww,qhh,g,hh));
+			GUI.BeginGroup (new Rect (left,top,width,height));
 
 			//Create the Pop-up Box
 			
-			GUI.Box (new Rect (0,0,g,hh),"Linked Rank 1");
+			GUI.Box (new Rect (0,0,width,height),"Linked Rank 1");
 			
 			//Close Pop Up
 			
@@ -634,27 +634,27 @@ public class ConstructionController4 : MonoBehaviour
 		
 		if (showProcess) {
 		
-			var aw = 150; //Width of Pop Up
+			var width = 150; //Width of Pop Up
 			
 			// The box is 510 tall to fit eleven 40-pixel rows starting at y = 30, plus the Back
 			// button at y = 470.
-			var bh = 510; //Height of Pop Up
+			var height = 510; //Height of Pop Up
 			
-			var scr1= Screen.width;
+			var screenWidth= Screen.width;
 			
-			var scr2 = Screen.height;
+			var screenHeight = Screen.height;
 			
-			var rw = (scr1-aw)/2;
+			var left = (screenWidth-width)/2;
 			
-			var rh = (scr2-bh)/2;
+			var top = (screenHeight-height)/2;
 			
 			//Start the GUI Group
 			
-			GUI.BeginGroup (new Rect (rw,rh,aw,bh));
+			GUI.BeginGroup (new Rect (left,top,width,height));
 			
 			//Create the Pop-up Box
 			
-			GUI.Box (new Rect (0,0,aw,bh),"Linked Rank 1");
+			GUI.Box (new Rect (0,0,width,height),"Linked Rank 1");
 			
 			//Close Pop Up
 			
@@ -795,25 +795,25 @@ public class ConstructionController4 : MonoBehaviour
 		
 		if (showDefense) {
 		
-			var ee = 150; //Width of Pop Up
+			var width = 150; //Width of Pop Up
 			
-			var ff = 310; //Height of Pop Up
+			var height = 310; //Height of Pop Up
 			
-			var scr1D= Screen.width;
+			var screenWidth= Screen.width;
 			
-			var scr2D = Screen.height;
+			var screenHeight = Screen.height;
 			
-			var vw = (scr1D-ee)/2;
+			var left = (screenWidth-width)/2;
 			
-			var vh = (scr2D-ff)/2;
+			var top = (screenHeight-height)/2;
 			
 			//Start the GUI Group
 			
-			GUI.BeginGroup (new Rect (vw,vh,ee,ff));
+			GUI.BeginGroup (new Rect (left,top,width,height));
 			
 			//Create the Pop-up Box
 			
-			GUI.Box (new Rect (0,0,ee,ff),"Linked Rank 1 Defensive");
+			GUI.Box (new Rect (0,0,width,height),"Linked Rank 1 Defensive");
 			
 			//Close Pop Up
 			
@@ -902,25 +902,25 @@ public class ConstructionController4 : MonoBehaviour
 		
 		if (showHappy) {
 		
-			var gg2 = 150; //Width of Pop Up
+			var width = 150; //Width of Pop Up
 			
-			var hh2 = 150; //Height of Pop Up
+			var height = 150; //Height of Pop Up
 			
-			var scr1H = Screen.width;
+			var screenWidth = Screen.width;
 			
-			var scr2H = Screen.height;
+			var screenHeight = Screen.height;
 			
-			var vw2 = (scr1H-gg2)/2;
+			var left = (screenWidth-width)/2;
 			
-			var vh2 = (scr2H-hh2)/2;
+			var top = (screenHeight-height)/2;
 			
 			//Start the GUI Group
 			
-			GUI.BeginGroup (new Rect (vw2,vh2,gg2,hh2));
+			GUI.BeginGroup (new Rect (left,top,width,height));
 			
 			//Create the Pop-up Box
 			
-			GUI.Box (new Rect (0,0,gg2,hh2),"Linked Rank 1 Happiness");
+			GUI.Box (new Rect (0,0,width,height),"Linked Rank 1 Happiness");
 			
 			//Close Pop Up
 			

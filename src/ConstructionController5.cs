@@ -260,19 +260,19 @@ public class ConstructionController5 : MonoBehaviour {
 	void OnGUI () {
 	if (buttonReady) {
 		
-		int w = 150;
+		int width = 150;
 		// The height fits seven 30-pixel rows spaced 40 apart, starting at 30: the last row ends
 		// at 300, which leaves a 10-pixel margin.
-		int h = 310;
-		int ww = Screen.width;
-		int hw = Screen.height;
+		int height = 310;
+		int screenWidth = Screen.width;
+		int screenHeight = Screen.height;
 		// Integer division centres the menu. For example, on a 1920-wide screen, (1920 - 150) / 2
 		// = 885. An odd difference rounds down by half a pixel.
-		int t = (ww - w) / 2;
-		int v = (hw - h) / 2;
+		int left = (screenWidth - width) / 2;
+		int top = (screenHeight - height) / 2;
 		
-		GUI.BeginGroup (new Rect ( t, v, w, h));
-		GUI.Box(new Rect (0, 0, w, h), "Build Something!");
+		GUI.BeginGroup (new Rect ( left, top, width, height));
+		GUI.Box(new Rect (0, 0, width, height), "Build Something!");
 		if (GUI.Button(new Rect(125, 10, 20, 20), "X")) {
 			buttonReady = false;
 		}
@@ -328,17 +328,17 @@ public class ConstructionController5 : MonoBehaviour {
 		
 		if (showHomes) {
 			
-			int wh = 150;
+			int width = 150;
 			// Each submenu height is 40 per row plus margins. Here nine buildings and Back give
 			// 390 + 30 + 10 = 430.
-			int hh = 430;
-			int whw = Screen.width;
-			int hhw = Screen.height;
-			int th = (whw - wh) / 2;
-			int vh = (hhw - hh) / 2;
+			int height = 430;
+			int screenWidth = Screen.width;
+			int screenHeight = Screen.height;
+			int left = (screenWidth - width) / 2;
+			int top = (screenHeight - height) / 2;
 			
-			GUI.BeginGroup (new Rect ( th, vh, wh, hh));
-			GUI.Box(new Rect (0, 0, wh, hh), "Linked Housing");
+			GUI.BeginGroup (new Rect ( left, top, width, height));
+			GUI.Box(new Rect (0, 0, width, height), "Linked Housing");
 			if (GUI.Button(new Rect(125, 10, 20, 20), "X")) {
 				showHomes = false;
 			}
@@ -399,15 +399,15 @@ public class ConstructionController5 : MonoBehaviour {
 		
 		if (showHarvest) {
 			
-			int wh = 150;
-			int hh = 310;
-			int whw = Screen.width;
-			int hhw = Screen.height;
-			int th = (whw - wh) / 2;
-			int vh = (hhw - hh) / 2;
+			int width = 150;
+			int height = 310;
+			int screenWidth = Screen.width;
+			int screenHeight = Screen.height;
+			int left = (screenWidth - width) / 2;
+			int top = (screenHeight - height) / 2;
 			
-			GUI.BeginGroup (new Rect ( th, vh, wh, hh));
-			GUI.Box(new Rect (0, 0, wh, hh), "Linked Rank 1");
+			GUI.BeginGroup (new Rect ( left, top, width, height));
+			GUI.Box(new Rect (0, 0, width, height), "Linked Rank 1");
 			if (GUI.Button(new Rect(125, 10, 20, 20), "X")) {
 				showHarvest = false;
 			}
@@ -455,15 +455,15 @@ public class ConstructionController5 : MonoBehaviour {
 		
 		if (showProcess) {
 			
-			int wh = 150;
-			int hh = 510;
-			int whw = Screen.width;
-			int hhw = Screen.height;
-			int th = (whw - wh) / 2;
-			int vh = (hhw - hh) / 2;
+			int width = 150;
+			int height = 510;
+			int screenWidth = Screen.width;
+			int screenHeight = Screen.height;
+			int left = (screenWidth - width) / 2;
+			int top = (screenHeight - height) / 2;
 			
-			GUI.BeginGroup (new Rect ( th, vh, wh, hh));
-			GUI.Box(new Rect (0, 0, wh, hh), "Linked Rank 1");
+			GUI.BeginGroup (new Rect ( left, top, width, height));
+			GUI.Box(new Rect (0, 0, width, height), "Linked Rank 1");
 			if (GUI.Button(new Rect(125, 10, 20, 20), "X")) {
 				showProcess = false;
 			}
@@ -533,15 +533,15 @@ public class ConstructionController5 : MonoBehaviour {
 
 		if (showDefense) {
 			
-			int wh = 150;
-			int hh = 310;
-			int whw = Screen.width;
-			int hhw = Screen.height;
-			int th = (whw - wh) / 2;
-			int vh = (hhw - hh) / 2;
+			int width = 150;
+			int height = 310;
+			int screenWidth = Screen.width;
+			int screenHeight = Screen.height;
+			int left = (screenWidth - width) / 2;
+			int top = (screenHeight - height) / 2;
 			
-			GUI.BeginGroup (new Rect ( th, vh, wh, hh));
-			GUI.Box(new Rect (0, 0, wh, hh), "Linked Rank 1 Defensive");
+			GUI.BeginGroup (new Rect ( left, top, width, height));
+			GUI.Box(new Rect (0, 0, width, height), "Linked Rank 1 Defensive");
 			if (GUI.Button(new Rect(125, 10, 20, 20), "X")) {
 				showDefense = false;
 			}
@@ -585,15 +585,15 @@ public class ConstructionController5 : MonoBehaviour {
 		
 		if (showHappy) {
 			
-			int wh = 150;
-			int hh = 150;
-			int whw = Screen.width;
-			int hhw = Screen.height;
-			int th = (whw - wh) / 2;
-			int vh = (hhw - hh) / 2;
+			int width = 150;
+			int height = 150;
+			int screenWidth = Screen.width;
+			int screenHeight = Screen.height;
+			int left = (screenWidth - width) / 2;
+			int top = (screenHeight - height) / 2;
 			
-			GUI.BeginGroup (new Rect ( th, vh, wh, hh));
-			GUI.Box(new Rect (0, 0, wh, hh), "Linked Rank 1 Happiness");
+			GUI.BeginGroup (new Rect ( left, top, width, height));
+			GUI.Box(new Rect (0, 0, width, height), "Linked Rank 1 Happiness");
 			if (GUI.Button(new Rect(125, 10, 20, 20), "X")) {
 				showHappy = false;
 			}

@@ -250,13 +250,13 @@ public class ConstructionPlacer : MonoBehaviour {
 	void OnGUI() {
 		if(buttonReady == true){
 			int w = 150, h = 310;
-			var x = Screen.width;
-			var z = Screen.height;
+			var screenWidth = Screen.width;
+			var screenHeight = Screen.height;
 			
 			// Centers the menu. For example, on a 1920x1080 screen with w=150 and h=310, the group
 			// starts at (885, 385).
-			var xpos = (x - w) / 2;
-			var ypos = (z - h) / 2;
+			var xpos = (screenWidth - w) / 2;
+			var ypos = (screenHeight - h) / 2;
 			
 			//Begin the Group at the Center
 			GUI.BeginGroup(new Rect(xpos, ypos, w, h));
@@ -325,11 +325,11 @@ public class ConstructionPlacer : MonoBehaviour {
 			// 40-pixel pitch starting at y=30, so the last row ends at 420 and 430 leaves a
 			// 10-pixel margin.
 			int w = 150, h = 430;
-			var x = Screen.width;
-			var z = Screen.height;
+			var screenWidth = Screen.width;
+			var screenHeight = Screen.height;
 			
-			var xpos = (x - w) / 2;
-			var ypos = (z - h) / 2;
+			var xpos = (screenWidth - w) / 2;
+			var ypos = (screenHeight - h) / 2;
 			
 			//Begin the Group at the Center
 			GUI.BeginGroup(new Rect(xpos, ypos, w, h));
@@ -414,11 +414,11 @@ public class ConstructionPlacer : MonoBehaviour {
 		if(showHarvest == true){
 			
 			int w = 150, h = 270;
-			var x = Screen.width;
-			var z = Screen.height;
+			var screenWidth = Screen.width;
+			var screenHeight = Screen.height;
 			
-			var xpos = (x - w) / 2;
-			var ypos = (z - h) / 2;
+			var xpos = (screenWidth - w) / 2;
+			var ypos = (screenHeight - h) / 2;
 			
 			//Begin the Group at the Center
 			GUI.BeginGroup(new Rect(xpos, ypos, w, h));
@@ -481,11 +481,11 @@ public class ConstructionPlacer : MonoBehaviour {
 		if(showProcess == true){
 			
 			int w = 150, h = 510;
-			var x = Screen.width;
-			var z = Screen.height;
+			var screenWidth = Screen.width;
+			var screenHeight = Screen.height;
 			
-			var xpos = (x - w) / 2;
-			var ypos = (z - h) / 2;
+			var xpos = (screenWidth - w) / 2;
+			var ypos = (screenHeight - h) / 2;
 			
 			//Begin the Group at the Center
 			GUI.BeginGroup(new Rect(xpos, ypos, w, h));
@@ -579,11 +579,11 @@ public class ConstructionPlacer : MonoBehaviour {
 		if(showDefense == true){
 			
 			int w = 150, h = 310;
-			var x = Screen.width;
-			var z = Screen.height;
+			var screenWidth = Screen.width;
+			var screenHeight = Screen.height;
 			
-			var xpos = (x - w) / 2;
-			var ypos = (z - h) / 2;
+			var xpos = (screenWidth - w) / 2;
+			var ypos = (screenHeight - h) / 2;
 			
 			//Begin the Group at the Center
 			GUI.BeginGroup(new Rect(xpos, ypos, w, h));
@@ -646,11 +646,11 @@ public class ConstructionPlacer : MonoBehaviour {
 		if(showHappy == true){
 			
 			int w = 150, h = 150;
-			var x = Screen.width;
-			var z = Screen.height;
+			var screenWidth = Screen.width;
+			var screenHeight = Screen.height;
 			
-			var xpos = (x - w) / 2;
-			var ypos = (z - h) / 2;
+			var xpos = (screenWidth - w) / 2;
+			var ypos = (screenHeight - h) / 2;
 			
 			//Begin the Group at the Center
 			GUI.BeginGroup(new Rect(xpos, ypos, w, h));

@@ -233,38 +233,38 @@ public class ConstructionPlacer2 : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void OnGUI()
     {
-        int larger;
-        int smaller;
-        int smallerDim;
-        int largerDim;
+        int width;
+        int height;
+        int screenWidth;
+        int screenHeight;
         int left;
         int top;
-        int largerButton;
-        int smallerButton;
-        int smallerDimButton;
-        int largerDimButton;
+        int widthButton;
+        int heightButton;
+        int screenWidthButton;
+        int screenHeightButton;
         int leftButton;
         int topButton;
         int leftButton2;
-        int largerButton2;
-        int smallerButton2;
-        int smallerDimButton2;
-        int largerDimButton2;
+        int widthButton2;
+        int heightButton2;
+        int screenWidthButton2;
+        int screenHeightButton2;
         int topButton2;
         // Each menu is a box centred on the screen. For a 1920 by 1080 screen, the 150 by 310 top
         // menu gets left = (1920 - 150) / 2 = 885 and top = (1080 - 310) / 2 = 385.
         if (this.buttonReady)
         {
-            larger = 150;
-            smaller = 310;
-            smallerDim = UnityEngine.Screen.width;
-            largerDim = UnityEngine.Screen.height;
-            left = (smallerDim - larger) / 2;
-            top = (largerDim - smaller) / 2;
+            width = 150;
+            height = 310;
+            screenWidth = UnityEngine.Screen.width;
+            screenHeight = UnityEngine.Screen.height;
+            left = (screenWidth - width) / 2;
+            top = (screenHeight - height) / 2;
             // Rects inside BeginGroup are relative to the group, so the button coordinates below
             // stay valid wherever the box is centred.
-            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(left, top, larger, smaller));
-            UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, larger, smaller), "Build Something!");
+            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(left, top, width, height));
+            UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, width, height), "Build Something!");
             // The X button sits at 125 plus its width of 20, which is 145. That fits inside the
             // 150 wide box.
             if (UnityEngine.GUI.Button(new UnityEngine.Rect(125, 10, 20, 20), "X"))
@@ -318,14 +318,14 @@ public class ConstructionPlacer2 : UnityEngine.MonoBehaviour
         // y = 30, end at 390 + 30 = 420, which fits the 430 pixel box.
         if (this.showHomes)
         {
-            largerButton = 150;
-            smallerButton = 430;
-            smallerDimButton = UnityEngine.Screen.width;
-            largerDimButton = UnityEngine.Screen.height;
-            leftButton = (smallerDimButton - largerButton) / 2;
-            topButton = (largerDimButton - smallerButton) / 2;
-            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(leftButton, topButton, largerButton, smallerButton));
-            UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, largerButton, smallerButton), "Linked Housing");
+            widthButton = 150;
+            heightButton = 430;
+            screenWidthButton = UnityEngine.Screen.width;
+            screenHeightButton = UnityEngine.Screen.height;
+            leftButton = (screenWidthButton - widthButton) / 2;
+            topButton = (screenHeightButton - heightButton) / 2;
+            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(leftButton, topButton, widthButton, heightButton));
+            UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, widthButton, heightButton), "Linked Housing");
             if (UnityEngine.GUI.Button(new UnityEngine.Rect(125, 10, 20, 20), "X"))
                 this.showHomes = false;
             if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 30, 120, 30), "Rank 1 Cottage"))
@@ -395,14 +395,14 @@ public class ConstructionPlacer2 : UnityEngine.MonoBehaviour
         // pixel box.
         if (this.showHarvest)
         {
-            largerButton2 = 150;
-            smallerButton2 = 310;
-            smallerDimButton2 = UnityEngine.Screen.width;
-            largerDimButton2 = UnityEngine.Screen.height;
-            leftButton2 = (smallerDimButton2 - largerButton2) / 2;
-            topButton2 = (largerDimButton2 - smallerButton2) / 2;
-            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(leftButton2, topButton2, largerButton2, smallerButton2));
-            UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, largerButton2, smallerButton2), "Linked Rank 1");
+            widthButton2 = 150;
+            heightButton2 = 310;
+            screenWidthButton2 = UnityEngine.Screen.width;
+            screenHeightButton2 = UnityEngine.Screen.height;
+            leftButton2 = (screenWidthButton2 - widthButton2) / 2;
+            topButton2 = (screenHeightButton2 - heightButton2) / 2;
+            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(leftButton2, topButton2, widthButton2, heightButton2));
+            UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, widthButton2, heightButton2), "Linked Rank 1");
             if (UnityEngine.GUI.Button(new UnityEngine.Rect(125, 10, 20, 20), "X"))
                 this.showHarvest = false;
             if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 30, 120, 30), "Rank 1 Farm"))
@@ -452,24 +452,24 @@ public class ConstructionPlacer2 : UnityEngine.MonoBehaviour
             }
             UnityEngine.GUI.EndGroup();
         }
-        int larger2;
-        int smaller2;
-        int smallerDim2;
-        int largerDim2;
+        int width2;
+        int height2;
+        int screenWidth2;
+        int screenHeight2;
         int left2;
         int top2;
         // Eleven build rows plus Back reach y = 470, ending at 500, so this box is 510 pixels
         // tall.
         if (this.showProcess)
         {
-            larger2 = 150;
-            smaller2 = 510;
-            smallerDim2 = UnityEngine.Screen.width;
-            largerDim2 = UnityEngine.Screen.height;
-            left2 = (smallerDim2 - larger2) / 2;
-            top2 = (largerDim2 - smaller2) / 2;
-            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(left2, top2, larger2, smaller2));
-            UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, larger2, smaller2), "Linked Rank 1");
+            width2 = 150;
+            height2 = 510;
+            screenWidth2 = UnityEngine.Screen.width;
+            screenHeight2 = UnityEngine.Screen.height;
+            left2 = (screenWidth2 - width2) / 2;
+            top2 = (screenHeight2 - height2) / 2;
+            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(left2, top2, width2, height2));
+            UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, width2, height2), "Linked Rank 1");
             if (UnityEngine.GUI.Button(new UnityEngine.Rect(125, 10, 20, 20), "X"))
                 this.showProcess = false;
             if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 30, 120, 30), "Rank 1 Bakery"))
@@ -549,22 +549,22 @@ public class ConstructionPlacer2 : UnityEngine.MonoBehaviour
         }
         // Only these two are given default values. The other locals are assigned before use inside
         // the if block.
-        int larger3 = default(int);
-        int smaller3 = default(int);
-        int smallerDim3;
-        int largerDim3;
+        int width3 = default(int);
+        int height3 = default(int);
+        int screenWidth3;
+        int screenHeight3;
         int left3;
         int top3;
         if (this.showDefense)
         {
-            larger3 = 150;
-            smaller3 = 310;
-            smallerDim3 = UnityEngine.Screen.width;
-            largerDim3 = UnityEngine.Screen.height;
-            left3 = (smallerDim3 - larger3) / 2;
-            top3 = (largerDim3 - smaller3) / 2;
-            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(left3, top3, larger3, smaller3));
-            UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, larger3, smaller3), "Linked Rank 1 Defensive");
+            width3 = 150;
+            height3 = 310;
+            screenWidth3 = UnityEngine.Screen.width;
+            screenHeight3 = UnityEngine.Screen.height;
+            left3 = (screenWidth3 - width3) / 2;
+            top3 = (screenHeight3 - height3) / 2;
+            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(left3, top3, width3, height3));
+            UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, width3, height3), "Linked Rank 1 Defensive");
             if (UnityEngine.GUI.Button(new UnityEngine.Rect(125, 10, 20, 20), "X"))
                 this.showDefense = false;
             if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 30, 120, 30), "Rank 1 Roadblock"))
@@ -613,14 +613,14 @@ public class ConstructionPlacer2 : UnityEngine.MonoBehaviour
         // Two build rows plus Back end at 110 + 30 = 140, inside the 150 pixel box.
         if (this.showHappy)
         {
-            int larger4 = 150;
-            int smaller4 = 150;
-            int smallerDim4 = UnityEngine.Screen.width;
-            int largerDim4 = UnityEngine.Screen.height;
-            int left4 = (smallerDim4 - larger4) / 2;
-            int top4 = (largerDim4 - smaller4) / 2;
-            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(left4, top4, larger4, smaller4));
-            UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, larger4, smaller4), "Linked Rank 1 Happiness");
+            int width4 = 150;
+            int height4 = 150;
+            int screenWidth4 = UnityEngine.Screen.width;
+            int screenHeight4 = UnityEngine.Screen.height;
+            int left4 = (screenWidth4 - width4) / 2;
+            int top4 = (screenHeight4 - height4) / 2;
+            UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(left4, top4, width4, height4));
+            UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, width4, height4), "Linked Rank 1 Happiness");
             if (UnityEngine.GUI.Button(new UnityEngine.Rect(125, 10, 20, 20), "X"))
                 this.showHappy = false;
             if (UnityEngine.GUI.Button(new UnityEngine.Rect(10, 30, 120, 30), "Rank 1 Chapel"))

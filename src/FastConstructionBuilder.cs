@@ -187,9 +187,9 @@ public class FastConstructionBuilder : MonoBehaviour
 			int  h   =  150;
 			int  screenWidth   =  Screen.width ;
 			int  screenHeight   =  Screen.height ;
-			int  centerV   =  (screenWidth - w)/2;
-			int  centerH   =  (screenHeight - h)/2;
-			GUI.BeginGroup(new Rect(centerV, centerH,w,h));
+			int  left   =  (screenWidth - w)/2;
+			int  top   =  (screenHeight - h)/2;
+			GUI.BeginGroup(new Rect(left, top,w,h));
 			GUI.Box(new Rect(0,0,w,h), "Build Something!");
 			// The close button spans x 125 to 145, inside the 150 px width.
 			if( GUI.Button(new Rect(125,10,20,20), "X"))

@@ -240,14 +240,14 @@ public class PlotBuilder2: MonoBehaviour{
 								// height. The height is 40 pixels per row plus room for the title
 								// and Back.
 								if (showHomes) {
-									int liste = 150;
-									int listh = 430;
-									int l1 = Screen.width;
-									int t1 = Screen.height;
-									int l2 = (l1 - liste) / 2;
-									int t2 = (t1 - listh) / 2;
-									GUI.BeginGroup (new Rect (l2, t2, liste, listh));
-									GUI.Box (new Rect (0, 0, liste, listh), "Linked Housing");
+									int largeur = 150;
+									int hauteur = 430;
+									int x = Screen.width;
+									int y = Screen.height;
+									int l = (x - largeur) / 2;
+									int t = (y - hauteur) / 2;
+									GUI.BeginGroup (new Rect (l, t, largeur, hauteur));
+									GUI.Box (new Rect (0, 0, largeur, hauteur), "Linked Housing");
 									if (GUI.Button (new Rect (125, 10, 20, 20), "X")) {
 											showHomes = false;
 									}
@@ -317,14 +317,14 @@ public class PlotBuilder2: MonoBehaviour{
 								}
 			
 								if (showHarvest) {
-									int liste = 150;
-									int listh = 310;
-									int l1 = Screen.width;
-									int t1 = Screen.height;
-									int l2 = (l1 - liste) / 2;
-									int t2 = (t1 - listh) / 2;
-									GUI.BeginGroup (new Rect (l2, t2, liste, listh));
-									GUI.Box (new Rect (0, 0, liste, listh), "Linked Rank 1");
+									int largeur = 150;
+									int hauteur = 310;
+									int x = Screen.width;
+									int y = Screen.height;
+									int l = (x - largeur) / 2;
+									int t = (y - hauteur) / 2;
+									GUI.BeginGroup (new Rect (l, t, largeur, hauteur));
+									GUI.Box (new Rect (0, 0, largeur, hauteur), "Linked Rank 1");
 									if (GUI.Button (new Rect (125, 10, 20, 20), "X")) {
 											showHarvest = false;
 									}
@@ -380,14 +380,14 @@ public class PlotBuilder2: MonoBehaviour{
 				}
 				
 							if (showProcess) {
-									int liste = 150;
-									int listh = 510;
-									int l1 = Screen.width;
-									int t1 = Screen.height;
-									int l2 = (l1 - liste) / 2;
-									int t2 = (t1 - listh) / 2;
-									GUI.BeginGroup (new Rect (l2, t2, liste, listh));
-									GUI.Box (new Rect (0, 0, liste, listh), "Linked Rank 1");
+									int largeur = 150;
+									int hauteur = 510;
+									int x = Screen.width;
+									int y = Screen.height;
+									int l = (x - largeur) / 2;
+									int t = (y - hauteur) / 2;
+									GUI.BeginGroup (new Rect (l, t, largeur, hauteur));
+									GUI.Box (new Rect (0, 0, largeur, hauteur), "Linked Rank 1");
 									if (GUI.Button (new Rect (125, 10, 20, 20), "X")) {
 											showProcess = false;
 									}
@@ -468,14 +468,14 @@ public class PlotBuilder2: MonoBehaviour{
 								}
 			
 								if (showDefense) {
-									int liste = 150;
-									int listh = 310;
-									int l1 = Screen.width;
-									int t1 = Screen.height;
-									int l2 = (l1 - liste) / 2;
-									int t2 = (t1 - listh) / 2;
-									GUI.BeginGroup (new Rect (l2, t2, liste, listh));
-									GUI.Box (new Rect (0, 0, liste, listh), "Linked Rank 1 Defensive");
+									int largeur = 150;
+									int hauteur = 310;
+									int x = Screen.width;
+									int y = Screen.height;
+									int l = (x - largeur) / 2;
+									int t = (y - hauteur) / 2;
+									GUI.BeginGroup (new Rect (l, t, largeur, hauteur));
+									GUI.Box (new Rect (0, 0, largeur, hauteur), "Linked Rank 1 Defensive");
 									if (GUI.Button (new Rect (125, 10, 20, 20), "X")) {
 											showDefense = false;
 									}
@@ -527,14 +527,14 @@ public class PlotBuilder2: MonoBehaviour{
 								}
 			
 								if (showHappy) {
-									int liste = 150;
-									int listh = 150;
-									int l1 = Screen.width;
-									int t1 = Screen.height;
-									int l2 = (l1 - liste) / 2;
-									int t2 = (t1 - listh) / 2;
-									GUI.BeginGroup (new Rect (l2, t2, liste, listh));
-									GUI.Box (new Rect (0, 0, liste, listh), "Linked Rank 1 Happiness");
+									int largeur = 150;
+									int hauteur = 150;
+									int x = Screen.width;
+									int y = Screen.height;
+									int l = (x - largeur) / 2;
+									int t = (y - hauteur) / 2;
+									GUI.BeginGroup (new Rect (l, t, largeur, hauteur));
+									GUI.Box (new Rect (0, 0, largeur, hauteur), "Linked Rank 1 Happiness");
 									if (GUI.Button (new Rect (125, 10, 20, 20), "X")) {
 											showHappy = false;
 									}

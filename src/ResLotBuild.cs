@@ -42,9 +42,9 @@ public class ResLotBuild : MonoBehaviour
 			int  h   =  350;
 			int  screenWidth   =  Screen.width ;
 			int  screenHeight   =  Screen.height ;
-			int  centerV   =  (screenWidth - w)/2;
-			int  centerH   =  (screenHeight - h)/2;
-			GUI.BeginGroup(new Rect(centerV, centerH,w,h));
+			int  left   =  (screenWidth - w)/2;
+			int  top   =  (screenHeight - h)/2;
+			GUI.BeginGroup(new Rect(left, top,w,h));
 			GUI.Box(new Rect(0,0,w,h), "Level Select");
 			// Every click spawns another copy at position1 and rotation1; earlier copies stay.
 			if( GUI.Button(new Rect(10,30,100,30), "Rank 1 Cottage"))

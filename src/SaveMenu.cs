@@ -26,10 +26,10 @@ public class SaveMenu : MonoBehaviour
 		int screenWidth = Screen.width;
 		int screenHeight = Screen.height;
 		// Centres the 130x300 panel; on an 800x600 screen its corner lands at (335, 150).
-		int pwX = (screenWidth-w)/2;
-		int pwY = (screenHeight-h)/2;
+		int left = (screenWidth-w)/2;
+		int top = (screenHeight-h)/2;
 
-		GUI.BeginGroup(new Rect(pwX, pwY, w, h));
+		GUI.BeginGroup(new Rect(left, top, w, h));
 		GUI.Box(new Rect(0,0,w,h), "Build Something!");
 
 		if(GUI.Button(new Rect(10,30,100,30), "Build Exclusive")){
