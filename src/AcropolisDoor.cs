@@ -54,22 +54,22 @@ public class AcropolisDoor : MonoBehaviour {
 		
 		if (openButton) {
 			
-			var buttonX = 130;
-			var buttonY = 80;
+			var width = 130;
+			var height = 80;
 			var pageWidth = Screen.width;
 			var pageHeight = Screen.height;
 
 			// Integer division centres the 130x80 popup. For example, at 1920x1080 it starts at
 			// (895, 500).
-			var aNewX = (pageWidth - buttonX) / 2;
-			var aNewY = (pageHeight - buttonY) / 2;
+			var left = (pageWidth - width) / 2;
+			var top = (pageHeight - height) / 2;
 
 
-			GUI.BeginGroup(new Rect(aNewX, aNewY, buttonX, buttonY));
+			GUI.BeginGroup(new Rect(left, top, width, height));
 			
 			
 			
-			GUI.Box (new Rect (0,0, buttonX, buttonY),"Use Door");
+			GUI.Box (new Rect (0,0, width, height),"Use Door");
 			
 			if (GUI.Button (new Rect (110,20,20,20),"X")){
 				openButton = false;

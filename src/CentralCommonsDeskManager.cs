@@ -32,16 +32,16 @@ public class CentralCommonsDeskManager : MonoBehaviour
     {
         // The panel is always drawn; a width of 0 while sitDesk is false clips it to nothing, so
         // the buttons cannot be hit until the desk is clicked.
-        int num = 0;
+        int width = 0;
         if (sitDesk)
         {
-            num = 150;
+            width = 150;
         }
-        int num2 = 70;
+        int height = 70;
         int left = 8;
         int top = 20;
-        GUI.BeginGroup(new Rect(left, top, num, num2));
-        GUI.Box(new Rect(0f, 0f, num, num2), "Manage Central Commons");
+        GUI.BeginGroup(new Rect(left, top, width, height));
+        GUI.Box(new Rect(0f, 0f, width, height), "Manage Central Commons");
         if (GUI.Button(new Rect(125f, 10f, 20f, 20f), "X"))
         {
             sitDesk = false;

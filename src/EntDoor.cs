@@ -47,10 +47,10 @@ public class EntDoor : MonoBehaviour
 				int scWidth = Screen.width;
 				int scHeight = Screen.height;
 				// This centres the box. For example, (1024-130)/2 = 447.
-				int r1 = (scWidth - boxWidth) / 2;
-				int r2 = (scHeight - boxHeight) / 2;
+				int left = (scWidth - boxWidth) / 2;
+				int top = (scHeight - boxHeight) / 2;
 				
-				GUI.BeginGroup( new Rect (r1, r2, boxWidth, boxHeight)) ; 
+				GUI.BeginGroup( new Rect (left, top, boxWidth, boxHeight)) ; 
 				GUI.Box( new Rect (0,0, boxWidth ,boxHeight ),"Use Door") ;
 				
 				if (GUI.Button(new Rect(110,20,20,20),"X")) {

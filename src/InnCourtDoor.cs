@@ -52,12 +52,12 @@ public class InnCourtDoor : MonoBehaviour
             int boxWidth = 130;
             int scWidth = Screen.width;
             int scHeight = Screen.height;
-            // This centres the 130x80 box. For example, a 1280x720 screen gives r1 = 575 and r2 =
+            // This centres the 130x80 box. For example, a 1280x720 screen gives left = 575 and top =
             // 320.
-            int r1 = ((scWidth - boxWidth) / 2);
-            int r2 = ((scHeight - boxHeight) / 2);
+            int left = ((scWidth - boxWidth) / 2);
+            int top = ((scHeight - boxHeight) / 2);
 
-            GUI.BeginGroup(new Rect(r1, r2, boxWidth, boxHeight));
+            GUI.BeginGroup(new Rect(left, top, boxWidth, boxHeight));
             GUI.Box(new Rect(0, 0, boxWidth, boxHeight), "Use Door");
 
             if ((GUI.Button(new Rect(110, 20, 20, 20), "X")))

@@ -88,16 +88,16 @@ using UnityEngine;
 	/// click, so each branch runs once per press.
 	/// </summary>
 	public void OnGUI () {
-		int a = 130; //box size width
-		int b = 190; //box size height
-		int t = 8; //pos horiz (from left)
-		int v = 20; //pos vert (from top)
+		int width = 130; //box size width
+		int height = 190; //box size height
+		int left = 8; //pos horiz (from left)
+		int top = 20; //pos vert (from top)
 		
 		if (fullMenu == true) {
 			// The group clips its children to a by b. A 150-wide button at x 10 shows only 120 of
 			// its pixels inside the 130-wide box.
-			GUI.BeginGroup (new Rect (t, v, a, b)); 						//group start
-			GUI.Box (new Rect (0, 0, a, b), "Flip Page");					//box
+			GUI.BeginGroup (new Rect (left, top, width, height)); 						//group start
+			GUI.Box (new Rect (0, 0, width, height), "Flip Page");					//box
 			if (GUI.Button(new Rect(10, 30, 150, 30), "Inner Walls Map")) {	//button to flip page to the district map
 				innWallsDeskCam1.SetActive(true);			//--switch to relevant desk map camera
 				deskWebView.SetActive(false);						//--make sure the web view is set to false

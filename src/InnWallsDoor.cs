@@ -51,12 +51,12 @@ public class InnWallsDoor : MonoBehaviour
             int boxWidth = 130;
             int scWidth = Screen.width;
             int scHeight = Screen.height;
-            // This centres the 130x80 box. For example, a 1920x1080 screen gives r1 = 895 and r2 =
+            // This centres the 130x80 box. For example, a 1920x1080 screen gives left = 895 and top =
             // 500.
-            int r1 = (scWidth - boxWidth) / 2;
-            int r2 = (scHeight - boxHeight) / 2;
+            int left = (scWidth - boxWidth) / 2;
+            int top = (scHeight - boxHeight) / 2;
 
-            GUI.BeginGroup(new Rect(r1, r2, boxWidth, boxHeight));
+            GUI.BeginGroup(new Rect(left, top, boxWidth, boxHeight));
             GUI.Box(new Rect(0, 0, boxWidth, boxHeight), "Use Door");
 
             if (GUI.Button(new Rect(110, 20, 20, 20), "X"))

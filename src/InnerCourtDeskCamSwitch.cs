@@ -83,16 +83,16 @@ using UnityEngine;
 	/// OnGUI can run several times per frame. GUI.Button only returns true on the click event.
 	/// </summary>
 	public void OnGUI () {
-		int a = 130; //box size width
-		int b = 190; //box size height
-		int t = 8; //pos horiz (from left)
-		int v = 20; //pos vert (from top)
+		int width = 130; //box size width
+		int height = 190; //box size height
+		int left = 8; //pos horiz (from left)
+		int top = 20; //pos vert (from top)
 		
 		if (fullMenu == true) {
 			// The group clips children to 130 by 190. Buttons wider than 120 at x 10 are cut at
 			// the box edge.
-			GUI.BeginGroup (new Rect (t, v, a, b)); 										//group start
-			GUI.Box (new Rect (0, 0, a, b), "Flip Page");									//box
+			GUI.BeginGroup (new Rect (left, top, width, height)); 										//group start
+			GUI.Box (new Rect (0, 0, width, height), "Flip Page");									//box
 			if (GUI.Button(new Rect(10, 30, 100, 30), "Inner Courtyard Map")) {	//button to flip page to the district map
 				// Camera 2 is turned off before camera 1 is turned on, so only one desk camera is
 				// active afterwards.

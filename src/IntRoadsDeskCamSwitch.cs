@@ -85,15 +85,15 @@ using UnityEngine;
 	/// OnGUI can run several times per frame. GUI.Button is true only on the click event.
 	/// </summary>
 	public void OnGUI () {
-		int a = 130; //box size width
-		int b = 190; //box size height
-		int t = 8; //pos horiz (from left)
-		int v = 20; //pos vert (from top)
+		int width = 130; //box size width
+		int height = 190; //box size height
+		int left = 8; //pos horiz (from left)
+		int top = 20; //pos vert (from top)
 		
 		if (fullMenu == true) {
 			// The group clips to 130 by 190, so a 150-wide button at x 10 shows 120 pixels.
-			GUI.BeginGroup (new Rect (t, v, a, b)); 										//group start
-			GUI.Box (new Rect (0, 0, a, b), "Flip Page");									//box
+			GUI.BeginGroup (new Rect (left, top, width, height)); 										//group start
+			GUI.Box (new Rect (0, 0, width, height), "Flip Page");									//box
 			if (GUI.Button(new Rect(10, 30, 150, 30), "Internal Roads Map")) {	//button to flip page to the district map
 				intRoadsDeskCam1.SetActive(true);									//--switch to relevant desk map camera
 				deskWebView.SetActive(false);											//--make sure the web view is set to false

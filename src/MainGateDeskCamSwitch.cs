@@ -82,16 +82,16 @@ using UnityEngine;
 	/// OnGUI can run several times per frame. GUI.Button is true only on the click event.
 	/// </summary>
 	public void OnGUI () {
-		int a = 150; //box size width
-		int b = 190; //box size height
-		int t = 1; //pos horiz (from left)
-		int v = 20; //pos vert (from top)
+		int width = 150; //box size width
+		int height = 190; //box size height
+		int left = 1; //pos horiz (from left)
+		int top = 20; //pos vert (from top)
 		
 		if (fullMenu == true) {
 			// The group clips to 150 by 190 at x 1, so the 150-wide button at x 10 shows 140
 			// pixels.
-			GUI.BeginGroup (new Rect (t, v, a, b)); 										//group start
-			GUI.Box (new Rect (0, 0, a, b), "Flip Page");									//box
+			GUI.BeginGroup (new Rect (left, top, width, height)); 										//group start
+			GUI.Box (new Rect (0, 0, width, height), "Flip Page");									//box
 			if (GUI.Button(new Rect(10, 30, 150, 30), "Main Gate Map")) {					//button to flip page to the district map
 				mainGateDeskCam2.SetActive(false);										//--set inactive perhaps added camera for the base of desk
 				mainGateDeskCam1.SetActive(true);										//--switch to relevant desk map camera

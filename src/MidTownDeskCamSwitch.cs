@@ -83,15 +83,15 @@ using UnityEngine;
 	/// clip, and the 120-wide buttons fit whole.
 	/// </summary>
 	public void OnGUI () {
-		int a = 150; //box size width
-		int b = 190; //box size height
-		int t = 1; //pos horiz (from left)
-		int v = 20; //pos vert (from top)
+		int width = 150; //box size width
+		int height = 190; //box size height
+		int left = 1; //pos horiz (from left)
+		int top = 20; //pos vert (from top)
 		
 		// OnGUI can run several times per frame. GUI.Button is true only on the click event.
 		if (fullMenu == true) {
-			GUI.BeginGroup (new Rect (t, v, a, b)); 										//group start
-			GUI.Box (new Rect (0, 0, a, b), "Flip Page");									//box
+			GUI.BeginGroup (new Rect (left, top, width, height)); 										//group start
+			GUI.Box (new Rect (0, 0, width, height), "Flip Page");									//box
 			if (GUI.Button(new Rect(10, 30, 150, 30), "MidTown Map")) {					//button to flip page to the district map
 				midTownDeskCam1.SetActive(true);									//--switch to relevant desk map camera
 				deskWebView.SetActive(false);											//--make sure the web view is set to false

@@ -64,11 +64,11 @@ public class MilPortDeskUser : MonoBehaviour {
 		int scrH = Screen.height;
 		
 		// At 1280x720 this gives 565 and 325.
-		int dw = (scrW - boxWidth)/2;
-		int dh = (scrH - boxHeight)/2;
+		int left = (scrW - boxWidth)/2;
+		int top = (scrH - boxHeight)/2;
 		
 		// Make the groups of controls
-		GUI.BeginGroup (new Rect (dw, dh, boxWidth, boxHeight));
+		GUI.BeginGroup (new Rect (left, top, boxWidth, boxHeight));
 			GUI.Box(new Rect(0, 0, boxWidth, boxHeight), "Manage Military Port");
 			
 			//Close the Menu

@@ -55,11 +55,11 @@ public class PalisadeDeskUser : MonoBehaviour {
 		int scrH = Screen.height;
 		
 		// At 1920x1080 this gives 885 and 505.
-		int dw = (scrW - boxWidth)/2;
-		int dh = (scrH - boxHeight)/2;
+		int left = (scrW - boxWidth)/2;
+		int top = (scrH - boxHeight)/2;
 		
 		// Make the groups of controls
-		GUI.BeginGroup (new Rect (dw, dh, boxWidth, boxHeight));
+		GUI.BeginGroup (new Rect (left, top, boxWidth, boxHeight));
 			GUI.Box(new Rect(0, 0, boxWidth, boxHeight), "Manage Palisade");
 			
 			//Close the Menu

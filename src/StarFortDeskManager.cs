@@ -55,10 +55,10 @@ public class StarFortDeskManager : MonoBehaviour
 		int y = Screen.height;
 	 	
         // Centres the box: on a 1920x1080 screen W = (1920-150)/2 = 885 and H = (1080-70)/2 = 505.
-        int W = (x - w) / 2;
-        int H = (y - h) / 2;  
+        int left = (x - w) / 2;
+        int top = (y - h) / 2;  
    		
-		GUI.BeginGroup(new Rect(W,H,w,h));
+		GUI.BeginGroup(new Rect(left,top,w,h));
 	    	
 			GUI.Box(new Rect(0,0, w, h), "Manage District"); 
 			if(GUI.Button(new Rect(125, 10, 20, 20), "X"))

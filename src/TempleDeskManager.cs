@@ -52,10 +52,10 @@ public class TempleDeskManager : MonoBehaviour
 		int y = Screen.height;
 	 	
         // Centring example: 1280x720 places the box at 565, 325.
-        int W = (x - w) / 2;
-        int H = (y - h) / 2;  
+        int left = (x - w) / 2;
+        int top = (y - h) / 2;  
    		
-		GUI.BeginGroup(new Rect(W,H,w,h));
+		GUI.BeginGroup(new Rect(left,top,w,h));
 	    	
 			GUI.Box(new Rect(0,0, w, h), "Manage District"); 
 			if(GUI.Button(new Rect(125, 10, 20, 20), "X"))

@@ -53,10 +53,10 @@ public class TownSquareDeskManager : MonoBehaviour
 		int y = Screen.height;
 	 	
         // With a 1920x1080 screen the 150x70 box starts at 885, 505.
-        int W = (x - w) / 2;
-        int H = (y - h) / 2;  
+        int left = (x - w) / 2;
+        int top = (y - h) / 2;  
    		
-		GUI.BeginGroup(new Rect(W,H,w,h));
+		GUI.BeginGroup(new Rect(left,top,w,h));
 	    	
 			GUI.Box(new Rect(0,0, w, h), "Manage Town Square"); 
 			if(GUI.Button(new Rect(125, 10, 20, 20), "X"))

@@ -47,16 +47,16 @@ public class WarehouseDoor2 : MonoBehaviour
     {
         if (openButton)
         {
-            int num = 130;
-            int num2 = 80;
-            int width = Screen.width;
-            int height = Screen.height;
+            int width = 130;
+            int height = 80;
+            int screenWidth = Screen.width;
+            int screenHeight = Screen.height;
             // Centres the panel; for example a 1280 by 720 screen gives left 575 and top 320.
-            int left = (width - num) / 2;
-            int top = (height - num2) / 2;
-            GUI.BeginGroup(new Rect(left, top, num, num2));
-            GUI.Box(new Rect(0f, 0f, num, num2), "Use Door");
-            if (GUI.Button(new Rect(num - 20, 20f, 20f, 20f), "X"))
+            int left = (screenWidth - width) / 2;
+            int top = (screenHeight - height) / 2;
+            GUI.BeginGroup(new Rect(left, top, width, height));
+            GUI.Box(new Rect(0f, 0f, width, height), "Use Door");
+            if (GUI.Button(new Rect(width - 20, 20f, 20f, 20f), "X"))
             {
                 openButton = false;
             }

@@ -29,12 +29,12 @@ public class toInsidePlayer : MonoBehaviour {
 		if(openButton == true)
 		{
 			int width = 130,height = 80;
-			int guiWidth = Screen.width,guiHeight = Screen.height;
+			int screenWidth = Screen.width,screenHeight = Screen.height;
 			// Centres the 130x80 panel. On a 1024x768 screen it sits at 447,344.
-			int yourWidth = (guiWidth - width) / 2;
-			int yourHeight = (guiHeight - height) / 2;
+			int left = (screenWidth - width) / 2;
+			int top = (screenHeight - height) / 2;
 		
-			GUI.BeginGroup(new Rect(yourWidth, yourHeight, width, height ));
+			GUI.BeginGroup(new Rect(left, top, width, height ));
 			// Create a box with a border
 			GUI.Box (new Rect(0, 0, width, height ), "Use Door");
 			if (GUI.Button (new Rect (110, 20, 20, 20), "X"))
