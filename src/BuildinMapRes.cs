@@ -295,7 +295,7 @@ public class BuildinMapRes : MonoBehaviour
 			// by an EndGroup in the same OnGUI pass.
 			GUI.BeginGroup(new Rect (startXRect,startYRect,windowWidth,windowHeight));
 
-			GUI.Box(new Rect (0,0,150,310), "Build Something!");
+			GUI.Box(new Rect (0,0,windowWidth,windowHeight), "Build Something!");
 			if(GUI.Button(new Rect (125,10,20,20), "X")) {
 				buttonReady = false;
 				}
@@ -360,7 +360,7 @@ public class BuildinMapRes : MonoBehaviour
 		
 			GUI.BeginGroup(new Rect (startXRect2,startYRect2,windowWidth2,windowHeight2));
 
-			GUI.Box(new Rect (0,0,150,430), "Linked Housing");
+			GUI.Box(new Rect (0,0,windowWidth2,windowHeight2), "Linked Housing");
 			
 			if(GUI.Button(new Rect (125,10,20,20), "X")) {
 				showHomes = false;
@@ -442,7 +442,7 @@ public class BuildinMapRes : MonoBehaviour
 		
 			GUI.BeginGroup(new Rect (startXRect3,startYRect3,windowWidth3,windowHeight3));
 
-			GUI.Box(new Rect (0,0,150,310), "Linked Rank 1");
+			GUI.Box(new Rect (0,0,windowWidth3,windowHeight3), "Linked Rank 1");
 			
 			if(GUI.Button(new Rect (125,10,20,20), "X")) {
 				showHarvest = false;
@@ -509,7 +509,7 @@ public class BuildinMapRes : MonoBehaviour
 		
 			GUI.BeginGroup(new Rect (startXRect4,startYRect4,windowWidth4,windowHeight4));
 
-			GUI.Box(new Rect (0,0,150,510), "Linked Rank 1");
+			GUI.Box(new Rect (0,0,windowWidth4,windowHeight4), "Linked Rank 1");
 			
 			if(GUI.Button(new Rect (125,10,20,20), "X")) {
 				showProcess = false;
@@ -602,7 +602,7 @@ public class BuildinMapRes : MonoBehaviour
 		
 			GUI.BeginGroup(new Rect (startXRect5,startYRect5,windowWidth5,windowHeight5));
 
-			GUI.Box(new Rect (0,0,150,310), "Linked Rank 1 Defensive");
+			GUI.Box(new Rect (0,0,windowWidth5,windowHeight5), "Linked Rank 1 Defensive");
 			
 			if(GUI.Button(new Rect (125,10,20,20), "X")) {
 				showDefense = false;
@@ -665,7 +665,7 @@ public class BuildinMapRes : MonoBehaviour
 		
 			GUI.BeginGroup(new Rect (startXRect6,startYRect6,windowWidth6,windowHeight6));
 
-			GUI.Box(new Rect (0,0,150,150), "Linked Rank 1 Happiness");
+			GUI.Box(new Rect (0,0,windowWidth6,windowHeight6), "Linked Rank 1 Happiness");
 			
 			if(GUI.Button(new Rect (125,10,20,20), "X")) {
 				showHappy = false;

@@ -547,10 +547,8 @@ public class ConstructionPlacer2 : UnityEngine.MonoBehaviour
             }
             UnityEngine.GUI.EndGroup();
         }
-        // Only these two are given default values. The other locals are assigned before use inside
-        // the if block.
-        int width3 = default(int);
-        int height3 = default(int);
+        int width3;
+        int height3;
         int screenWidth3;
         int screenHeight3;
         int left3;
