@@ -297,14 +297,14 @@ public class BuildinMapFieldMars : MonoBehaviour {
      	// First Layer Buttons.
      	// First Create the Group
         // Group Constants
-        int wAe = 150;
-        int hAe = 310;
-        int xAe = Screen.width;
-        int yAe = Screen.height;
-        int posXAe = (xAe - wAe)/2;
-        int posYAe = (yAe - hAe)/2;
-        GUI.BeginGroup(new Rect(posXAe, posYAe, wAe, hAe)); 
-            GUI.Box(new Rect(0, 0, wAe, hAe), "Build Something!"); 
+        int w = 150;
+        int h = 310;
+        int x = Screen.width;
+        int y = Screen.height;
+        int posX = (x - w)/2;
+        int posY = (y - h)/2;
+        GUI.BeginGroup(new Rect(posX, posY, w, h)); 
+            GUI.Box(new Rect(0, 0, w, h), "Build Something!"); 
             
             // Close Button
            if(GUI.Button(new Rect(125, 10, 20, 20), "X")){
@@ -371,16 +371,16 @@ public class BuildinMapFieldMars : MonoBehaviour {
     	 if (showHomes) {
      	// Create the Group
         // Group Constants
-        int wBe = 150;
+        int w = 150;
         // Housing has nine entries plus Back, 40 pixels apart from y 30, so the box is 430 high to
         // fit Back at y 390.
-        int hBe = 430;
-        int xBe = Screen.width;
-       	int yBe = Screen.height;
-       	int posXBe = (xBe - wBe)/2;
-        int posYBe = (yBe - hBe)/2;
-        GUI.BeginGroup(new Rect(posXBe, posYBe, wBe, hBe)); 
-            GUI.Box(new Rect(0, 0, wBe, hBe), "Linked Housing"); 
+        int h = 430;
+        int x = Screen.width;
+       	int y = Screen.height;
+       	int posX = (x - w)/2;
+        int posY = (y - h)/2;
+        GUI.BeginGroup(new Rect(posX, posY, w, h)); 
+            GUI.Box(new Rect(0, 0, w, h), "Linked Housing"); 
             if(GUI.Button(new Rect(125, 10, 20, 20), "X")){
                 showHomes = false;
                 }
@@ -486,15 +486,15 @@ public class BuildinMapFieldMars : MonoBehaviour {
     	 if (showHarvest) {    
      	// Create the Group
         // Group Constants
-        int wC = 150;
+        int w = 150;
         // Harvesting lists six entries plus Back at y 270, which fits the 310 high box.
-        int hC = 310;
-        int xC = Screen.width;
-        int yC = Screen.height;
-        int posXC = (xC - wC)/2;
-        int posYC = (yC - hC)/2;
-        GUI.BeginGroup(new Rect(posXC, posYC, wC, hC)); 
-            GUI.Box(new Rect(0, 0, wC, hC), "Linked Rank 1"); 
+        int h = 310;
+        int x = Screen.width;
+        int y = Screen.height;
+        int posX = (x - w)/2;
+        int posY = (y - h)/2;
+        GUI.BeginGroup(new Rect(posX, posY, w, h)); 
+            GUI.Box(new Rect(0, 0, w, h), "Linked Rank 1"); 
             
             if(GUI.Button(new Rect(125, 10, 20, 20), "X")){
                 showHarvest = false;
@@ -573,15 +573,15 @@ public class BuildinMapFieldMars : MonoBehaviour {
                if (showProcess) {    
      	// Create the Group
         // Group Constants
-        int wD = 150;
+        int w = 150;
         // Processing has eleven entries plus Back at y 470, so the box is 510 high.
-        int hD = 510;
-        int xD = Screen.width;
-        int yD = Screen.height;
-        int posXD = (xD - wD)/2;
-        int posYD = (yD - hD)/2;
-        GUI.BeginGroup(new Rect(posXD, posYD, wD, hD)); 
-            GUI.Box(new Rect(0, 0, wD, hD), "Linked Rank 1"); 
+        int h = 510;
+        int x = Screen.width;
+        int y = Screen.height;
+        int posX = (x - w)/2;
+        int posY = (y - h)/2;
+        GUI.BeginGroup(new Rect(posX, posY, w, h)); 
+            GUI.Box(new Rect(0, 0, w, h), "Linked Rank 1"); 
             if(GUI.Button(new Rect(125, 10, 20, 20), "X")){
                 showProcess = false;
                 }
@@ -713,14 +713,14 @@ public class BuildinMapFieldMars : MonoBehaviour {
                if (showDefense) {    
      	// Create the Group
         // Group Constants
-        int wE = 150;
-        int hE = 310;
-        int xE = Screen.width;
-        int yE = Screen.height;
-        int posXE = (xE - wE)/2;
-        int posYE = (yE - hE)/2;
-        GUI.BeginGroup(new Rect(posXE, posYE, wE, hE)); 
-            GUI.Box(new Rect(0, 0, wE, hE), "Linked Rank 1 Defensive"); 
+        int w = 150;
+        int h = 310;
+        int x = Screen.width;
+        int y = Screen.height;
+        int posX = (x - w)/2;
+        int posY = (y - h)/2;
+        GUI.BeginGroup(new Rect(posX, posY, w, h)); 
+            GUI.Box(new Rect(0, 0, w, h), "Linked Rank 1 Defensive"); 
             if(GUI.Button(new Rect(125, 10, 20, 20), "X")){
                 showDefense = false;
                 }
@@ -802,15 +802,15 @@ public class BuildinMapFieldMars : MonoBehaviour {
                 if (showHappy) {    
      	// Create the Group
         // Group Constants
-        int wF = 150;
+        int w = 150;
         // Two entries plus Back at y 110 fit the 150 high box.
-        int hF = 150;
-        int xF = Screen.width;
-        int yF = Screen.height;
-        int posXF = (xF - wF)/2;
-        int posYF = (yF - hF)/2;
-        GUI.BeginGroup(new Rect(posXF, posYF, wF, hF)); 
-            GUI.Box(new Rect(0, 0, wF, hF), "Linked Rank 1 Happiness"); 
+        int h = 150;
+        int x = Screen.width;
+        int y = Screen.height;
+        int posX = (x - w)/2;
+        int posY = (y - h)/2;
+        GUI.BeginGroup(new Rect(posX, posY, w, h)); 
+            GUI.Box(new Rect(0, 0, w, h), "Linked Rank 1 Happiness"); 
             if(GUI.Button(new Rect(125, 10, 20, 20), "X")){
                 showHappy = false;
                 }

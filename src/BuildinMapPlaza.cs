@@ -231,16 +231,16 @@ public class BuildinMapPlaza : MonoBehaviour
 		if (buttonReady == true) 
 		{
 			//BUILD Menu
-			int gWidth = 150;
-			int gHeight = 310;
+			int width = 150;
+			int height = 310;
 			int rWidth = Screen.width;
 			int rHeight = Screen.height;
-			// Centres the menu. On an 800x600 screen gX is 400-75 = 325 and gY is 300-155 = 145;
+			// Centres the menu. On an 800x600 screen left is 400-75 = 325 and top is 300-155 = 145;
 			// integer division drops halves.
-			int gX = (rWidth/2) - (gWidth/2);
-			int gY = (rHeight/2) - (gHeight/2);
-			GUI.BeginGroup(new Rect(gX, gY, gWidth, gHeight));
-			GUI.Box(new Rect(0,0,gWidth,gHeight), "Build Something!");
+			int left = (rWidth/2) - (width/2);
+			int top = (rHeight/2) - (height/2);
+			GUI.BeginGroup(new Rect(left, top, width, height));
+			GUI.Box(new Rect(0,0,width,height), "Build Something!");
 			if(GUI.Button(new Rect(125,10,20,20), "X"))
 			{
 				//Closes the buttons when pressed.
@@ -299,14 +299,14 @@ public class BuildinMapPlaza : MonoBehaviour
 		if (showHomes == true) 
 		{
 			//Homes
-			int hHomeWidth = 150;
-			int hHomeHeight = 430;
+			int width = 150;
+			int height = 430;
 			int rWidth = Screen.width;
 			int rHeight = Screen.height;
-			int hHomeX = (rWidth/2) - (hHomeWidth/2);
-			int hHomeY = (rHeight/2) - (hHomeHeight/2);
-			GUI.BeginGroup(new Rect(hHomeX, hHomeY, hHomeWidth, hHomeHeight));
-			GUI.Box(new Rect(0,0,hHomeWidth,hHomeHeight), "Linked Housing");
+			int left = (rWidth/2) - (width/2);
+			int top = (rHeight/2) - (height/2);
+			GUI.BeginGroup(new Rect(left, top, width, height));
+			GUI.Box(new Rect(0,0,width,height), "Linked Housing");
 			if(GUI.Button(new Rect(125,10,20,20), "X"))
 			{
 				//Closes the buttons when pressed.
@@ -383,14 +383,14 @@ public class BuildinMapPlaza : MonoBehaviour
 		if (showHarvest == true) 
 		{
 			//Harvesting
-			int hHarvestWidth = 150;
-			int hHarvestHeight = 310;
+			int width = 150;
+			int height = 310;
 			int rWidth = Screen.width;
 			int rHeight = Screen.height;
-			int hHarvestX = (rWidth/2) - (hHarvestWidth/2);
-			int hHarvestY = (rHeight/2) - (hHarvestHeight/2);
-			GUI.BeginGroup(new Rect(hHarvestX, hHarvestY, hHarvestWidth, hHarvestHeight));
-			GUI.Box(new Rect(0,0,hHarvestWidth,hHarvestHeight), "Linked Rank 1");
+			int left = (rWidth/2) - (width/2);
+			int top = (rHeight/2) - (height/2);
+			GUI.BeginGroup(new Rect(left, top, width, height));
+			GUI.Box(new Rect(0,0,width,height), "Linked Rank 1");
 			if(GUI.Button(new Rect(125,10,20,20), "X"))
 			{
 				//Closes the buttons when pressed.
@@ -452,14 +452,14 @@ public class BuildinMapPlaza : MonoBehaviour
 		if (showProcess == true) 
 		{
 			//Processing
-			int hProcessWidth = 150;
-			int hProcessHeight = 510;
+			int width = 150;
+			int height = 510;
 			int rWidth = Screen.width;
 			int rHeight = Screen.height;
-			int hProcessX = (rWidth/2) - (hProcessWidth/2);
-			int hProcessY = (rHeight/2) - (hProcessHeight/2);
-			GUI.BeginGroup(new Rect(hProcessX, hProcessY, hProcessWidth, hProcessHeight));
-			GUI.Box(new Rect(0,0,hProcessWidth,hProcessHeight), "Linked Rank 1");
+			int left = (rWidth/2) - (width/2);
+			int top = (rHeight/2) - (height/2);
+			GUI.BeginGroup(new Rect(left, top, width, height));
+			GUI.Box(new Rect(0,0,width,height), "Linked Rank 1");
 			if(GUI.Button(new Rect(125,10,20,20), "X"))
 			{
 				//Closes the buttons when pressed.
@@ -548,14 +548,14 @@ public class BuildinMapPlaza : MonoBehaviour
 		if (showDefense == true) 
 		{
 			//Defensive
-			int dHarvestWidth = 150;
-			int dHarvestHeight = 310;
+			int width = 150;
+			int height = 310;
 			int rWidth = Screen.width;
 			int rHeight = Screen.height;
-			int dHarvestX = (rWidth/2) - (dHarvestWidth/2);
-			int dHarvestY = (rHeight/2) - (dHarvestHeight/2);
-			GUI.BeginGroup(new Rect(dHarvestX, dHarvestY, dHarvestWidth, dHarvestHeight));
-			GUI.Box(new Rect(0,0,dHarvestWidth,dHarvestHeight), "Linked Rank 1 Defensive");
+			int left = (rWidth/2) - (width/2);
+			int top = (rHeight/2) - (height/2);
+			GUI.BeginGroup(new Rect(left, top, width, height));
+			GUI.Box(new Rect(0,0,width,height), "Linked Rank 1 Defensive");
 			if(GUI.Button(new Rect(125,10,20,20), "X"))
 			{
 				//Closes the buttons when pressed.
@@ -613,14 +613,14 @@ public class BuildinMapPlaza : MonoBehaviour
 		if (showHappy == true) 
 		{
 			//Happy Menu
-			int hHapppyWidth = 150;
-			int hHappyHeight = 150;
+			int width = 150;
+			int height = 150;
 			int rWidth = Screen.width;
 			int rHeight = Screen.height;
-			int hHappyX = (rWidth/2) - (hHapppyWidth/2);
-			int hHappyY = (rHeight/2) - (hHappyHeight/2);
-			GUI.BeginGroup(new Rect(hHappyX, hHappyY, hHapppyWidth, hHappyHeight));
-			GUI.Box(new Rect(0,0,hHapppyWidth,hHappyHeight), "Linked Rank 1 Happiness");
+			int left = (rWidth/2) - (width/2);
+			int top = (rHeight/2) - (height/2);
+			GUI.BeginGroup(new Rect(left, top, width, height));
+			GUI.Box(new Rect(0,0,width,height), "Linked Rank 1 Happiness");
 			if(GUI.Button(new Rect(125,10,20,20), "X"))
 			{
 				//Closes the buttons when pressed.

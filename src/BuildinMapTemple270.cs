@@ -277,15 +277,15 @@ public class BuildinMapTemple270 : MonoBehaviour
 		}
 
 		if (showHomes){
-			var	w6 = 150;
-			var	h6 = 430;
-			var	x6 = Screen.width;
-			var	y6 = Screen.height;
-			var	xPos6 = (x6 - w6 )/2;
-			var	yPos6 = (y6 - h6)/2;
+			var	w = 150;
+			var	h = 430;
+			var	x = Screen.width;
+			var	y = Screen.height;
+			var	xPos = (x - w )/2;
+			var	yPos = (y - h)/2;
 
-			GUI.BeginGroup(new Rect(xPos6, yPos6, w6, h6));
-			GUI.Box(new Rect(0, 0, w6, h6), "Linked Housing");
+			GUI.BeginGroup(new Rect(xPos, yPos, w, h));
+			GUI.Box(new Rect(0, 0, w, h), "Linked Housing");
 
 			if (GUI.Button(new Rect(125, 10, 20, 20), "X"))
 				showHomes = false;
@@ -348,15 +348,15 @@ public class BuildinMapTemple270 : MonoBehaviour
 
 		
 		if (showHarvest){
-			var	w21 = 150;
-			var	h21 = 310;
-			var	x21 = Screen.width;
-			var	y21 = Screen.height;
-			var	xPos21 = (x21 - w21 )/2;
-			var	yPos21 = (y21 - h21)/2;
+			var	w = 150;
+			var	h = 310;
+			var	x = Screen.width;
+			var	y = Screen.height;
+			var	xPos = (x - w )/2;
+			var	yPos = (y - h)/2;
 
-			GUI.BeginGroup(new Rect(xPos21, yPos21, w21, h21));
-			GUI.Box(new Rect(0, 0, w21, h21), "Linked Rank 1");
+			GUI.BeginGroup(new Rect(xPos, yPos, w, h));
+			GUI.Box(new Rect(0, 0, w, h), "Linked Rank 1");
 			
 			
 			if (GUI.Button(new Rect(125, 10, 20, 20), "X"))
@@ -407,15 +407,15 @@ public class BuildinMapTemple270 : MonoBehaviour
 
 		if (showProcess){
 			
-			var	w31 = 150;
-			var	h31 = 510;
-			var	x31 = Screen.width;
-			var	y31 = Screen.height;
-			var	xPos31 = (x31 - w31 )/2;
-			var	yPos31 = (y31 - h31)/2;
+			var	w = 150;
+			var	h = 510;
+			var	x = Screen.width;
+			var	y = Screen.height;
+			var	xPos = (x - w )/2;
+			var	yPos = (y - h)/2;
 			
-			GUI.BeginGroup(new Rect(xPos31, yPos31, w31, h31));
-			GUI.Box(new Rect(0, 0, w31, h31), "Linked Rank 1");
+			GUI.BeginGroup(new Rect(xPos, yPos, w, h));
+			GUI.Box(new Rect(0, 0, w, h), "Linked Rank 1");
 			
 			
 			if (GUI.Button(new Rect(125, 10, 20, 20), "X"))
@@ -489,15 +489,15 @@ public class BuildinMapTemple270 : MonoBehaviour
 		
 		if (showDefense){
 			
-			var	w41 = 150;
-			var	h41 = 310;
-			var	x41 = Screen.width;
-			var	y41 = Screen.height;
-			var	xPos41 = (x41 - w41 )/2;
-			var	yPos41 = (y41 - h41)/2;
+			var	w = 150;
+			var	h = 310;
+			var	x = Screen.width;
+			var	y = Screen.height;
+			var	xPos = (x - w )/2;
+			var	yPos = (y - h)/2;
 			
-			GUI.BeginGroup(new Rect(xPos41, yPos41, w41, h41));
-			GUI.Box(new Rect(0, 0, w41, h41), "Linked Rank 1 Defensive");
+			GUI.BeginGroup(new Rect(xPos, yPos, w, h));
+			GUI.Box(new Rect(0, 0, w, h), "Linked Rank 1 Defensive");
 			
 			
 			if (GUI.Button(new Rect(125, 10, 20, 20), "X"))
@@ -542,15 +542,15 @@ public class BuildinMapTemple270 : MonoBehaviour
 		}
 		if (showHappy){
 			
-			var	w51 = 150;
-			var	h51 = 150;
-			var	x51 = Screen.width;
-			var	y51 = Screen.height;
-			var	xPos51 = (x51 - w51 )/2;
-			var	yPos51 = (y51 - h51)/2;
+			var	w = 150;
+			var	h = 150;
+			var	x = Screen.width;
+			var	y = Screen.height;
+			var	xPos = (x - w )/2;
+			var	yPos = (y - h)/2;
 			
-			GUI.BeginGroup(new Rect(xPos51, yPos51, w51, h51));
-			GUI.Box(new Rect(0, 0, w51, h51), "Linked Rank 1 Happiness");
+			GUI.BeginGroup(new Rect(xPos, yPos, w, h));
+			GUI.Box(new Rect(0, 0, w, h), "Linked Rank 1 Happiness");
 			
 			
 			if (GUI.Button(new Rect(125, 10, 20, 20), "X"))

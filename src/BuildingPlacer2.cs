@@ -223,16 +223,16 @@ public class BuildingPlacer2 : MonoBehaviour {
 	public void OnGUI ()
 	{
 		if (buttonReady){ 
-				int buttonWidth = 150; 
-				int buttonHeight = 310; 
-				int buttonSW = Screen.width; 
-				int buttonSH = Screen.height; 
+				int width = 150; 
+				int height = 310; 
+				int screenWidth = Screen.width; 
+				int screenHeight = Screen.height; 
 				// Centres the menu on screen. For example, on a 1920x1080 screen this gives x =
 				// (1920 - 150) / 2 = 885 and y = (1080 - 310) / 2 = 385.
-				int buttonX = (buttonSW - buttonWidth) / 2; 
-				int buttonY = (buttonSH - buttonHeight) / 2;
-				GUI.BeginGroup (new Rect (buttonX, buttonY, buttonWidth, buttonHeight));
-					GUI.Box (new Rect (0, 0, buttonWidth, buttonHeight), "Build Something!");
+				int left = (screenWidth - width) / 2; 
+				int top = (screenHeight - height) / 2;
+				GUI.BeginGroup (new Rect (left, top, width, height));
+					GUI.Box (new Rect (0, 0, width, height), "Build Something!");
 					// Closes the menu without choosing anything; no build flag is set.
 					if (GUI.Button(new Rect(125, 10, 20, 20), "X"))
 						buttonReady = false;
@@ -278,15 +278,15 @@ public class BuildingPlacer2 : MonoBehaviour {
 					GUI.EndGroup();
 			}
 		if(showHomes) {
-			int buildWidth = 150; 
-			int buildHeight = 430; 
-			int buildSW = Screen.width; 
-			int buildSH = Screen.height; 
+			int width = 150; 
+			int height = 430; 
+			int screenWidth = Screen.width; 
+			int screenHeight = Screen.height; 
 			// Same centring as the main menu; the taller height fits nine entries plus Back.
-			int buildX = (buildSW - buildWidth) / 2; 
-			int buildY = (buildSH - buildHeight) / 2; 
-			GUI.BeginGroup (new Rect (buildX, buildY, buildWidth, buildHeight));
-				GUI.Box (new Rect (0, 0, buildWidth, buildHeight), "Linked Housing");
+			int left = (screenWidth - width) / 2; 
+			int top = (screenHeight - height) / 2; 
+			GUI.BeginGroup (new Rect (left, top, width, height));
+				GUI.Box (new Rect (0, 0, width, height), "Linked Housing");
 				if (GUI.Button(new Rect(125, 10, 20, 20), "X"))
 						showHomes = false;	
 				if(GUI.Button(new Rect(10, 30, 120, 30), "Rank 1 Cottage")) {
@@ -342,14 +342,14 @@ public class BuildingPlacer2 : MonoBehaviour {
 		GUI.EndGroup();
 		}
 		if(showHarvest) {
-			int bWidth = 150; 
-			int bHeight = 310; 
-			int bSW = Screen.width; 
-			int bSH = Screen.height; 
-			int bX = (bSW - bWidth) / 2; 
-			int bY = (bSH - bHeight) / 2; 
-			GUI.BeginGroup (new Rect (bX, bY, bWidth, bHeight));
-				GUI.Box (new Rect (0, 0, bWidth, bHeight), "Linked Rank 1");
+			int width = 150; 
+			int height = 310; 
+			int screenWidth = Screen.width; 
+			int screenHeight = Screen.height; 
+			int left = (screenWidth - width) / 2; 
+			int top = (screenHeight - height) / 2; 
+			GUI.BeginGroup (new Rect (left, top, width, height));
+				GUI.Box (new Rect (0, 0, width, height), "Linked Rank 1");
 				if (GUI.Button(new Rect(125, 10, 20, 20), "X"))
 						showHarvest = false;	
 				if(GUI.Button(new Rect(10, 30, 120, 30), "Rank 1 Farm")) {
@@ -393,14 +393,14 @@ public class BuildingPlacer2 : MonoBehaviour {
 		GUI.EndGroup();
 		}
 		if(showProcess) {
-			int buiWidth = 150; 
-			int buiHeight = 510; 
-			int buiSW = Screen.width; 
-			int buiSH = Screen.height; 
-			int buiX = (buiSW - buiWidth) / 2; 
-			int buiY = (buiSH - buiHeight) / 2; 
-			GUI.BeginGroup (new Rect (buiX, buiY, buiWidth, buiHeight));
-				GUI.Box (new Rect (0, 0, buiWidth, buiHeight), "Linked Rank 1");
+			int width = 150; 
+			int height = 510; 
+			int screenWidth = Screen.width; 
+			int screenHeight = Screen.height; 
+			int left = (screenWidth - width) / 2; 
+			int top = (screenHeight - height) / 2; 
+			GUI.BeginGroup (new Rect (left, top, width, height));
+				GUI.Box (new Rect (0, 0, width, height), "Linked Rank 1");
 				if (GUI.Button(new Rect(125, 10, 20, 20), "X"))
 						showProcess = false;	
 				if(GUI.Button(new Rect(10, 30, 120, 30), "Rank 1 Bakery")) {
@@ -465,14 +465,14 @@ public class BuildingPlacer2 : MonoBehaviour {
 		GUI.EndGroup();
 		}
 		if(showDefense) {
-			int biWidth = 150; 
-			int biHeight = 310; 
-			int biSW = Screen.width; 
-			int biSH = Screen.height; 
-			int biX = (biSW - biWidth) / 2; 
-			int biY = (biSH - biHeight) / 2; 
-			GUI.BeginGroup (new Rect (biX, biY, biWidth, biHeight));
-				GUI.Box (new Rect (0, 0, biWidth, biHeight), "Linked Rank 1 Defensive");
+			int width = 150; 
+			int height = 310; 
+			int screenWidth = Screen.width; 
+			int screenHeight = Screen.height; 
+			int left = (screenWidth - width) / 2; 
+			int top = (screenHeight - height) / 2; 
+			GUI.BeginGroup (new Rect (left, top, width, height));
+				GUI.Box (new Rect (0, 0, width, height), "Linked Rank 1 Defensive");
 				if (GUI.Button(new Rect(125, 10, 20, 20), "X"))
 						showDefense = false;	
 				if(GUI.Button(new Rect(10, 30, 120, 30), "Rank 1 Roadblock")) {
@@ -512,14 +512,14 @@ public class BuildingPlacer2 : MonoBehaviour {
 		GUI.EndGroup();
 		}
 		if(showHappy) {
-			int beWidth = 150; 
-			int beHeight = 150; 
-			int beSW = Screen.width; 
-			int beSH = Screen.height; 
-			int beX = (beSW - beWidth) / 2; 
-			int beY = (beSH - beHeight) / 2; 
-			GUI.BeginGroup (new Rect (beX, beY, beWidth, beHeight));
-				GUI.Box (new Rect (0, 0, beWidth, beHeight), "Linked Rank 1 Happiness");
+			int width = 150; 
+			int height = 150; 
+			int screenWidth = Screen.width; 
+			int screenHeight = Screen.height; 
+			int left = (screenWidth - width) / 2; 
+			int top = (screenHeight - height) / 2; 
+			GUI.BeginGroup (new Rect (left, top, width, height));
+				GUI.Box (new Rect (0, 0, width, height), "Linked Rank 1 Happiness");
 				if (GUI.Button(new Rect(125, 10, 20, 20), "X"))
 						showHappy = false;	
 				if(GUI.Button(new Rect(10, 30, 120, 30), "Rank 1 Chapel")) {

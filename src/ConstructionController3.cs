@@ -319,15 +319,15 @@ public void OnGUI()///GUI TO DISPLAY THE COMMAND BOX/////////
 	/////////// TOWN HOMES //////////////
 	
     /////////// DECLARE VARIABLES ////////
-        int ws = 150;
-        int hs = 430;
-        int screenWidths = Screen.width;
-        int screenHeights = Screen.height;
-        int pos_xs = (screenWidths - ws) / 2;
-        int pos_ys = (screenHeights - hs) / 2;
+        int w = 150;
+        int h = 430;
+        int screenWidth = Screen.width;
+        int screenHeight = Screen.height;
+        int pos_x = (screenWidth - w) / 2;
+        int pos_y = (screenHeight - h) / 2;
             ////////BEGIN GROUP ////////////////
-        GUI.BeginGroup(new Rect(pos_xs, pos_ys, ws, hs));
-        GUI.Box(new Rect(0, 0, ws, hs), "Linked Housing");
+        GUI.BeginGroup(new Rect(pos_x, pos_y, w, h));
+        GUI.Box(new Rect(0, 0, w, h), "Linked Housing");
 		
         if (GUI.Button(new Rect(125, 10, 20, 20), "X")) {///X BUTTON
            	showHomes = false;
@@ -403,15 +403,15 @@ public void OnGUI()///GUI TO DISPLAY THE COMMAND BOX/////////
 		if (showHarvest) {
 	
     /////////// DECLARE VARIABLES ////////
-        int wh = 150;
-        int hh = 310;
-        int screenWidthh = Screen.width;
-        int screenHeighth = Screen.height;
-        int pos_xh = (screenWidthh - wh) / 2;
-        int pos_yh = (screenHeighth - hh) / 2;
+        int w = 150;
+        int h = 310;
+        int screenWidth = Screen.width;
+        int screenHeight = Screen.height;
+        int pos_x = (screenWidth - w) / 2;
+        int pos_y = (screenHeight - h) / 2;
             ////////BEGIN GROUP ////////////////
-        GUI.BeginGroup(new Rect(pos_xh, pos_yh, wh, hh));
-        GUI.Box(new Rect(0, 0, wh, hh), "Linked Rank 1");
+        GUI.BeginGroup(new Rect(pos_x, pos_y, w, h));
+        GUI.Box(new Rect(0, 0, w, h), "Linked Rank 1");
 		
         if (GUI.Button(new Rect(125, 10, 20, 20), "X")) {///X BUTTON
            	showHarvest = false;
@@ -471,15 +471,15 @@ public void OnGUI()///GUI TO DISPLAY THE COMMAND BOX/////////
 		if (showProcess) {
 	
     /////////// DECLARE VARIABLES ////////
-        int wp = 150;
-        int hp = 510;
-        int screenWidthp = Screen.width;
-        int screenHeightp = Screen.height;
-        int pos_xp = (screenWidthp - wp) / 2;
-        int pos_yp = (screenHeightp - hp) / 2;
+        int w = 150;
+        int h = 510;
+        int screenWidth = Screen.width;
+        int screenHeight = Screen.height;
+        int pos_x = (screenWidth - w) / 2;
+        int pos_y = (screenHeight - h) / 2;
             ////////BEGIN GROUP ////////////////
-        GUI.BeginGroup(new Rect(pos_xp, pos_yp, wp, hp));
-        GUI.Box(new Rect(0, 0, wp, hp), "Linked Rank 1");
+        GUI.BeginGroup(new Rect(pos_x, pos_y, w, h));
+        GUI.Box(new Rect(0, 0, w, h), "Linked Rank 1");
 		
         if (GUI.Button(new Rect(125, 10, 20, 20), "X")) {///X BUTTON
            	showProcess = false;
@@ -566,15 +566,15 @@ public void OnGUI()///GUI TO DISPLAY THE COMMAND BOX/////////
 			
 	
     /////////// DECLARE VARIABLES ////////
-        int wdf = 150;
-        int hdf = 310;
-        int screenWidthdf = Screen.width;
-        int screenHeightdf = Screen.height;
-        int pos_xdf = (screenWidthdf - wdf) / 2;
-        int pos_ydf = (screenHeightdf - hdf) / 2;
+        int w = 150;
+        int h = 310;
+        int screenWidth = Screen.width;
+        int screenHeight = Screen.height;
+        int pos_x = (screenWidth - w) / 2;
+        int pos_y = (screenHeight - h) / 2;
             ////////BEGIN GROUP ////////////////
-        GUI.BeginGroup(new Rect(pos_xdf, pos_ydf, wdf, hdf));
-        GUI.Box(new Rect(0, 0, wdf, hdf), "Linked Rank 1 Defensive");
+        GUI.BeginGroup(new Rect(pos_x, pos_y, w, h));
+        GUI.Box(new Rect(0, 0, w, h), "Linked Rank 1 Defensive");
 		
         if (GUI.Button(new Rect(125, 10, 20, 20), "X")) {///X BUTTON
            	showDefense = false;
@@ -630,15 +630,15 @@ public void OnGUI()///GUI TO DISPLAY THE COMMAND BOX/////////
 			
 	
     /////////// DECLARE VARIABLES ////////
-        int wh = 150;
-        int hh = 150;
-        int screenWidthh = Screen.width;
-        int screenHeighth = Screen.height;
-        int pos_xh = (screenWidthh - wh) / 2;
-        int pos_yh = (screenHeighth - hh) / 2;
+        int w = 150;
+        int h = 150;
+        int screenWidth = Screen.width;
+        int screenHeight = Screen.height;
+        int pos_x = (screenWidth - w) / 2;
+        int pos_y = (screenHeight - h) / 2;
             ////////BEGIN GROUP ////////////////
-        GUI.BeginGroup(new Rect(pos_xh, pos_yh, wh, hh));
-        GUI.Box(new Rect(0, 0, wh, hh), "Linked Rank 1 Happiness");
+        GUI.BeginGroup(new Rect(pos_x, pos_y, w, h));
+        GUI.Box(new Rect(0, 0, w, h), "Linked Rank 1 Happiness");
 		
         if (GUI.Button(new Rect(125, 10, 20, 20), "X")) {///X BUTTON
            	showHappy = false;
