@@ -325,9 +325,9 @@ void OnGUI()
 	{
 		// Each submenu is centred the same way. Its height fits its button rows at a 40 pixel step
 		// plus the title and margins; for example, 10 rows need 430.
-		int x1 = 150; int y1 = 430; int HsWidth = UnityEngine.Screen.width; int HsHeight = UnityEngine.Screen.height; int left1 = (HsWidth - x1) / 2; int top1 = (HsHeight - y1) / 2;
-		UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(left1, top1, x1, y1));
-		UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, x1, y1), "Linked Housing");
+		int w = 150; int h = 430; int x = UnityEngine.Screen.width; int y = UnityEngine.Screen.height; int left = (x - w) / 2; int top = (y - h) / 2;
+		UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(left, top, w, h));
+		UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, w, h), "Linked Housing");
 		if (UnityEngine.GUI.Button (new UnityEngine.Rect (125, 10, 20, 20), "X")) {
 				showHomes = false;
 			}
@@ -398,9 +398,9 @@ void OnGUI()
 	
 	if (showHarvest)
 	{
-		int x1 = 150; int y1 = 310; int HsWidth = UnityEngine.Screen.width; int HsHeight = UnityEngine.Screen.height; int left1 = (HsWidth - x1) / 2; int top1 = (HsHeight - y1) / 2;
-		UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(left1, top1, x1, y1));
-		UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, x1, y1), "Linked Rank 1");
+		int w = 150; int h = 310; int x = UnityEngine.Screen.width; int y = UnityEngine.Screen.height; int left = (x - w) / 2; int top = (y - h) / 2;
+		UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(left, top, w, h));
+		UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, w, h), "Linked Rank 1");
 		if (UnityEngine.GUI.Button (new UnityEngine.Rect (125, 10, 20, 20), "X")) {
 				showHarvest = false;
 			}
@@ -453,9 +453,9 @@ void OnGUI()
 	}
 	if (showProcess)
 	{
-		int x1 = 150; int y1 = 510; int HsWidth = UnityEngine.Screen.width; int HsHeight = UnityEngine.Screen.height; int left1 = (HsWidth - x1) / 2; int top1 = (HsHeight - y1) / 2;
-		UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(left1, top1, x1, y1));
-		UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, x1, y1), "Linked Rank 1");
+		int w = 150; int h = 510; int x = UnityEngine.Screen.width; int y = UnityEngine.Screen.height; int left = (x - w) / 2; int top = (y - h) / 2;
+		UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(left, top, w, h));
+		UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, w, h), "Linked Rank 1");
 		if (UnityEngine.GUI.Button (new UnityEngine.Rect (125, 10, 20, 20), "X")) {
 				showProcess = false;
 			}
@@ -536,9 +536,9 @@ void OnGUI()
 	
 	if (showDefense)
 	{
-		int x1 = 150; int y1 = 310; int HsWidth = UnityEngine.Screen.width; int HsHeight = UnityEngine.Screen.height; int left1 = (HsWidth - x1) / 2; int top1 = (HsHeight - y1) / 2;
-		UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(left1, top1, x1, y1));
-		UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, x1, y1), "Linked Rank 1 Defensive");
+		int w = 150; int h = 310; int x = UnityEngine.Screen.width; int y = UnityEngine.Screen.height; int left = (x - w) / 2; int top = (y - h) / 2;
+		UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(left, top, w, h));
+		UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, w, h), "Linked Rank 1 Defensive");
 		if (UnityEngine.GUI.Button (new UnityEngine.Rect (125, 10, 20, 20), "X")) {
 				showDefense = false;
 			}
@@ -588,9 +588,9 @@ void OnGUI()
 	
 	if (showHappy)
 	{
-		int x1 = 150; int y1 = 150; int HsWidth = UnityEngine.Screen.width; int HsHeight = UnityEngine.Screen.height; int left1 = (HsWidth - x1) / 2; int top1 = (HsHeight - y1) / 2;
-		UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(left1, top1, x1, y1));
-		UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, x1, y1), "Linked Rank 1 Happiness");
+		int w = 150; int h = 150; int x = UnityEngine.Screen.width; int y = UnityEngine.Screen.height; int left = (x - w) / 2; int top = (y - h) / 2;
+		UnityEngine.GUI.BeginGroup(new UnityEngine.Rect(left, top, w, h));
+		UnityEngine.GUI.Box(new UnityEngine.Rect(0, 0, w, h), "Linked Rank 1 Happiness");
 		if (UnityEngine.GUI.Button (new UnityEngine.Rect (125, 10, 20, 20), "X")) {
 				showHappy = false;
 			}
