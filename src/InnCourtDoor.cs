@@ -76,7 +76,7 @@ public class InnCourtDoor : MonoBehaviour
                 else
                 {
                     player.position = thisPos;
-                    if ((player.transform.name.ToString() != "Wilderness Character"))
+                    if (player.transform.name.ToString() != "Wilderness Character")
                     {
                         GameObject thisObject = player.gameObject;
                         // The object is turned off and on, and then its position is set again to
