@@ -54,6 +54,8 @@ public class FishingOutpostDeskManager : MonoBehaviour
             uniDesk.SetActive(true);
             sitDesk = false;
             deskScript.deskCam = true;
+            deskScript.playerPos = GameObject.Find("Player Camera").transform.position;
+            deskScript.playerRot = GameObject.Find("Player Camera").transform.rotation;
         }
         GUI.EndGroup();
     }

@@ -61,6 +61,8 @@ public class PlazaDeskSeat : MonoBehaviour {
 			sitDesk = false;
 
 			deskScript.deskCam = true;
+			deskScript.playerPos = GameObject.Find("Player Camera").transform.position;
+			deskScript.playerRot = GameObject.Find("Player Camera").transform.rotation;
 		}
 		
 		GUI.EndGroup();

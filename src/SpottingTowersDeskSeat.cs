@@ -74,6 +74,8 @@ public class SpottingTowersDeskSeat : MonoBehaviour {
 			sitDesk = false;
 
 			deskScript.deskCam = true;
+			deskScript.playerPos = GameObject.Find("Player Camera").transform.position;
+			deskScript.playerRot = GameObject.Find("Player Camera").transform.rotation;
 		}
 		
 		GUI.EndGroup();

@@ -60,6 +60,8 @@ public class StockYardDeskSeat : MonoBehaviour {
 			sitDesk = false;
 
 			deskScript.deskCam = true;
+			deskScript.playerPos = GameObject.Find("Player Camera").transform.position;
+			deskScript.playerRot = GameObject.Find("Player Camera").transform.rotation;
 		}
 		
 		GUI.EndGroup();

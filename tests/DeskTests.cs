@@ -49,7 +49,7 @@ namespace Tests
         }
 
         [Fact]
-        public void D1_older_prompt_switches_on_the_desk_and_sets_deskCam_only()
+        public void D1_older_prompt_switches_on_the_desk_and_sets_deskCam_and_Go_Back_keeps_the_camera()
         {
             var s = new Scene(
                 "new \"Player Camera\"", "set \"Player Camera\" Transform.position 1,2,3",
@@ -71,6 +71,8 @@ namespace Tests
             Assert.True(desk.deskCam);
             Assert.False(desk.clicked);
             Assert.True(Scene.Active("Canal deskCam1"));
+            Assert.Equal(new Vector3(1, 2, 3), Scene.At("Player Camera"));
+            s.Run("press \"Go Back\"");
             Assert.Equal(new Vector3(1, 2, 3), Scene.At("Player Camera"));
         }
 
