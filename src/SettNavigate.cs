@@ -192,7 +192,7 @@ public class SettNavigate : MonoBehaviour
 
         // Only ranks 1 and 2 have blocks here; selecting 3, 4 or 5 sets a flag that nothing reads,
         // leaving the menu with no active level.
-        if (rank1Menu == true)
+        else if (rank1Menu == true)
         {
             // Each key is given the old string before the string is replaced, so the new labels
             // appear one frame later.
@@ -211,8 +211,6 @@ public class SettNavigate : MonoBehaviour
             objPlus.SetActive(true);
 
 
-            // A key released on the same frame it chose this rank is still up, so the same press
-            // can also trigger this level's entry.
             if (Input.GetKeyUp(KeyCode.Keypad4))
                 Application.LoadLevel("MainMenu");
 
@@ -243,7 +241,7 @@ public class SettNavigate : MonoBehaviour
 
         }//close rank1
 
-        if (rank2Menu == true)
+        else if (rank2Menu == true)
         {
             Digit4Object.GetComponent<TextMesh>().text = text4;
             text4 = "Residential";

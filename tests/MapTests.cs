@@ -232,8 +232,9 @@ namespace Tests
             s.Run("key Z");
             Assert.True(menu.activeSelf);
             Assert.Equal("Rank 2 Dists", Text("2"));
-            s.Run("key Keypad2", "frame");
+            s.Run("key Keypad2", "frame 2");
             Assert.True(s.Logged("Rank 2 Districts"));
+            Assert.False(s.Logged("Error"));
             Assert.Equal("Fish Out", Text("2"));
             Assert.Equal("Go Back", Text("+"));
             var plus = Scene.Find("Text+");
