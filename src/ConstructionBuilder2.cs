@@ -48,6 +48,7 @@ public class ConstructionBuilder2 : MonoBehaviour
 		{
 			// Cleared straight away so frame 1 is spawned on this frame only.
 			buildConst = false ;
+			myTimer = 5f ;
 			construction1 = Resources.Load("Prefabs/Construction Frame 1") as GameObject;
 			constDef1 =  Instantiate(construction1,position1,rotation1) as GameObject;
 			buildHere = true ;
@@ -56,8 +57,6 @@ public class ConstructionBuilder2 : MonoBehaviour
 		if( buildHere  )
 		{
 			float prevTimer = myTimer ;
-			// myTimer starts at 5 and is only ever decreased, so a later request does not restart
-			// the countdown.
 			if( myTimer > 0 ) 
 			{
 				myTimer -= Time.deltaTime ;

@@ -56,6 +56,7 @@ public class FastConstructionBuilder : MonoBehaviour
 		
 		{
 			buildFast = false ;
+			fastTimer = 5 ;
 			construction1 = Resources.Load("Prefabs/Construction Frame 1") as GameObject;
 			constDef1 =  Instantiate(construction1,position1,rotation1) as GameObject;
 			buildFastHere = true ;
@@ -106,6 +107,7 @@ public class FastConstructionBuilder : MonoBehaviour
 			if( buildConst )
 			{
 				buildConst = false ;
+				myTimer = 60 ;
 				construction1 = Resources.Load("Prefabs/Construction Frame 1") as GameObject;
 				constDef1 =  Instantiate(construction1,position1,rotation1) as GameObject;
 				buildHere = true ;

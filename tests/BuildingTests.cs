@@ -140,6 +140,9 @@ namespace Tests
             }
             Assert.Equal(Site, Scene.At("Rank 1 Barber Shop(Clone)"));
             Assert.Null(Scene.Find("Rank 1 Church(Clone)"));
+            s.Run("click Plot", "press \"Build Linked\"", "frame");
+            Assert.Equal(Site, Scene.At("Construction Frame 1(Clone)"));
+            Assert.Null(Scene.Find("Rank 1 Church(Clone)"));
         }
 
         [Theory]
@@ -163,6 +166,10 @@ namespace Tests
             s.Run("wait 61");
             Assert.Equal(Site, Scene.At("Rank 1 Barber Shop(Clone)"));
             Assert.Null(Scene.Find("Construction Frame 5(Clone)"));
+            s.Run("click Plot", "press \"Build Linked\"", "frame");
+            Assert.Null(Scene.Find("Rank 1 Church(Clone)"));
+            s.Run("wait 61", "click Plot", "press \"Build Linked Fast\"", "wait 6", "click Plot", "press \"Build Linked Fast\"", "frame");
+            Assert.Equal(2, Engine.Live().Count(g => g.name == "Rank 1 Church(Clone)"));
         }
 
         [Fact]
