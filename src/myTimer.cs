@@ -12,6 +12,7 @@ public class myTimer : MonoBehaviour {
 
 	public float health = 1f;
 	public float magic = 1f;
+	public float actionPoints = 1f;
 	
 	public bool stamCharge = true;
 	public bool stamDrain = false;
@@ -93,7 +94,7 @@ public class myTimer : MonoBehaviour {
 		GUI.BeginGroup(new Rect(Screen.width - (size.x + 250), Screen.height - (size.y + 20), size.x, size.y + 15));
 		GUI.Box(new Rect(0, 0, size.x+5, size.y+15), "Action Points");
 		GUI.DrawTexture(new Rect(pos.x, pos.y + 8, size.x - 10, size.y), apBarEmpty);
-		GUI.DrawTexture(new Rect(pos.x, pos.y + 8, (size.x - 10)*magic, size.y), apBarFull);
+		GUI.DrawTexture(new Rect(pos.x, pos.y + 8, (size.x - 10)*actionPoints, size.y), apBarFull);
    GUI.EndGroup();
 	}
 	

@@ -208,6 +208,7 @@ namespace Tests
         {
             var s = new Scene(
                 "new Hero", "add Hero CharacterController", "add Hero myTimer", "set Hero myTimer.stamBarFull new",
+                "set Hero myTimer.magic 0.2", "set Hero myTimer.apBarFull new",
                 "set Hero CharacterController.velocity 5,0,0", "frame", "wait 2");
             var timer = Scene.Get<myTimer>("Hero");
             Assert.Equal(0.9f, timer.stamTimer, 3);
@@ -216,6 +217,7 @@ namespace Tests
             Assert.Equal(new[] { "Stamina", "Health", "Magic", "Action Points" },
                 GUI.drawn.Where(i => i.kind == "box").Select(i => i.text));
             Assert.Equal(50 * timer.stamTimer, GUI.drawn.First(i => i.text == "stamBarFull").rect.width, 3);
+            Assert.Equal(50, GUI.drawn.First(i => i.text == "apBarFull").rect.width, 3);
         }
 
         [Fact]
