@@ -138,8 +138,8 @@ public class SettNavigate : MonoBehaviour
         // Sampled every frame but not read anywhere in this class.
         endTime = Time.time;
 
-        // While on the main level the unused keys are hidden again every frame, which also undoes
-        // objPlus being shown by a rank level after Go Back.
+        // While on the main level the unused keys are hidden again every frame and the rank
+        // captions are put back, which undoes a rank level's keys after Go Back.
         if (mainMenu == true)
         {
 
@@ -151,6 +151,16 @@ public class SettNavigate : MonoBehaviour
             Digit8Object.SetActive(false);
             Digit9Object.SetActive(false);
             objPlus.SetActive(false);
+            text4 = "Rank 4 Dists";
+            Digit4Object.GetComponent<TextMesh>().text = text4;
+            text5 = "Rank 5 Dists";
+            Digit5Object.GetComponent<TextMesh>().text = text5;
+            text1 = "Rank 1 Dists";
+            Digit1Object.GetComponent<TextMesh>().text = text1;
+            text2 = "Rank 2 Dists";
+            Digit2Object.GetComponent<TextMesh>().text = text2;
+            text3 = "Rank 3 Dists";
+            Digit3Object.GetComponent<TextMesh>().text = text3;
 
             if (Input.GetKeyUp(KeyCode.Keypad4))
             {
@@ -187,6 +197,7 @@ public class SettNavigate : MonoBehaviour
                 Debug.Log("Close");
                 mainMenu = false;
                 menuUp = false;
+                numberMenu.SetActive(false);
             }
         } //Closes Main Menu
 
@@ -237,6 +248,7 @@ public class SettNavigate : MonoBehaviour
                 rank1Menu = false;
                 mainMenu = false;
                 menuUp = false;
+                numberMenu.SetActive(false);
             }
 
         }//close rank1
@@ -284,6 +296,7 @@ public class SettNavigate : MonoBehaviour
                 rank2Menu = false;
                 mainMenu = false;
                 menuUp = false;
+                numberMenu.SetActive(false);
             }
 
         }//close rank2

@@ -240,6 +240,7 @@ namespace Tests
             var plus = Scene.Find("Text+");
             s.Run("key +", "frame");
             Assert.False(plus.activeSelf);
+            Assert.Equal("Rank 2 Dists", Text("2"));
             s.Run("key Keypad1", "key Keypad4");
             Assert.Equal("MainMenu", Application.loadedLevelName);
         }
@@ -248,10 +249,12 @@ namespace Tests
         public void M8_Period_closes_the_keypad_levels_so_the_keys_do_nothing()
         {
             var s = Keypad();
+            var menu = Scene.Find("Number Menu");
             s.Run("frame", "key Z", "key .");
             var nav = Scene.Get<SettNavigate>("Keypad");
             Assert.True(s.Logged("Close"));
             Assert.False(nav.menuUp || nav.mainMenu);
+            Assert.False(menu.activeSelf);
             s.Run("key Keypad1");
             Assert.False(nav.rank1Menu);
         }
