@@ -30,9 +30,8 @@ public class Pointer_MenuScenes : MonoBehaviour
 		PositionToMoveTo = forwardRay.GetPoint(3);
 		pointer.transform.position = PositionToMoveTo;
 		
-		// The cast starts 3 units out along the mouse ray but points along this object's forward,
-		// not the ray's direction.
-		Ray forwardRayTest = new Ray(forwardRay.GetPoint(3), transform.forward);
+		// The cast starts 3 units out along the mouse ray and goes on in the ray's direction.
+		Ray forwardRayTest = new Ray(forwardRay.GetPoint(3), forwardRay.direction);
 		
 		// targetObject is reassigned from last frame's hit.
 		if(hit.collider != null)

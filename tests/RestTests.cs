@@ -47,6 +47,8 @@ namespace Tests
             Assert.False(Shown("Cube"));
             s.Run("mouse 960 540", "frame 2");
             Assert.True(Shown("Cube"));
+            s.Run("set Cube Transform.position 5,0,10", "mouse 1440 540", "frame 2");
+            Assert.True(Shown("Cube"));
             s.Run("click Cube");
             Assert.True(s.Logged("SendMessage doThis has no receiver!"));
         }

@@ -163,7 +163,7 @@ namespace UnityEngine
     public struct Ray
     {
         internal Vector3 origin;
-        internal Vector3 direction;
+        public Vector3 direction;
 
         public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; }
 
