@@ -114,8 +114,8 @@ public class SettNavigate : MonoBehaviour
     void Update()
     {
         
-        // Toggles the whole menu; closing also clears mainMenu, but any open rank flag stays set
-        // and keeps running its block.
+        // Toggles the whole menu; closing also clears mainMenu and the rank levels, so the hidden
+        // menu no longer reacts to the keypad.
         if(Input.GetKeyUp("z")) //button = z
         {
             
@@ -124,6 +124,8 @@ public class SettNavigate : MonoBehaviour
                 
                 menuUp = false;
                 mainMenu = false;
+                rank1Menu = false;
+                rank2Menu = false;
                 numberMenu.SetActive(false);   
             }
             else if (menuUp == false)
@@ -237,7 +239,7 @@ public class SettNavigate : MonoBehaviour
             else if (Input.GetKeyUp(KeyCode.Keypad3))
                 Application.LoadLevel("");
 
-            else if (Input.GetKeyUp(KeyCode.Plus))
+            else if (Input.GetKeyUp(KeyCode.KeypadPlus))
             {
                 rank1Menu = false;
                 mainMenu = true;
@@ -285,7 +287,7 @@ public class SettNavigate : MonoBehaviour
             else if (Input.GetKeyUp(KeyCode.Keypad3))
                 Application.LoadLevel("");
 
-            else if (Input.GetKeyUp(KeyCode.Plus))
+            else if (Input.GetKeyUp(KeyCode.KeypadPlus))
             {
                 rank2Menu = false;
                 mainMenu = true;

@@ -238,7 +238,7 @@ namespace Tests
             Assert.Equal("Fish Out", Text("2"));
             Assert.Equal("Go Back", Text("+"));
             var plus = Scene.Find("Text+");
-            s.Run("key +", "frame");
+            s.Run("key KeypadPlus", "frame");
             Assert.False(plus.activeSelf);
             Assert.Equal("Rank 2 Dists", Text("2"));
             s.Run("key Keypad1", "key Keypad4");
@@ -257,6 +257,9 @@ namespace Tests
             Assert.False(menu.activeSelf);
             s.Run("key Keypad1");
             Assert.False(nav.rank1Menu);
+            s.Run("key Z", "key Keypad1", "frame", "key Z", "key Keypad4");
+            Assert.False(nav.rank1Menu || menu.activeSelf);
+            Assert.False(s.Logged("Loaded level"));
         }
     }
 }

@@ -79,7 +79,7 @@ namespace UnityEngine
 
     public enum KeyCode
     {
-        None, Tab, CapsLock, Period, Plus, Keypad1, Keypad2, Keypad3, Keypad4, Keypad5,
+        None, Tab, CapsLock, Period, KeypadPlus, Keypad1, Keypad2, Keypad3, Keypad4, Keypad5,
         E, F, M, Q, T, Z, F1, F3
     }
 
@@ -100,7 +100,7 @@ namespace UnityEngine
         public static float GetAxis(string axisName) => axes.TryGetValue(axisName, out var v) ? v : 0f;
 
         internal static KeyCode KeyByName(string name) =>
-            name == "+" ? KeyCode.Plus : name == "." ? KeyCode.Period
+            name == "." ? KeyCode.Period
             : Enum.TryParse<KeyCode>(name, true, out var k) ? k : KeyCode.None;
 
         internal static void EndFrame()
